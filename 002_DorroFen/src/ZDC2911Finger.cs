@@ -254,6 +254,26 @@ namespace DorroFen
 			}
 		}
 
+		/// <summary>
+		/// Hands out one record not yet downloaded per call, on a connection opened by
+		/// OpenCommunication. When the list of the last read is used up, the new logs are read
+		/// again, which clears their "new" flag on the device; false when there are none.
+		/// </summary>
+		public override bool GetMonitoringRecord(Record record)
+		{
+			if (this.recordIndex >= this.rissRecordList.Count)
+			{
+				List<DateTime> date = new List<DateTime>();
+				date.Add(ZDC2911Utils.DeviceMinDateValue);
+				date.Add(ZDC2911Utils.DeviceMaxDateValue);
+				if (!ReadGeneralLogData(date))
+				{
+					return false;
+				}
+			}
+			return GetGeneralLogDataO(record);
+		}
+
 		public override List<Record> GetAllRecords(List<DateTime> date)
 		{
 			// When the caller marked the connection as already open through GetRecords, it is
@@ -1629,6 +1649,31 @@ namespace DorroFen
 			return result;
 		}
 
+		public override bool SetUserBirthday(Enroll enroll, DateTime birthday, int flag, bool isOpened)
+		{
+			bool result = false;
+			bool bRetVal = isOpened;
+			if (!isOpened)
+			{
+				bRetVal = OpenDevice();
+			}
+			if (bRetVal)
+			{
+				Riss.Devices.User user = new Riss.Devices.User();
+				user.DIN = enroll.DIN;
+				object empty = new object();
+				empty = flag;
+				object value = new object();
+				value = birthday;
+				result = this.deviceConnection.SetProperty(UserProperty.Birthday, empty, user, value);
+				if (!isOpened)
+				{
+					CloseDevice();
+				}
+			}
+			return result;
+		}
+
 		#endregion
 
 		#region Private
@@ -1896,6 +1941,31 @@ namespace DorroFen
 				String tmp = Encoding.Unicode.GetString(data);
 				value = tmp;
 				result = this.deviceConnection.SetProperty(DeviceProperty.FunctionGenVerify, empty, this.currentDevice, value);
+				if (!isOpened)
+				{
+					CloseDevice();
+				}
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Sets how the device displays text; 0 is ASCII.
+		/// </summary>
+		public override bool SetDeviceDisplay(int GBK, bool isOpened)
+		{
+			bool result = false;
+			bool bRetVal = isOpened;
+			if (!isOpened)
+			{
+				bRetVal = OpenDevice();
+			}
+			if (bRetVal)
+			{
+				object empty = new object();
+				object value = new object();
+				value = GBK;
+				result = this.deviceConnection.SetProperty(DeviceProperty.DisplayEncoding, empty, this.currentDevice, value);
 				if (!isOpened)
 				{
 					CloseDevice();

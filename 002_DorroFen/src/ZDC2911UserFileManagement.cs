@@ -210,7 +210,7 @@ namespace DorroFen
                     // Fingerprint entries with an empty template are skipped, along with their
                     // bit. Backup numbers 10 and 11 fall through to the password and card
                     // branches.
-                    if (k.BackupNumber < 10 && !string.IsNullOrEmpty(k.Fingerprint))
+                    if (k.BackupNumber < 10 && !string.IsNullOrEmpty(Convert.ToString(k.Fingerprint)))
                     {
                         e.EnrollType = (EnrollType)Zd2911Utils.SetBit(0, k.BackupNumber);
 
@@ -219,7 +219,7 @@ namespace DorroFen
                         // bits.
                         enrollType += (int)e.EnrollType;
 
-                        byte[] temp = ZDC2911Utils.GetByteOffFingerprint(k.Fingerprint);
+                        byte[] temp = ZDC2911Utils.GetByteOffFingerprint(Convert.ToString(k.Fingerprint));
                         // The slot offset is backup number times 498, so backup 9 ends exactly at
                         // byte 4980.
                         Array.Copy(temp, 0, fingerprint, k.BackupNumber * 498, temp.Length);
@@ -272,7 +272,7 @@ namespace DorroFen
             int enrollType = 0;
             foreach (Enroll k in enrollList)
             {
-                if (k.BackupNumber < 10 && !string.IsNullOrEmpty(k.Fingerprint))
+                if (k.BackupNumber < 10 && !string.IsNullOrEmpty(Convert.ToString(k.Fingerprint)))
                 {
                     e.EnrollType = (EnrollType)Zd2911Utils.SetBit(0, k.BackupNumber);
                     // The bits are summed, so each backup number should occur only once in the
@@ -280,7 +280,7 @@ namespace DorroFen
                     enrollType += (int)e.EnrollType;
 
 
-                    byte[] temp = ZDC2911Utils.GetByteOffFingerprint(k.Fingerprint);
+                    byte[] temp = ZDC2911Utils.GetByteOffFingerprint(Convert.ToString(k.Fingerprint));
                     // Each template occupies its 498-byte slot at offset backup number times 498.
                     Array.Copy(temp, 0, fingerprint, k.BackupNumber * 498, temp.Length);
                 }
