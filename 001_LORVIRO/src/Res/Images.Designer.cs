@@ -705,6 +705,13 @@ namespace LORVIRO.Res {
             }
         }
         
+        internal static System.Drawing.Icon realand_neutral_icon {
+            get {
+                object obj = ResourceManager.GetObject("realand_neutral_icon", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
         internal static System.Drawing.Bitmap Recycle_16 {
             get {
                 object obj = ResourceManager.GetObject("Recycle_16", resourceCulture);
