@@ -7,6 +7,7 @@ using Riss.Devices;
 using System.ComponentModel;
 using System.Drawing;
 using Newtonsoft.Json;
+using Device = LORVIRO.Entity.Device;
 
 namespace LORVIRO
 {
@@ -48,7 +49,7 @@ namespace LORVIRO
         int[] UnLockGroupItems = new int[10];
 
         DeviceMessageRecord[] DeviceMessages = new DeviceMessageRecord[10];
-        DeviceMessage[] Messages = new DeviceMessage[10];
+        DeviceMessage[] messageItems = new DeviceMessage[10];
 
         BackgroundWorker AttImageBW = null;
         int ImageCount = 0; 

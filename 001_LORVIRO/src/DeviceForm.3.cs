@@ -11,6 +11,7 @@ using System.Threading;
 using LORVIRO.Entity;
 using LORVIRO.Att;
 using LORVIRO.DeviceForms;
+using Device = LORVIRO.Entity.Device;
 
 namespace LORVIRO
 {

@@ -6,6 +6,7 @@ using System.Web;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using LORVIRO.DeviceForms;
+using Device = LORVIRO.Entity.Device;
 using LORVIRO.Entity;
 using LORVIRO.Att;
 using LORVIRO.Controls;

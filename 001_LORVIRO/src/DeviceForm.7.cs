@@ -13,7 +13,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
-using Guider;
 
 using LORVIRO.Entity;
 using LORVIRO.Att;
@@ -21,6 +20,7 @@ using LORVIRO.Controls;
 using LORVIRO.Reports;
 using LORVIRO.Res;
 using DorroFen;
+using Device = LORVIRO.Entity.Device;
 
 #endregion
 
@@ -993,7 +993,7 @@ namespace LORVIRO
                 tmp.ID = i + 1;
                 messageRecord.BindMessage();
 
-                Messages[i] = tmp;
+                messageItems[i] = tmp;
                 DeviceMessages[i] = messageRecord;
                 messageRecordPanel.Controls.Add(messageRecord);
             }
@@ -1015,10 +1015,10 @@ namespace LORVIRO
                 {
                     // IDs are reassigned after conversion, so slot numbering always follows the
                     // array position rather than the bytes read.
-                    Att.Utils.Convert(Messages, tmp);
+                    Att.Utils.Convert(messageItems, tmp);
                     for (int i = 0; i < 10; i++)
                     {
-                        Messages[i].ID = i + 1;
+                        messageItems[i].ID = i + 1;
                         DeviceMessages[i].BindMessage();
                     }
                 }
@@ -1041,21 +1041,21 @@ namespace LORVIRO
             // is currently on screen.
             for (int i = 0; i < 10; i++)
             {
-                Messages[i].ID = i + 1;
+                messageItems[i].ID = i + 1;
                 DeviceMessages[i].SetMessage();
             }
 
             try
             {
                 byte[] tmp = new byte[840];
-                Att.Utils.Convert(ref tmp, Messages);
+                Att.Utils.Convert(ref tmp, messageItems);
                 OperateStart();
                 bool isSuccess = Device.Operate.SetDeviceMessage(tmp, false);
                 if (isSuccess)
                 {
                     for (int i = 0; i < 10; i++)
                     {
-                        Messages[i].ID = i + 1;
+                        messageItems[i].ID = i + 1;
                         DeviceMessages[i].BindMessage();
                     }
                 }

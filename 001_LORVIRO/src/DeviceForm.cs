@@ -3,20 +3,10 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using LORVIRO.Common.Utils;
 using LORVIRO.Controls;
-using LORVIRO.Devices;
 using LORVIRO.Entity;
-using LORVIRO.Families;
-using LORVIRO.Languages;
 using LORVIRO.Properties;
-using LORVIRO.ZalnetraDB;
-using LORVIRO.SoundUnlockServer;
-using RIMS.Common.Utils;
 using StringDictionary = System.Collections.Specialized.StringDictionary;
-using LORVIRO.Common.Tasks;
-using LORVIRO.Common.Server;
-using LORVIRO.PublicObject;
 #endregion
 
 namespace LORVIRO

@@ -148,11 +148,16 @@ namespace System.Data.OleDb
             throw new NotSupportedException("Transactions are not used by the program and not served by the OLE DB stand-in.");
         }
 
-        protected override DbCommand CreateDbCommand()
+        public new OleDbCommand CreateCommand()
         {
             OleDbCommand command = new OleDbCommand();
             command.Connection = this;
             return command;
+        }
+
+        protected override DbCommand CreateDbCommand()
+        {
+            return CreateCommand();
         }
 
         protected override DbProviderFactory DbProviderFactory

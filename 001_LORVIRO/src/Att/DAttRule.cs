@@ -1,7 +1,5 @@
 using System.Data.SqlClient;
 using LORVIRO;
-using LORVIRO.ExceptionManagement;
-using LORVIRO.DB;
 namespace LORVIRO.Att
 {
 	/// <summary>

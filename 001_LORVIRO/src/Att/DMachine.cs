@@ -5,9 +5,6 @@ using DorroFen;
 using LORVIRO.FpSservice;
 using LORVIRO;
 using LORVIRO.Entity;
-using LORVIRO.Sys;
-using LORVIRO.ExceptionManagement;
-using LORVIRO.DB;
 using System.Net.NetworkInformation;
 using System.Collections.Concurrent;
 

@@ -7,6 +7,7 @@ using LORVIRO.Controls;
 using System.Globalization;
 
 namespace LORVIRO.AttForms {
+    using Att = LORVIRO.Res.Att;
     public partial class AttShiftRecordForm : BaseForm {
         #region Constructors
         public AttShiftRecordForm() {

@@ -3,9 +3,7 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using LORVIRO.Entity;
-using LORVIRO.Devices;
 using LORVIRO.Controls;
-using LORVIRO.Forms;
 
 namespace LORVIRO.AttForms
 {

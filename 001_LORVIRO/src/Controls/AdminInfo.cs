@@ -3,11 +3,8 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 
 using LORVIRO.Entity;
-using LORVIRO.Lib;
 using LORVIRO.Res;
 using RIMS.Controls;
-using RIMS.Entity;
-using RIMS.ES.Common;
 
 namespace LORVIRO.Controls
 {

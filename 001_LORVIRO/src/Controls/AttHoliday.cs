@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using LORVIRO.Entity;
-using LORVIRO.Lib;
 using LORVIRO.Res;
 
 namespace LORVIRO.Controls
 {
+    using Att = LORVIRO.Res.Att;
     public partial class AttHoliday : UserControl
     {
         /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using LORVIRO.Entity;
-using LORVIRO.Lib;
 
 namespace LORVIRO.Controls
 {

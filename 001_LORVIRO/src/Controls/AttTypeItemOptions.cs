@@ -386,7 +386,7 @@ namespace LORVIRO.Controls
             this.countTimeCheckBox = new System.Windows.Forms.CheckBox();
             this.nameLabel = new System.Windows.Forms.Label();
             this.valuePanel = new System.Windows.Forms.Panel();
-            this.cmdToolStrip = new LORVIRO.CmdToolStrip();
+            this.cmdToolStrip = new LORVIRO.Controls.CmdToolStrip();
             this.valuePanel.SuspendLayout();
             this.SuspendLayout();
             // 

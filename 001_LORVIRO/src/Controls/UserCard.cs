@@ -9,10 +9,9 @@ using System.Text;
 using System.Windows.Forms;
 using LORVIRO.Entity;
 using LORVIRO.Properties;
-using LORVIRO.Utility;
 using LORVIRO.Res;
-using LORVIRO.Annotations;
 using LORVIRO.UserForms;
+using Resources = LORVIRO.Properties.Resources;
 using System.Drawing.Drawing2D;
 
 namespace LORVIRO.Controls

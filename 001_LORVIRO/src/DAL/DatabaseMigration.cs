@@ -9,7 +9,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using LORVIRO.BLL;
 
 
 namespace LORVIRO.DAL
@@ -61,7 +60,7 @@ namespace LORVIRO.DAL
             else
             {
                 string pwd = Att.Utils.GetPassword(sourceConnectionString);
-                if (Utils.Is64bitOS())
+                if (Att.Utils.Is64bitOS())
                 {
                     SourceConnectionString=string.Format("Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Jet OLEDB:Database Password={1}", sourceConnectionString, pwd);
                 }
@@ -80,7 +79,7 @@ namespace LORVIRO.DAL
             {
                 string pwd = Att.Utils.GetPassword(destConnectionString);
 
-                if (Utils.Is64bitOS())
+                if (Att.Utils.Is64bitOS())
                 {
                     DestConnectionString=string.Format ("Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Jet OLEDB:Database Password={1}", destConnectionString, pwd);
                 }
@@ -317,7 +316,7 @@ namespace LORVIRO.DAL
                             // Once the first character reaches 'Z' the message is shown, but the
                             // id is still returned and used.
                             if (i == 90)
-                                Utils.ShowMessage("max dept rootNumber", MessageBoxIcon.Information);
+                                Att.Utils.ShowMessage("max dept rootNumber", MessageBoxIcon.Information);
 
                         }
                         else
@@ -486,7 +485,7 @@ namespace LORVIRO.DAL
             }
             else
             {
-                sourceConn = DbProviderFactories.GetFactory("System.Data.OleDb").CreateConnection();
+                sourceConn = OleDbFactory.Instance.CreateConnection();
             }
 
 
@@ -506,7 +505,7 @@ namespace LORVIRO.DAL
             }
             else
             {
-                destConn = DbProviderFactories.GetFactory("System.Data.OleDb").CreateConnection();
+                destConn = OleDbFactory.Instance.CreateConnection();
             }
 
 
@@ -551,7 +550,7 @@ namespace LORVIRO.DAL
             }
             else
             {
-                pra = DbProviderFactories.GetFactory("System.Data.OleDb").CreateParameter();
+                pra = OleDbFactory.Instance.CreateParameter();
             }
 
             return pra;

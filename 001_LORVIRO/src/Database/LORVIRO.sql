@@ -66,6 +66,9 @@ CREATE TABLE lorviro_Enroll (
     Password TEXT COLLATE NOCASE,
     Fingerprint TEXT COLLATE NOCASE,
     Enable YesNo DEFAULT 0,
+    AccessTimeZone Long,
+    ValidDate DateTime,
+    InvalidDate DateTime,
     PRIMARY KEY (DIN, BackupNumber)
 );
 

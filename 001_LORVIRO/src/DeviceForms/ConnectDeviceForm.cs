@@ -11,7 +11,7 @@ using LORVIRO.Res;
 
 namespace LORVIRO.DeviceForms
 {
-    public partial class ConnectDeviceForm : LORVIRO.Controls.LorviroForm
+    public partial class ConnectDeviceForm : LORVIRO.LorviroForm
     {
         private DateTime DeviceCreateDate;
         private int CurrentDN = 1;

@@ -7,7 +7,7 @@ using LORVIRO.Entity;
 using DorroFen;
 using LORVIRO.Att;
 using System.Net;
-using QUALATRA.Devices;
+using Device = LORVIRO.Entity.Device;
 using Riss.Devices;
 using Microsoft.Win32;
 using LORVIRO.Properties;
@@ -200,8 +200,8 @@ namespace LORVIRO.DeviceForms
             // The value is assigned while the designer range 1–9999 still applies. The Guider
             // bounds take effect only afterwards.
             dnNumericUpDown.Value = currentDevice.DN;
-            dnNumericUpDown.Minimum = Riss.Devices.Guider.OperableDeviceStartDN;
-            dnNumericUpDown.Maximum = Riss.Devices.Guider.OperableDeviceEndDN;
+            dnNumericUpDown.Minimum = Guider.OperableDeviceStartDN;
+            dnNumericUpDown.Maximum = Guider.OperableDeviceEndDN;
 
             communicateComboBox.SelectedIndex = currentDevice.Communication;
             // Setting SelectedIndex raises no event when the index is unchanged, so the panels are

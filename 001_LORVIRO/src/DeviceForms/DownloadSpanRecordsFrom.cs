@@ -4,8 +4,6 @@ using System.Drawing;
 
 using System.Windows.Forms;
 
-using LORVIRO.TransactionManager;
-using LORVIRO.DataModels;
 using System.Data.OleDb;
 
 namespace LORVIRO.DeviceForms

@@ -11,6 +11,8 @@ namespace LORVIRO.DeviceForms
     using LORVIRO.DAL;
     using LORVIRO.Entity;
     using LORVIRO.Res;
+    using Att = LORVIRO.Res.Att;
+    using Utils = LORVIRO.Att.Utils;
 
     /// <summary>
     /// This is the single attendance monitor window, reached through Instance. It shows every punch

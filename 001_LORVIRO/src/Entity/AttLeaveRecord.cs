@@ -196,7 +196,7 @@ namespace LORVIRO.Entity
                 {
                     // The operator is recorded only on the first save. Later edits keep the
                     // creator's UID while LastUpdatedDate still changes.
-                    LastUpdatedUID = LORVIRO.Entity.Guider.Operator.UID;
+                    LastUpdatedUID = LORVIRO.Guider.Operator.UID;
                 }
                 Providers.AttService.SaveAttLeaveRecord(this);
                 if (IsNew)

@@ -2,7 +2,6 @@ using Riss.Devices;
 using DorroFen;
 using LORVIRO.Att;
 using LORVIRO.Entity;
-using LORVIRO.DB;
 using System.Collections.Concurrent;
 using System.Web;
 

@@ -10,6 +10,8 @@ using LORVIRO.Att;
 using LORVIRO.Entity;
 using System.ComponentModel;
 using Riss.Devices;
+using User = LORVIRO.Entity.User;
+using Enroll = LORVIRO.Entity.Enroll;
 using System.Runtime.InteropServices;
 
 namespace LORVIRO.FpSservice

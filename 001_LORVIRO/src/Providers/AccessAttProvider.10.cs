@@ -422,11 +422,11 @@ namespace LORVIRO.Providers
                     DbParameter p0 = Provider.CreateParameter();
                     p0.ParameterName = "@UID";
                     p0.Value = user.UID;
-                    cmd.Parameters.Add(p0);
                     DbParameter p1 = Provider.CreateParameter();
                     p1.ParameterName = "@KeyValue";
                     p1.Value = keyValue;
                     cmd.Parameters.Add(p1);
+                    cmd.Parameters.Add(p0);
                     cmd.ExecuteNonQuery();
                 }
             }

@@ -15,7 +15,7 @@ namespace LORVIRO.Providers
     /// <summary>
     /// Provider-AccessAtt数据库提供程序。
     /// </summary>
-    public class AccessAttProvider : AttProvider
+    public partial class AccessAttProvider : AttProvider
     {
         /// <summary>
         /// Brings an older Access database up to the current schema and seeds default rows. Every

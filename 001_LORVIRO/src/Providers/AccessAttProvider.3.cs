@@ -264,7 +264,7 @@ namespace LORVIRO.Providers
                     }
 
                     sql = "insert into lorviro_ImageBin ([ID], [ImageData], [ImageName], [ImageType], [ImageLength], [CreateDate], [LastUpdatedUID], [LastUpdatedDate]) VALUES"
-                    + "(@ID, @ImageDate, @ImageName, @ImageType, @ImageLength, @CreateDate, @LastUpdatedUID, @LastUpdatedDate)";
+                    + "(@ID, @ImageData, @ImageName, @ImageType, @ImageLength, @CreateDate, @LastUpdatedUID, @LastUpdatedDate)";
                     cmm.CommandText = sql;
 
                     cmm.Parameters.Clear();

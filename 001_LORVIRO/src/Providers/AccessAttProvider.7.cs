@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 using LORVIRO.DAL;
-using LORVIRO.BLL;
 using LORVIRO.Entity;
 using LORVIRO.Att;
 using LORVIRO.Res;
@@ -274,6 +273,45 @@ namespace LORVIRO.Providers
                 }
             }
             return items;
+        }
+        /// <summary>
+        /// Gets one attendance rule list with its items, or null when no list has the id.
+        /// </summary>
+        public override AttRuleList GetRuleList(string ruleId)
+        {
+            AttRuleList item = null;
+            using (var cnDB = Provider.CreateConnection())
+            {
+                cnDB.ConnectionString = ConnectionString;
+                using (var cmDB = cnDB.CreateCommand())
+                {
+                    string commandText = "SELECT [RuleId], [RuleName], [IsVoid], [IsDefault], [Remark] FROM lorviro_RuleList Where RuleId=@RuleId";
+
+                    cmDB.CommandText = commandText;
+                    cmDB.CommandType = System.Data.CommandType.Text;
+
+                    var param1 = Provider.CreateParameter();
+                    param1.ParameterName = "@RuleId";
+                    param1.Value = ruleId ?? string.Empty;
+                    cmDB.Parameters.Add(param1);
+
+                    cnDB.Open();
+                    using (var dr = cmDB.ExecuteReader())
+                    {
+                        if (dr.Read())
+                        {
+                            item = new AttRuleList();
+                            item.ID = dr.GetString(0);
+                            item.Name = dr.GetString(1);
+                            item.IsVoid = dr.GetBoolean(2);
+                            item.IsDefault = dr.GetBoolean(3);
+                            item.Remark = dr.IsDBNull(4) ? string.Empty : dr.GetString(4);
+                        }
+                    }
+                }
+            }
+            if (item != null) GetRuleListItems(item);
+            return item;
         }
         /// <summary>
         /// Gets all items of the attendance rule list from database.

@@ -9,7 +9,6 @@ using System.Globalization;
 using LORVIRO.Entity;
 using LORVIRO.Core;
 using LORVIRO.Att;
-using LORVIRO.Dev;
 using LORVIRO.DAL;
 
 namespace LORVIRO.Providers
@@ -1009,7 +1008,7 @@ namespace LORVIRO.Providers
         {
             get
             {
-                return DbProviderFactories.GetFactory(providerName);
+                return System.Data.OleDb.OleDbFactory.Instance;
             }
         }
         #endregion
@@ -1148,7 +1147,7 @@ namespace LORVIRO.Providers
 
                 using (DbCommand dbCmd = dbConn.CreateCommand())
                 {
-                    string cmdText = "SELECT COUNT(UID) AS uid FROM lorviro_User WHERE IsLockedOut = " + isLockOut.ToString() + whereStr;
+                    string cmdText = "SELECT COUNT(UID) AS uid FROM lorviro_Users WHERE IsLockedOut = " + isLockOut.ToString() + whereStr;
 
                     dbCmd.CommandText = cmdText;
                     dbCmd.CommandType = CommandType.Text;

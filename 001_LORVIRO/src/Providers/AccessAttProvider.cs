@@ -3,10 +3,7 @@ using System.Data;
 using System.Data.Common;
 using System.Data.OleDb;
 using System.Collections.Generic;
-using LORVIRO.Common;
-using LORVIRO.Common.Base;
 using LORVIRO.Entity;
-using LORVIRO.Utilities;
 
 namespace LORVIRO.Providers
 {

@@ -9,7 +9,6 @@ using System.Reflection;
 
 using LORVIRO.Entity;
 using LORVIRO.DAL;
-using LORVIRO.Utility;
 
 namespace LORVIRO.Providers
 {
@@ -725,6 +724,43 @@ namespace LORVIRO.Providers
                 }
             }
             return lists;
+        }
+
+        /// <summary>
+        /// Gets one attendance rule list with its items, or null when no list has the id.
+        /// </summary>
+        public override AttRuleList GetRuleList(string ruleId)
+        {
+            AttRuleList list = null;
+
+            using (DbConnection pConnection = Provider.CreateConnection())
+            {
+                pConnection.ConnectionString = ConnectionString;
+                using (DbCommand cmd = pConnection.CreateCommand())
+                {
+                    cmd.CommandText = "SELECT [RuleId], [RuleName], [IsVoid], [IsDefault], [Remark] FROM lorviro_RuleList WHERE [RuleId] = @RuleId";
+                    cmd.CommandType = System.Data.CommandType.Text;
+                    DbParameter pRuleId = Provider.CreateParameter();
+                    pRuleId.ParameterName = "@RuleId";
+                    pRuleId.Value = ruleId ?? string.Empty;
+                    cmd.Parameters.Add(pRuleId);
+                    pConnection.Open();
+                    using (DbDataReader dr = cmd.ExecuteReader())
+                    {
+                        if (dr.Read())
+                        {
+                            list = new AttRuleList();
+                            list.ID = dr.GetString(0);
+                            list.Name = dr.GetString(1);
+                            list.IsVoid = dr.GetBoolean(2);
+                            list.IsDefault = dr.GetBoolean(3);
+                            list.Remark = dr.IsDBNull(4) ? string.Empty : dr.GetString(4);
+                        }
+                    }
+                }
+            }
+            if (list != null) GetRuleListItems(list);
+            return list;
         }
 
         private void GetRuleListItems(AttRuleList items)

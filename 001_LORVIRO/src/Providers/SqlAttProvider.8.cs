@@ -332,7 +332,7 @@ namespace LORVIRO.Providers
                     // The lock flag and department condition are joined into the SQL text as-is.
                     // deptCondition must already be a well-formed fragment that can follow the
                     // first condition.
-                    string strSql = "SELECT COUNT(UID) AS uid FROM lorviro_User WHERE IsLockedOut = " + isLockOut + strDept;
+                    string strSql = "SELECT COUNT(UID) AS uid FROM lorviro_Users WHERE IsLockedOut = " + (isLockOut ? 1 : 0) + strDept;
 
                     cmd.CommandText = strSql;
                     cmd.CommandType = CommandType.Text;
@@ -369,7 +369,7 @@ namespace LORVIRO.Providers
             string strDept = Utils.GetDeptCondition(deptId);
             // A bool concatenates as "True" or "False", so this yields text such as
             // "IsLockedOut=False".
-            string keyName = "IsLockedOut=" + isLockOut;  //获取列名
+            string keyName = "IsLockedOut=" + (isLockOut ? 1 : 0);  //获取列名
 
             //表示取得无部门人员
             if (all)
@@ -430,7 +430,7 @@ namespace LORVIRO.Providers
             List<User> users = new List<User>();
             string deptCondition = Utils.GetDeptCondition(deptId);
 
-            string aTable = "lorviro_User au inner join lorviro_UserEx e On u.UID=e.UID";//用到的数据表
+            string aTable = "lorviro_Users u inner join lorviro_UserEx e On u.UID=e.UID";//用到的数据表
             string keyName = "ID";//字段名
             string keyType = "int";//字段类型
             string orderName = "  DeptId, u.PIN";//排序依据
@@ -441,7 +441,7 @@ namespace LORVIRO.Providers
 
             // The condition is passed to the paging procedure as text, built the same way as in
             // GetUserCount.
-            string condition = " IsLockedOut = " + isLockOut + deptCondition;//查询条件
+            string condition = " IsLockedOut = " + (isLockOut ? 1 : 0) + deptCondition;//查询条件
 
             using (DbConnection cnn = Provider.CreateConnection())
             {

@@ -1,8 +1,6 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using LORVIRO.Att;
-using LORVIRO.ExceptionManagement;
-using LORVIRO.DB;
 using LORVIRO;
 namespace LORVIRO.Reports
 {

@@ -12,7 +12,7 @@ using Riss.Devices;
 using LORVIRO.Core;
 using LORVIRO.Att;
 using LORVIRO.Entity;
-using LORVIRO.Utility;
+using User = LORVIRO.Entity.User;
 
 namespace LORVIRO.Reports
 {

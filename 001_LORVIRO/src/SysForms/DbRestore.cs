@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using LORVIRO.DAL;
 using LORVIRO.Entity;
-using LORVIRO.BLL;
 using LORVIRO.Controls;
 
 namespace LORVIRO.SysForms

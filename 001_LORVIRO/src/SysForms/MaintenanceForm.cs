@@ -4,10 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Management;
-using LORVIRO.Components.RMdb;
-using LORVIRO.Comm;
 using LORVIRO.Res;
-using LORVIRO.Comm.ObjectCommonOp;
 using LORVIRO.Controls;
 using Riss.Log;
 

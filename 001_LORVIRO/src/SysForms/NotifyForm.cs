@@ -8,6 +8,7 @@ using LORVIRO.Res;
 
 namespace LORVIRO.SysForms
 {
+    using Att = LORVIRO.Res.Att;
     public partial class NotifyForm : Form
     {
         #region Fields

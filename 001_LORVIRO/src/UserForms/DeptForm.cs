@@ -6,7 +6,6 @@ using LORVIRO.Controls;
 using LORVIRO;
 using LORVIRO.Res;
 using LORVIRO.Entity;
-using LORVIRO.Util;
 namespace LORVIRO.UserForms
 {
     /// <summary>
@@ -332,7 +331,7 @@ namespace LORVIRO.UserForms
         {
             // The owner receives this form's position before it opens the user form, and this form
             // is then disposed.
-            if (Owner is Guider) { ((Owner as Guider).StrictLocation = Location); (Owner as Guider).ShowUmsForm(); }
+            if (Owner is Guider) { (Owner as Guider).StrictLocation = Location; (Owner as Guider).ShowUmsForm(); }
             BindDeptTreeView();
             Hide();
             Dispose();

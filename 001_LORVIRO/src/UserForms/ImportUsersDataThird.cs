@@ -7,7 +7,6 @@ using LORVIRO.Entity;
 using System.Drawing;
 using System.Collections;
 using LORVIRO.Att;
-using LORVIRO.BLL.Att;
 
 namespace LORVIRO.UserForms
 {

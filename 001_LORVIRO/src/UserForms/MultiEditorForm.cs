@@ -7,6 +7,7 @@ namespace LORVIRO.UserForms
     using LORVIRO.Att;
     using LORVIRO.Controls;
     using LORVIRO.Entity;
+    using Utils = LORVIRO.Att.Utils;
 
     /// <summary>
     /// Batch editor for users. Each tab confirms first, then writes one field for every user

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using LORVIRO.Att;
 using LORVIRO.Entity;
-using LORVIRO.Error;
 using System.Drawing;
 using LORVIRO.Controls;
 

@@ -1,0 +1,207 @@
+using System;
+using System.Collections.Generic;
+using LORVIRO.Providers;
+
+namespace LORVIRO.Entity
+{
+    /// <summary>
+    /// 班次：a working day made of one or more segments. IDs are "S" followed by 3 digits.
+    /// </summary>
+    [Serializable]
+    public class Shift : BaseEntity, IComparable<Shift>
+    {
+        private const string Prefix = "S";
+        private static object _SyncRoot = new object();
+        private static List<Shift> _shifts;
+
+        private string _id;
+        private string _name;
+        private string _remark;
+        private List<Segment> _segments = new List<Segment>();
+
+        public Shift()
+        {
+            _id = string.Empty;
+            _name = string.Empty;
+            _remark = string.Empty;
+        }
+
+        public string ID { get { return _id; } set { _id = value ?? string.Empty; } }
+        public string Name { get { return _name; } set { _name = value ?? string.Empty; } }
+        public string Remark { get { return _remark; } set { _remark = value ?? string.Empty; } }
+
+        /// <summary>
+        /// 班次包含的班段
+        /// </summary>
+        public List<Segment> Segments
+        {
+            get { return _segments; }
+            set { _segments = value ?? new List<Segment>(); }
+        }
+
+        /// <summary>
+        /// 标准工时: the sum of the segments' hours.
+        /// </summary>
+        public decimal TotalWorkHours
+        {
+            get
+            {
+                decimal total = decimal.Zero;
+                foreach (Segment s in _segments)
+                {
+                    if (s != null) total += s.TotalWorkHours;
+                }
+                return total;
+            }
+        }
+
+        internal static bool IsLoaded
+        {
+            get { return _shifts != null; }
+        }
+
+        /// <summary>
+        /// 所有班次，按编号排序
+        /// </summary>
+        public static List<Shift> Shifts
+        {
+            get
+            {
+                if (_shifts == null)
+                {
+                    lock (_SyncRoot)
+                    {
+                        if (_shifts == null)
+                        {
+                            List<Shift> list = AttService.GetAllShift();
+                            foreach (Shift s in list) s._segments.RemoveAll(delegate(Segment x) { return x == null; });
+                            list.Sort();
+                            list.TrimExcess();
+                            _shifts = list;
+                        }
+                    }
+                }
+                return _shifts;
+            }
+        }
+
+        public static Shift GetShift(string id)
+        {
+            if (id == null) return null;
+            foreach (Shift s in Shifts)
+            {
+                if (string.Equals(s.ID, id, StringComparison.OrdinalIgnoreCase)) return s;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The largest number of segments in one shift (at least 1): the number of time-pair
+        /// columns a report needs.
+        /// </summary>
+        public static int MaxTimeSegment()
+        {
+            int max = 1;
+            foreach (Shift s in Shifts)
+            {
+                if (s.Segments.Count > max) max = s.Segments.Count;
+            }
+            return max;
+        }
+
+        /// <summary>
+        /// Orders shifts by the start of work of their earliest segment.
+        /// </summary>
+        public static int CompareShiftBySegment(Shift x, Shift y)
+        {
+            if (x == null) return (y == null) ? 0 : -1;
+            if (y == null) return 1;
+            TimeSpan tx = FirstStart(x);
+            TimeSpan ty = FirstStart(y);
+            return tx.CompareTo(ty);
+        }
+
+        private static TimeSpan FirstStart(Shift shift)
+        {
+            TimeSpan first = TimeSpan.MaxValue;
+            foreach (Segment s in shift.Segments)
+            {
+                if (s != null && s.StartWorkTime.TimeOfDay < first) first = s.StartWorkTime.TimeOfDay;
+            }
+            return first;
+        }
+
+        private static string GetNewID()
+        {
+            int next = 1;
+            while (GetShift(Prefix + next.ToString().PadLeft(3, '0')) != null) next++;
+            return Prefix + next.ToString().PadLeft(3, '0');
+        }
+
+        public override void Save()
+        {
+            if (string.IsNullOrEmpty(Name)) throw new Exception(Res.Messages.ErrItemNameEmpty);
+            if (Segments.Count == 0) throw new Exception(Res.Messages.ErrSelectEmpty);
+            foreach (Shift s in Shifts)
+            {
+                if (ReferenceEquals(s, this) || (!IsNew && s.ID == ID)) continue;
+                if (s.Name == Name) throw new Exception(string.Format(Res.Messages.ErrItemNameRepeat, Name));
+            }
+            if (IsNew && (string.IsNullOrEmpty(ID) || GetShift(ID) != null)) ID = GetNewID();
+
+            AttService.SaveShift(this);
+
+            if (IsNew)
+            {
+                Shifts.Add(this);
+                Shifts.Sort();
+                IsNew = false;
+            }
+            else
+            {
+                UpdateData();
+            }
+            ClearErr();
+        }
+
+        public override void Delete()
+        {
+            if (IsNew) return;
+            AttService.DelShift(this);
+            Shifts.RemoveAll(delegate(Shift s) { return s.ID == ID; });
+            ClearErr();
+        }
+
+        protected override void UpdateData()
+        {
+            for (int i = 0; i < Shifts.Count; i++)
+            {
+                if (Shifts[i].ID == ID)
+                {
+                    Shifts[i] = this;
+                    break;
+                }
+            }
+            if (ShiftGroup.IsLoaded)
+            {
+                foreach (ShiftGroup g in ShiftGroup.ShiftGroups)
+                {
+                    for (int i = 0; i < g.Shifts.Count; i++)
+                    {
+                        if (g.Shifts[i] != null && g.Shifts[i].ID == ID) g.Shifts[i] = this;
+                    }
+                }
+            }
+        }
+
+        public override string ToString()
+        {
+            return _name;
+        }
+
+        public int CompareTo(Shift other)
+        {
+            return string.CompareOrdinal(ID, other.ID);
+        }
+    }
+}
