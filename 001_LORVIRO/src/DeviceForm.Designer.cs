@@ -641,6 +641,7 @@ namespace LORVIRO
             // reloadDeviceToolStripButton
             // 
             this.reloadDeviceToolStripButton.Image = LORVIRO.Res.Images.Refresh;
+            this.reloadDeviceToolStripButton.Visible = false;
             this.reloadDeviceToolStripButton.Text = "Reload";
             this.reloadDeviceToolStripButton.Name = "reloadDeviceToolStripButton";
             // 
@@ -855,7 +856,6 @@ namespace LORVIRO
             this.devicePanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.devicePanel.AutoScroll = true;
             this.devicePanel.BackColor = System.Drawing.Color.White;
-            this.devicePanel.ContextMenuStrip = this.deviceContextMenuStrip;
             this.devicePanel.Name = "devicePanel";
             this.devicePanel.TabIndex = 1;
             // 
@@ -4147,7 +4147,8 @@ namespace LORVIRO
             // 
             // DeviceForm
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            // Not font-scaled: the bell, timer and unlock-group rows added at run time keep their pixel
+            // sizes, so the flow panels that wrap them one row per line must keep theirs too.
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackgroundImage = null;
             this.ClientSize = new System.Drawing.Size(980, 620);

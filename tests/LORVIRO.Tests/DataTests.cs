@@ -27,11 +27,11 @@ namespace LORVIRO.Tests
             string output = AppDomain.CurrentDomain.BaseDirectory;
             _folder = Path.Combine(Path.GetTempPath(), "lorviro-data-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(_folder, "Database"));
-            foreach (string file in Directory.GetFiles(output, "*.dll"))
+            foreach (string file in Directory.GetFiles(output, "*.dll").Concat(Directory.GetFiles(output, "*.exe")))
                 File.Copy(file, Path.Combine(_folder, Path.GetFileName(file)));
             File.Copy(Find(output, "LORVIRO.sql", Path.Combine("001_LORVIRO", "src", "Database")), Path.Combine(_folder, "Database", "LORVIRO.sql"));
             string config = Path.Combine(_folder, "LORVIRO.Tests.dll.config");
-            File.Copy(Find(output, "LORVIRO.dll.config", "001_LORVIRO", "App.config"), config);
+            File.Copy(Find(output, "LORVIRO.exe.config", "001_LORVIRO", "App.config"), config);
 
             AppDomainSetup setup = new AppDomainSetup();
             setup.ApplicationBase = _folder;

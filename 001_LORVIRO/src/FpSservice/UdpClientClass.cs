@@ -48,7 +48,9 @@ namespace LORVIRO.FpSservice
 
         public UdpClientClass(string serverIp, int serverPort, int localPort, int timeout)
         {
-            SendDataServerIPE = new IPEndPoint(IPAddress.Parse(serverIp), serverPort);
+            // No address set yet means the service on this machine.
+            IPAddress address = string.IsNullOrEmpty(serverIp) ? IPAddress.Loopback : IPAddress.Parse(serverIp);
+            SendDataServerIPE = new IPEndPoint(address, serverPort);
             this.localPort = localPort;
             this.timeout = timeout;
             LocalListenPort = localPort;
@@ -116,7 +118,7 @@ namespace LORVIRO.FpSservice
 
         /// <summary>
         /// The header [command:1][length:int32][0:int32] (with a Connect's data inline), then
-        /// the data in continuation datagrams; an empty payload gets one empty datagram. The
+        /// the data in continuation datagrams (none for an empty payload). The
         /// service takes any datagram of 9 or more bytes with four zero bytes at 5 for a new
         /// header, so a piece that would look like one is cut to 8 bytes.
         /// </summary>
@@ -130,11 +132,6 @@ namespace LORVIRO.FpSservice
             if (inline) Array.Copy(data, 0, header, 9, data.Length);
             datagrams.Add(header);
             if (inline) return datagrams;
-            if (data.Length == 0)
-            {
-                datagrams.Add(new byte[0]);
-                return datagrams;
-            }
             int offset = 0;
             while (offset < data.Length)
             {

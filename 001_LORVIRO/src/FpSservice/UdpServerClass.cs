@@ -18,7 +18,7 @@ namespace LORVIRO.FpSservice
     /// (ClientInfo.SetReciveData). The reply is [length:int32][data] passed through
     /// EncrypData and sent in datagrams of at most MaxDatagram bytes. A datagram that does not
     /// fit (bad header, more data than announced) is refused and gets no reply.
-    /// An empty payload is announced by the header and followed by one empty datagram.
+    /// A header announcing no data is a complete request.
     /// </summary>
     public class UdpServerClass
     {
@@ -184,7 +184,14 @@ namespace LORVIRO.FpSservice
             ClientInfo info = GetClient(remote);
             if (!info.SetReciveData(data))
             {
-                return null;
+                // A header announcing no data is the whole request; any other false answer
+                // means more is awaited or the datagram was refused.
+                bool emptyRequest = data.Length >= 9 && BitConverter.ToInt32(data, 5) == 0
+                    && BitConverter.ToInt32(data, 1) == 0 && info.ReciveData != null && info.ReciveData.Length == 0;
+                if (!emptyRequest)
+                {
+                    return null;
+                }
             }
             if (info.CommandType == Command.Exist)
             {
