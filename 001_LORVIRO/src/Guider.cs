@@ -566,8 +566,14 @@ namespace LORVIRO
         /// is subscribed before BindDevices so later device changes rebuild the menu. The logo is
         /// shown before the location is captured.
         /// </summary>
+        // Under Mono, Load is raised again when a window hidden during its first Load is shown.
+        bool loaded;
+
         private void Guider_Load(object sender, EventArgs e)
         {
+            if (loaded)
+                return;
+            loaded = true;
             Utils.AutoUpdateDatabase();
             BindEvent();
 

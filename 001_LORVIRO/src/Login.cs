@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using System.Windows.Forms;
 using LORVIRO.Entity;
 using LORVIRO.Res;
@@ -83,6 +84,13 @@ namespace LORVIRO
                 guider.ExitApplication();
             else
                 Application.Exit();
+
+            // The quit message posted above can be taken by this dialog's own modal loop (Mono),
+            // leaving the program's main loop running with no window; ending it once more after
+            // the dialog has returned makes sure the process ends.
+            SynchronizationContext context = SynchronizationContext.Current;
+            if (context != null)
+                context.Post(delegate { Application.ExitThread(); }, null);
         }
         #endregion
 

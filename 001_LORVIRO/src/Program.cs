@@ -21,9 +21,25 @@ namespace LORVIRO
             bool isFpService;
             bool.TryParse(LORVIRO.DAL.Utils.GetAccessSettingsValue("isFpService"), out isFpService);
             if (isFpService)
+            {
+                // The main window brings the database up to date as it loads; the service window
+                // reads data while it is made, so the update runs first.
+                LORVIRO.Att.Utils.AutoUpdateDatabase();
                 Application.Run(new FpMaintenanceForm());
+            }
             else
-                Application.Run(new Guider());
+            {
+                // The Guider ends the program by disposing itself (its exit path, a refused
+                // log-in). Mono posts the quit message to the main form's window, which is gone
+                // by then, so the main form is let go first and the loop ended once more.
+                ApplicationContext context = new ApplicationContext(new Guider());
+                context.MainForm.Disposed += delegate
+                {
+                    context.MainForm = null;
+                    Application.ExitThread();
+                };
+                Application.Run(context);
+            }
         }
     }
 }

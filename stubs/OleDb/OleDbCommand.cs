@@ -3,7 +3,8 @@
 // A command runs one Access statement: JetSql rewrites it for SQLite, and the parameters are
 // bound by position, as Jet binds them: the distinct @names (or ?) in order of first use take
 // the parameters in the order they were added; their names are not looked at, and parameters
-// beyond those the statement uses are ignored. Errors come out as OleDbException.
+// beyond those the statement uses are ignored. Errors come out as OleDbException. On an Excel
+// connection the statement goes to the connection's ExcelWorkbook instead.
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
@@ -98,6 +99,9 @@ namespace System.Data.OleDb
 
         public override int ExecuteNonQuery()
         {
+            ExcelWorkbook workbook = OpenWorkbook("ExecuteNonQuery");
+            if (workbook != null)
+                return workbook.ExecuteNonQuery(_commandText, _parameters);
             SqliteConnection connection = OpenConnection("ExecuteNonQuery");
             int affected = -1;
             foreach (JetStatement statement in Translate())
@@ -138,6 +142,9 @@ namespace System.Data.OleDb
 
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
+            ExcelWorkbook workbook = OpenWorkbook("ExecuteReader");
+            if (workbook != null)
+                return workbook.ExecuteReader(_commandText, _parameters);
             SqliteConnection connection = OpenConnection("ExecuteReader");
             List<JetStatement> statements = Translate();
             if (statements.Count != 1 || statements[0].CheckOnly)
@@ -156,6 +163,18 @@ namespace System.Data.OleDb
                 command.Dispose();
                 throw Wrap(ex, statements[0]);
             }
+        }
+
+        /// <summary>The workbook of an open Excel connection; null for any other connection.</summary>
+        private ExcelWorkbook OpenWorkbook(string method)
+        {
+            if (_connection == null || _connection.Excel == null)
+                return null;
+            if (_commandType != CommandType.Text)
+                throw new NotSupportedException("Only CommandType.Text is served by the OLE DB stand-in.");
+            if (_commandText.Trim().Length == 0)
+                throw new InvalidOperationException(method + ": CommandText property has not been initialized");
+            return _connection.Excel;
         }
 
         private SqliteConnection OpenConnection(string method)

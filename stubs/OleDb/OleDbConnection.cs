@@ -3,8 +3,9 @@
 // The connection string is Jet's (Provider=...;Data Source=...\LORVIRO.mdb;Jet OLEDB:Database
 // Password=...): the .mdb path names a SQLite file. Backslashes become '/', since native SQLite
 // does not see Mono's MONO_IOMAP. Where the file is missing, it is made from the schema script
-// LORVIRO.sql in the same folder. The password is not checked. Excel data sources (Extended
-// Properties=Excel ...) are not served yet.
+// LORVIRO.sql in the same folder. The password is not checked. An Excel data source (Extended
+// Properties=Excel ...) is a workbook served by ExcelWorkbook (NPOI); it is written to its file
+// when the connection closes.
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
@@ -27,6 +28,7 @@ namespace System.Data.OleDb
         private string _connectionString = string.Empty;
         private string _dataSource = string.Empty;
         private SqliteConnection _inner;
+        private ExcelWorkbook _excel;
 
         public OleDbConnection()
         {
@@ -66,12 +68,18 @@ namespace System.Data.OleDb
 
         public override ConnectionState State
         {
-            get { return _inner != null && _inner.State == ConnectionState.Open ? ConnectionState.Open : ConnectionState.Closed; }
+            get { return _excel != null || _inner != null && _inner.State == ConnectionState.Open ? ConnectionState.Open : ConnectionState.Closed; }
         }
 
         internal SqliteConnection Inner
         {
             get { return _inner; }
+        }
+
+        /// <summary>The workbook of an open Excel connection; null for an Access one.</summary>
+        internal ExcelWorkbook Excel
+        {
+            get { return _excel; }
         }
 
         public override void Open()
@@ -91,14 +99,18 @@ namespace System.Data.OleDb
             string provider = Get(builder, "Provider");
             if (provider.Length == 0)
                 throw new ArgumentException("An OLE DB Provider was not specified in the ConnectionString.  An example would be, 'Provider=SQLOLEDB;'.");
-            if (Get(builder, "Extended Properties").IndexOf("Excel", StringComparison.OrdinalIgnoreCase) >= 0)
-                throw new NotSupportedException("Excel data sources are not served by the OLE DB stand-in yet.");
             if (provider.IndexOf("Microsoft.Jet.OLEDB", StringComparison.OrdinalIgnoreCase) < 0
                 && provider.IndexOf("Microsoft.ACE.OLEDB", StringComparison.OrdinalIgnoreCase) < 0)
                 throw new InvalidOperationException("The '" + provider + "' provider is not registered on the local machine.");
 
             string path = MapPath(Get(builder, "Data Source"));
             _dataSource = path;
+            string extendedProperties = Get(builder, "Extended Properties");
+            if (ExcelWorkbook.IsExcel(extendedProperties))
+            {
+                _excel = ExcelWorkbook.Open(path, extendedProperties);
+                return;
+            }
             if (!File.Exists(path))
                 CreateFromScript(path);
 
@@ -124,6 +136,12 @@ namespace System.Data.OleDb
 
         public override void Close()
         {
+            if (_excel != null)
+            {
+                ExcelWorkbook workbook = _excel;
+                _excel = null;
+                workbook.Save();
+            }
             if (_inner != null)
             {
                 _inner.Dispose();
@@ -146,6 +164,23 @@ namespace System.Data.OleDb
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
         {
             throw new NotSupportedException("Transactions are not used by the program and not served by the OLE DB stand-in.");
+        }
+
+        /// <summary>
+        /// The "Tables" schema of an Excel connection (the sheets); other schemas are not served.
+        /// </summary>
+        public override DataTable GetSchema(string collectionName)
+        {
+            return GetSchema(collectionName, null);
+        }
+
+        public override DataTable GetSchema(string collectionName, string[] restrictionValues)
+        {
+            if (State != ConnectionState.Open)
+                throw new InvalidOperationException("Invalid operation. The connection is closed.");
+            if (_excel != null && string.Equals(collectionName, "Tables", StringComparison.OrdinalIgnoreCase))
+                return _excel.GetTables();
+            throw new NotSupportedException("The schema '" + collectionName + "' is not served by the OLE DB stand-in.");
         }
 
         public new OleDbCommand CreateCommand()

@@ -181,11 +181,15 @@ namespace Riss.Devices
                         break;
                     case DeviceProperty.FunctionShutdown:
                         {
-                            // Int32 1 + action code: the terminal switches off until its file says Off="false".
+                            // Int32 1 + action code: 2 restarts the terminal (counted in Restarts), any
+                            // other code switches it off until its file says Off="false".
                             byte[] bytes = value as byte[];
                             if (bytes == null || bytes.Length < 8 || BitConverter.ToInt32(bytes, 0) != 1)
                                 return false;
-                            t.Root.SetAttributeValue("Off", true);
+                            if (BitConverter.ToInt32(bytes, 4) == 2)
+                                t.Root.SetAttributeValue("Restarts", TerminalFile.Int(t.Root, "Restarts") + 1);
+                            else
+                                t.Root.SetAttributeValue("Off", true);
                             opened = false;
                             break;
                         }

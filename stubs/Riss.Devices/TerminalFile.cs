@@ -5,7 +5,7 @@
 // name follows the link: "<ip>_<port>.xml" (TCP), "COM<n>.xml" (serial), "USB.xml" (USB),
 // "<serial number>.xml" (P2P). Layout, every part optional:
 // <Terminal DN="1" Password="0" ProductCode="ZDC2911" ClockOffset="seconds" Mac="0A-1B-2C-3D-4E-5F"
-//           Off="false" DisplayEncoding="0">
+//           Off="false" Restarts="0" DisplayEncoding="0">
 //   <Users><User DIN=".." UserName=".." Comment=".." Privilege=".." ... Enable="true"
 //               ValidDate="2024-01-01 00:00:00" InvalidDate="...">
 //     <Enroll EnrollType="mask" Password="digits" CardID="digits" Fingerprint="base64"/></User></Users>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.Windows.Forms;
 using System.Xml;
 using LORVIRO.Entity;
 
@@ -23,7 +22,7 @@ namespace LORVIRO.Att
         /// </summary>
         public static string FileName
         {
-            get { return Path.Combine(Application.StartupPath, "LocalUsers.xml"); }
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LocalUsers.xml"); }
         }
 
         /// <summary>

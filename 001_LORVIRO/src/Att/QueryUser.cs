@@ -41,10 +41,10 @@ namespace LORVIRO.Att
             {
                 // Re-evaluated on every read, so a language setting changed at run time takes
                 // effect at once; "Auto" counts as Chinese only when the Windows user language ID
-                // is 2052.
+                // is 2052 (the culture the system was started with: kernel32 is Windows-only).
                 this._chEnvironment = false;
                 string str = Settings.Default.Language;
-                if (str.Equals("zh-CN") || ( str.Equals("Auto") && GetUserDefaultLangID() == 2052))
+                if (str.Equals("zh-CN") || ( str.Equals("Auto") && System.Globalization.CultureInfo.InstalledUICulture.LCID == 2052))
                 {
                     this._chEnvironment = true;
                 }

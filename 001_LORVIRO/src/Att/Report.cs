@@ -24,6 +24,17 @@ namespace LORVIRO.Att
         }
 
         /// <summary>
+        /// A result value column: the reports colour a row by the non-zero cells of the columns
+        /// whose ValueType is decimal.
+        /// </summary>
+        private static void AddValueColumn(DataGridView grid, string tag, string header)
+        {
+            DataGridViewTextBoxColumn column = AddColumn(grid, tag, header, false);
+            // Mono's cells take the type from the template, not from the column.
+            column.ValueType = column.CellTemplate.ValueType = typeof(decimal);
+        }
+
+        /// <summary>
         /// Department, PIN, name, DIN and date: the first five cells of every report row.
         /// </summary>
         private static void AddUserColumns(DataGridView grid, bool sortable)
@@ -75,11 +86,11 @@ namespace LORVIRO.Att
             AddColumn(grid, "AttCounts", Res.Att.Times, false);
             foreach (AttTypeItem item in AttResultRecord.GetResultTypeItems())
             {
-                AddColumn(grid, item.ID, GetItemHeader(item), false);
+                AddValueColumn(grid, item.ID, GetItemHeader(item));
                 if (item.ID == "A01")
-                    AddColumn(grid, item.ID + "Days", GetItemHeader(item) + "(" + Res.Att.Day + ")", false);
+                    AddValueColumn(grid, item.ID + "Days", GetItemHeader(item) + "(" + Res.Att.Day + ")");
                 else if (item.ID == "G01" || item.ID == "G02")
-                    AddColumn(grid, item.ID + "Times", GetItemHeader(item) + "(" + Res.Att.Times + ")", false);
+                    AddValueColumn(grid, item.ID + "Times", GetItemHeader(item) + "(" + Res.Att.Times + ")");
             }
             AddColumn(grid, "Remark", Labels.Remark, false);
         }
@@ -96,11 +107,11 @@ namespace LORVIRO.Att
             AddColumn(grid, "AttCounts", Res.Att.Times, false);
             foreach (AttTypeItem item in AttResultRecord.GetResultTypeItems())
             {
-                AddColumn(grid, item.ID, GetItemHeader(item), false);
+                AddValueColumn(grid, item.ID, GetItemHeader(item));
                 if (item.ID == "A01")
-                    AddColumn(grid, item.ID + "Days", GetItemHeader(item) + "(" + Res.Att.Day + ")", false);
+                    AddValueColumn(grid, item.ID + "Days", GetItemHeader(item) + "(" + Res.Att.Day + ")");
                 if (item.ShowTimes)
-                    AddColumn(grid, item.ID + "Times", GetItemHeader(item) + "(" + Res.Att.Times + ")", false);
+                    AddValueColumn(grid, item.ID + "Times", GetItemHeader(item) + "(" + Res.Att.Times + ")");
             }
         }
 

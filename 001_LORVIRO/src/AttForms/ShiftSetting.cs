@@ -429,9 +429,10 @@ namespace LORVIRO.AttForms
             AttRuleForm attRuleForm = new AttRuleForm();
             attRuleForm.BindSegment();
             attRuleForm.Owner = this;
-            // The form hides itself while the rule form runs modally, with this form as owner.
-            this.Hide();
+            // The rule form runs modally over this one, which stays shown. Its return only hides
+            // it, and Mono then leaves its owner disabled.
             attRuleForm.ShowDialog(this);
+            this.Enabled = true;
         }
 
 

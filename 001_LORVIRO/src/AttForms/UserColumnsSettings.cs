@@ -65,6 +65,11 @@ namespace LORVIRO.AttForms
             // the reset link reads.
             if (userColumns.Count == 0)
                 userColumns = Utils.GetColumnValues(-65535, reportId, false);
+            // Without any saved set every column gets a width row, so that saving (which pairs
+            // row i with column i) keeps the widths the grid has.
+            if (userColumns.Count == 0)
+                foreach (DataGridViewColumn column in columns)
+                    userColumns.Add(new UserColumn() { ColumnName = column.Tag.ToString() });
 
             DataGridViewTextBoxColumn dataGridViewTextBoxColumn1 = new DataGridViewTextBoxColumn();
             DataGridViewTextBoxColumn dataGridViewTextBoxColumn2 = new DataGridViewTextBoxColumn();

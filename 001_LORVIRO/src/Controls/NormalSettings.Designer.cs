@@ -183,6 +183,7 @@ namespace LORVIRO.Controls
 			this.sDreplaceSysCheckBox.Checked = this.SysSetting.SdReplaceSys;
 			this.sysReplaceSdCheckBox.Checked = this.SysSetting.SysReplaceSd;
 			this.replaceCheckBox.Checked = this.SysSetting.ImageCompleted;
+			this.hexCardNoCheckBox.Checked = this.SysSetting.HexCardNo;
 			this.zdRadioButton.Checked = (this.SysSetting.ConnectorType == 0);
 			this.ocxRadioButton.Checked = (this.SysSetting.ConnectorType == 1);
 			this.zdRadioButton.CheckedChanged += new global::System.EventHandler(this.zdRadioButton_CheckedChanged);

@@ -131,7 +131,7 @@ namespace LORVIRO.DeviceForms
         /// <summary>
         /// Ends the window: its single instance is cleared and the window disposed (its closing
         /// only hides it, so it is disposed directly). The video variant stops its remote-command
-        /// listener first.
+        /// listener and its camera first.
         /// </summary>
         private void Release()
         {
@@ -146,6 +146,8 @@ namespace LORVIRO.DeviceForms
                 {
                     Utils.ExceptionManage(ex);
                 }
+                // Closing only hides the window, and turns its camera off.
+                videoForm.Close();
                 // Cleared through the setter; reading Instance would build a new window.
                 MonitorVForm.Instance = null;
             }

@@ -95,6 +95,12 @@ namespace LORVIRO.DeviceForms
         public void StopListenProcess()
         {
             serverBackgroundWorker.CancelAsync();
+            // Closing the socket ends the worker's blocking Receive, so the port is freed now.
+            if (_listener != null)
+            {
+                _listener.Close();
+                _listener = null;
+            }
             _listenerStatus = 0;
         }
 
@@ -342,7 +348,9 @@ namespace LORVIRO.DeviceForms
                 if (!Directory.Exists(dPath)) Directory.CreateDirectory(dPath);
                 string prefixName = string.Format("{0:yyMMdd-HHmmss}-{1}", record.Clock, record.DIN);
                 string fileName = string.Format("{0}\\{1}.jpg", dPath, prefixName);
-                ResultImage.Save(fileName);
+                // Written through a stream: the native image encoder does not see mapped paths.
+                using (FileStream fs = File.Create(fileName))
+                    ResultImage.Save(fs, ImageFormat.Jpeg);
 
                 byte[] resultImgData = GetResultImageByte(ResultImage);
                 string remarkData = string.Format("此为您绑定的 {0} 小朋友的实时抓拍接送记录，提醒您注意确认。", username);

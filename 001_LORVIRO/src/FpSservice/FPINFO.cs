@@ -36,6 +36,8 @@ namespace LORVIRO.FpSservice
         NotStarted = -4,
         InvalidSlot = -5,
         NotFound = -6,
+        BadQuality = -11,
+        NotSameFinger = -12,
         Full = -101,
         Repeat = -102
     }

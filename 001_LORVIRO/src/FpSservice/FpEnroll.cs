@@ -420,6 +420,9 @@ namespace LORVIRO.FpSservice
                 // when the UpLoadEnroll reply arrives.
                 if (CurrentFpProvider == FpProviders.UdpAttProvider)
                 {
+                    // The UpLoadUser reply reads the backup number from Password, so it is set
+                    // before the request goes out.
+                    CurrentUser.Password = fingerNumComboBox.SelectedIndex.ToString();
                     UdpUpLoad(CurrentUser);
                 }
                 else
@@ -1004,9 +1007,13 @@ namespace LORVIRO.FpSservice
                 ControlMessage = e.ProgressPercentage.ToString();
                 proccessIndex =(e.ProgressPercentage);
                 OnMessageChanged(this);
-                // The device is closed only when progress reaches 100.
+                // The device is closed only when progress reaches 100; the pushed users then join
+                // the reader page's list.
                 if (proccessIndex == 100)
+                {
                     CloseDevice();
+                    BindingLocalUser();
+                }
             }
         }
 

@@ -80,6 +80,8 @@ namespace LORVIRO.FpSservice
             titlePictureBox.Image = ruleImageList.Images["Normal"];
             rulePanel.Controls.Clear();
             rulePanel.Controls.Add(databaseSetting);
+            // Attached once, however often the page is shown.
+            databaseSetting.StateChanged -= dbMaintenance_StateChanged;
             databaseSetting.StateChanged += dbMaintenance_StateChanged;
         }
 

@@ -19,6 +19,19 @@ namespace LORVIRO.FpSservice
         {
             InitializeComponent();
             Translate();
+            Load += new EventHandler(FpService_Load);
+        }
+
+        /// <summary>
+        /// The program in fingerprint-service mode is the service: it starts when its window
+        /// first shows this page, once a local port is set.
+        /// </summary>
+        private void FpService_Load(object sender, EventArgs e)
+        {
+            if ((server == null || !server.IsRunning) && SysSettings.Instance.FpLocalPort > 0)
+            {
+                StartService(SysSettings.Instance.FpLocalPort);
+            }
         }
 
         /// <summary>
@@ -58,14 +71,19 @@ namespace LORVIRO.FpSservice
 
         private void startButton_Click(object sender, EventArgs e)
         {
+            int port = (int)portNumericUpDown.Value;
+            if (SysSettings.Instance.FpLocalPort != port)
+            {
+                SysSettings.Instance.FpLocalPort = port;
+                SysSettings.Instance.Save();
+            }
+            StartService(port);
+        }
+
+        private void StartService(int port)
+        {
             try
             {
-                int port = (int)portNumericUpDown.Value;
-                if (SysSettings.Instance.FpLocalPort != port)
-                {
-                    SysSettings.Instance.FpLocalPort = port;
-                    SysSettings.Instance.Save();
-                }
                 server = new UdpServerClass(IPAddress.Loopback, port);
                 server.MessageChanged += server_MessageChanged;
                 server.Start();

@@ -41,6 +41,8 @@ namespace LORVIRO.FpSservice
 
         public FpServiceBase()
         {
+            // The size of the window's page panel; a page whose designer sets no size keeps it.
+            Size = new System.Drawing.Size(640, 400);
             connectReaderBackgroundWorker = new BackgroundWorker();
             connectReaderBackgroundWorker.WorkerReportsProgress = true;
             connectReaderBackgroundWorker.DoWork += new DoWorkEventHandler(connectReaderBackgroundWorker_DoWork);

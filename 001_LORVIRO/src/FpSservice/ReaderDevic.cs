@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Drawing;
-using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using Riss.Devices.Reader;
 
@@ -33,7 +32,7 @@ namespace LORVIRO.FpSservice
 
         public static string SlotFile
         {
-            get { return Path.Combine(Application.StartupPath, "FpReader.dat"); }
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FpReader.dat"); }
         }
 
         /// <summary>
@@ -53,7 +52,7 @@ namespace LORVIRO.FpSservice
 
         public static int Open()
         {
-            RLYN060.SetDatabasePath(Application.StartupPath);
+            RLYN060.SetDatabasePath(AppDomain.CurrentDomain.BaseDirectory);
             int ret = RLYN060.Initialize();
             opened = ret >= 0;
             return ret;

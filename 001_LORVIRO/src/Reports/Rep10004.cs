@@ -849,10 +849,10 @@ namespace LORVIRO.Reports
             base.printBackgroundWorker_DoWork(sender, e); //计算打印列头
 
             int dayCount = (ToDate - FromDate).Days + 1;//获取时间列表
-            // Printing works from Users, not FitterUser. It reads leave records for all those
-            // users at once.
-            User[] us = new User[Users.Count];
-            Array.Copy(Users.ToArray(), us, Users.Count);
+            // Printing works from the users the query shows (FitterUser), as the export does. It
+            // reads leave records for all those users at once.
+            User[] us = new User[FitterUser.Count];
+            Array.Copy(FitterUser.ToArray(), us, FitterUser.Count);
             List<User> copyUsers = new List<User>();
             copyUsers.AddRange(us);
             List<ShiftRecord> shiftRecords = ShiftRecord.GetShiftRecords(copyUsers, FromDate, ToDate);

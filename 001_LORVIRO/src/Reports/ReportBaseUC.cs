@@ -263,7 +263,8 @@ namespace LORVIRO.Reports
             try
             {
                 UserSettings settings = Personality;
-                if (settings.FromDay > fromDateTimePicker.MinDate && settings.ToDay > fromDateTimePicker.MinDate
+                // Date.MinDateValue is the settings' "not set".
+                if (settings.FromDay > Att.Date.MinDateValue && settings.ToDay > Att.Date.MinDateValue
                     && settings.FromDay <= settings.ToDay)
                 {
                     from = settings.FromDay;
@@ -441,7 +442,7 @@ namespace LORVIRO.Reports
             int pages = TotalPages;
             positionToolStripTextBox.Text = positionPage.ToString();
             pageCountToolStripLabel.Text = "/ " + pages.ToString();
-            totalItemsToolStripLabel.Text = string.Format("{0}: {1}", Res.Labels.TotalItemCount, totalItems);
+            totalItemsToolStripLabel.Text = string.Format(Res.Labels.TotalItemCount, totalItems);
             moveFirstToolStripButton.Enabled = movePreviousToolStripButton.Enabled = positionPage > 1;
             moveNextToolStripButton.Enabled = moveLastToolStripButton.Enabled = positionPage < pages;
         }
@@ -605,6 +606,11 @@ namespace LORVIRO.Reports
                 return;
             }
             OnMessageSend(new ReportEventArgs(Res.Messages.OperateCompleted, 100));
+            if (PrinterSettings.InstalledPrinters.Count == 0)
+            {
+                PrintToFile();
+                return;
+            }
             using (PrintDocument document = new PrintDocument())
             using (PrintPreviewDialog preview = new PrintPreviewDialog())
             {
@@ -615,6 +621,47 @@ namespace LORVIRO.Reports
                 preview.Document = document;
                 preview.ShowDialog(this);
             }
+        }
+
+        /// <summary>
+        ///     Where no printer is installed the pages go to PNG files instead: an A4 page at 100
+        ///     dots per inch (printer units) with one-inch margins, the first page in the chosen
+        ///     file and the next ones beside it as name-2.png, name-3.png, ...
+        /// </summary>
+        private void PrintToFile()
+        {
+            string path;
+            using (SaveFileDialog dialog = new SaveFileDialog())
+            {
+                dialog.Filter = "PNG (*.png)|*.png";
+                dialog.DefaultExt = "png";
+                dialog.AddExtension = true;
+                dialog.FileName = reportView.Tag == null ? Res.Labels.Report : reportView.Tag.ToString();
+                if (dialog.ShowDialog(this) != DialogResult.OK) return;
+                path = dialog.FileName;
+            }
+            bool landscape = PrintHeaders.Count > 8;
+            Rectangle page = new Rectangle(0, 0, landscape ? 1169 : 827, landscape ? 827 : 1169);
+            Rectangle margins = Rectangle.Inflate(page, -100, -100);
+            string first = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(path)), Path.GetFileNameWithoutExtension(path));
+            document_BeginPrint(this, new PrintEventArgs());
+            bool more = true;
+            while (more)
+            {
+                using (Bitmap bitmap = new Bitmap(page.Width, page.Height))
+                {
+                    bitmap.SetResolution(100, 100);
+                    using (Graphics g = Graphics.FromImage(bitmap))
+                    {
+                        g.Clear(Color.White);
+                        PrintPageEventArgs args = new PrintPageEventArgs(g, margins, page, null);
+                        document_PrintPage(this, args);
+                        more = args.HasMorePages;
+                    }
+                    bitmap.Save(printPageNumber == 1 ? path : first + "-" + printPageNumber + ".png", System.Drawing.Imaging.ImageFormat.Png);
+                }
+            }
+            OnMessageSend(new ReportEventArgs(Res.Messages.OperateCompleted + ": " + path, 100));
         }
 
         private void document_BeginPrint(object sender, PrintEventArgs e)

@@ -55,13 +55,13 @@ namespace LORVIRO.UserForms
         }
 
         /// <summary>
-        /// The caption of a backup number: 0-9 the ten fingerprints, 10 password, 11 card,
-        /// 12 face, 13 photo.
+        /// The caption of a backup number: 0-9 the ten fingerprints (numbered as the list's
+        /// columns), 10 password, 11 card, 12 face, 13 photo.
         /// </summary>
         public static string EnrollName(int backupNumber)
         {
             if (backupNumber >= 0 && backupNumber <= 9)
-                return string.Format("{0} {1}", Labels.Fingerprint, backupNumber + 1);
+                return string.Format("{0} {1}", Labels.Fingerprint, backupNumber);
             switch (backupNumber)
             {
                 case 10:

@@ -423,6 +423,8 @@ namespace LORVIRO.UserForms
                         user.Birthday = Date.MinDateValue;
                         user.RuleId = string.Empty;
                         user.IDNumber = string.Empty;
+                        // The file holds no PIN; the DIN stands in for it, as for .dat files.
+                        user.PIN = user.DIN.ToString();
                         
                         user.EnrollsFromFile = enrollsFromFile;
                         BindUser(user, lvw_UserList.Items.Count);
@@ -483,6 +485,7 @@ namespace LORVIRO.UserForms
                             user.Birthday = Date.MinDateValue;
                             user.RuleId = string.Empty;
                             user.IDNumber = string.Empty;
+                            user.PIN = user.DIN.ToString();
 
                             user.EnrollsFromFile = enrollsFromFile;
                             userList.Add(user);
