@@ -1107,6 +1107,9 @@ namespace LORVIRO
         /// </summary>
         private void Guider_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // The program's own Application.Exit (restart, the close notice) is not held up.
+            if (e.CloseReason == CloseReason.ApplicationExitCall)
+                return;
             e.Cancel = true;
             switch (UserSettings.Instance.HideOrClose)
             {

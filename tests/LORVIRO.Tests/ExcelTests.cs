@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using LORVIRO.Entity;
+using LORVIRO.ImportForms;
 using LORVIRO.Providers;
 using LORVIRO.Reports;
 using LORVIRO.Res;
@@ -212,6 +213,50 @@ namespace LORVIRO.Tests
             third.ConvertExcelTable(file);
             DataRow row = third.GetTableData().Rows.Cast<DataRow>().Single();
             Assert.Equal("Excel Flo,880201,880201," + Labels.Female, row["Username"] + "," + row["PIN"] + "," + row["DIN"] + "," + row["Sex"]);
+        }
+
+        [Fact]
+        public void PunchImportTakesTheMappedColumnsAndRefusesUnknownUsersAndBadDates()
+        {
+            User user = NewUser(880301, "Excel Gus");
+            string file = Path.Combine(_folder, "punches.xls");
+            HSSFWorkbook workbook = new HSSFWorkbook();
+            ISheet sheet = workbook.CreateSheet("Punches");
+            string[][] cells =
+            {
+                new[] { "Staff code", "Day", "Hour", "Out", "Terminal" },
+                new[] { "880301", "2024-03-04", "08:01:00", "17:45:00", "2" },
+                new[] { "NOBODY", "2024-03-04", "09:00:00", "", "2" },
+                new[] { "880301", "2024-02-31", "12:00:00", "", "2" }
+            };
+            for (int r = 0; r < cells.Length; r++)
+            {
+                IRow row = sheet.CreateRow(r);
+                for (int c = 0; c < cells[r].Length; c++)
+                    row.CreateCell(c).SetCellValue(cells[r][c]);
+            }
+            using (FileStream stream = File.Create(file))
+                workbook.Write(stream);
+
+            // The wizard's punch import: the third page reads the sheet through the column
+            // map (a clock in Time or in a numbered column, as the daily clock-in table has
+            // them), the fourth imports the rows through the report.
+            ImportDataThird third = new ImportDataThird();
+            third.ColumnsKeyValue = new System.Collections.SortedList { { "PIN", "Staff code" }, { "Date", "Day" }, { "Time", "Hour" }, { "2", "Out" }, { "DN", "Terminal" } };
+            third.ConvertExcelTable(file);
+            ImportDataFourth fourth = new ImportDataFourth();
+            fourth.Report = new ReportBaseUC();
+            fourth.ImportDataTable = third.GetTableData();
+            fourth.StartImportDataProcess();
+            WaitFor(() => fourth.IsComplete);
+
+            DateTime day = new DateTime(2024, 3, 4);
+            List<AttRecord> punches = AttService.GetAttRecords(new List<User> { user }, day, day.AddDays(1));
+            Assert.Equal(new[] { "08:01:00/2", "17:45:00/2" }, punches.OrderBy(p => p.Clock).Select(p => p.Clock.ToString("HH:mm:ss") + "/" + p.DN).ToArray());
+            Assert.Equal("2", fourth.Controls.Find("failedRecordLabel", true)[0].Text);
+            foreach (AttRecord punch in punches)
+                AttService.DelAttRecord(punch);
+            user.Delete();
         }
     }
 }

@@ -89,5 +89,85 @@ namespace LORVIRO.Tests
             }
             Assert.Empty(broken);
         }
+    
+
+        /// <summary>
+        /// Every form and control whose designer code makes a ComponentResourceManager finds its
+        /// .resources under its type's name, and every key its designer code reads with GetObject
+        /// or GetString is there (ApplyResources names at least one entry of the control). Read
+        /// from the designer methods' IL, so a form added later is checked too.
+        /// </summary>
+        [Fact]
+        public void EveryDesignerResourceManagerFindsItsKeys()
+        {
+            Assembly assembly = typeof(LORVIRO.Res.Labels).Assembly;
+            var missing = new List<string>();
+            var checkedTypes = new List<string>();
+            foreach (Type type in assembly.GetTypes())
+            {
+                foreach (MethodInfo method in type.GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
+                {
+                    MethodBody body = method.GetMethodBody();
+                    byte[] il = body == null ? null : body.GetILAsByteArray();
+                    if (il == null)
+                    {
+                        continue;
+                    }
+                    // The keys of the resources the method's manager reads; null before a manager is made.
+                    HashSet<string> keys = null;
+                    string owner = null;
+                    for (int i = 10; i + 5 <= il.Length; i++)
+                    {
+                        MethodBase callee = Resolve(type.Module, il, i);
+                        if (callee == null)
+                        {
+                            continue;
+                        }
+                        if (il[i] == 0x73 && callee.DeclaringType == typeof(System.ComponentModel.ComponentResourceManager) && il[i - 10] == 0xD0)
+                        {
+                            owner = type.Module.ResolveType(BitConverter.ToInt32(il, i - 9)).FullName;
+                            checkedTypes.Add(owner);
+                            ResourceSet set = new ResourceManager(owner, assembly).GetResourceSet(System.Globalization.CultureInfo.InvariantCulture, true, false);
+                            // A key with a null value (ResXNullRef) is there all the same.
+                            keys = new HashSet<string>(set == null ? new string[0] : set.Cast<DictionaryEntry>().Select(e => (string)e.Key));
+                        }
+                        else if (keys != null && il[i - 5] == 0x72 && typeof(ResourceManager).IsAssignableFrom(callee.DeclaringType))
+                        {
+                            string key = type.Module.ResolveString(BitConverter.ToInt32(il, i - 4));
+                            bool found = callee.Name == "ApplyResources" ? keys.Any(k => k.StartsWith(key + ".", StringComparison.Ordinal)) : keys.Contains(key);
+                            if (!found)
+                            {
+                                missing.Add(owner + ": " + callee.Name + " " + key);
+                            }
+                        }
+                    }
+                }
+            }
+            Assert.True(missing.Count == 0, string.Join("\n", missing));
+            Assert.True(checkedTypes.Count >= 20, "only " + checkedTypes.Count + " designers found");
+        }
+
+        /// <summary>The method a call or newobj at i names, or null when i starts no such instruction.</summary>
+        private static MethodBase Resolve(Module module, byte[] il, int i)
+        {
+            if ((il[i] != 0x28 && il[i] != 0x6F && il[i] != 0x73) || i + 5 > il.Length)
+            {
+                return null;
+            }
+            int token = BitConverter.ToInt32(il, i + 1);
+            int table = token >> 24;
+            if (table != 0x06 && table != 0x0A && table != 0x2B)
+            {
+                return null;
+            }
+            try
+            {
+                return module.ResolveMethod(token);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
     }
 }

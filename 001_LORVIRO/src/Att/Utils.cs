@@ -601,12 +601,12 @@ namespace LORVIRO.Att
         }
 
         /// <summary>
-        /// Selects the segment, shift or group attId in the value box. False when the box holds
-        /// no such entry (an empty attId never matches).
+        /// Selects the segment, shift or group attId in the value box; an empty attId selects the
+        /// box's empty first entry. False when the box holds no such entry.
         /// </summary>
         public static bool SetShiftSegmentSelectedValue(ComboBox comboBox, string attId)
         {
-            if (string.IsNullOrEmpty(attId)) return false;
+            if (attId == null) return false;
             return SelectValue(comboBox, attId);
         }
 

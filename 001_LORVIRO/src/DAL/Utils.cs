@@ -76,7 +76,8 @@ namespace LORVIRO.DAL
                     LORVIRO.Providers.AttProviderSection section = config.GetSection(SectionName) as LORVIRO.Providers.AttProviderSection;
                     if (section == null) return false;
                     section.DefaultProvider = value;
-                    config.Save(ConfigurationSaveMode.Modified);
+                    // Full: Mono's Modified save drops the section's unchanged provider list.
+                    config.Save(ConfigurationSaveMode.Full);
                     ConfigurationManager.RefreshSection(SectionName);
                 }
                 else
@@ -117,8 +118,9 @@ namespace LORVIRO.DAL
                 LORVIRO.Providers.AttProviderSection section = ConfigurationManager.GetSection(SectionName) as LORVIRO.Providers.AttProviderSection;
                 return section == null ? string.Empty : section.DefaultProvider;
             }
-            string value = ConfigurationManager.AppSettings[key];
-            return value ?? string.Empty;
+            // Read from the file: Mono's RefreshSection does not reload values saved in this run.
+            KeyValueConfigurationElement element = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[key];
+            return element == null ? string.Empty : element.Value ?? string.Empty;
         }
 
         /// <summary>

@@ -232,8 +232,9 @@ namespace LORVIRO.DeviceForms
 
         private void communicateComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The designer also wires placeIdComboBox to this handler. Either way the link type is
-            // read from communicateComboBox.
+            // The designer also wires placeIdComboBox to this handler; a new place must not reset
+            // the address typed for the current link, so only a link change re-lays the panel.
+            if (sender == placeIdComboBox) return;
             SetCommunicationType(communicateComboBox.SelectedIndex);
         }
 

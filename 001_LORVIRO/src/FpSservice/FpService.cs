@@ -9,7 +9,8 @@ namespace LORVIRO.FpSservice
     /// <summary>
     /// The service page: starts and stops the fingerprint service (UdpServerClass) on this
     /// machine's loopback address and the local port of the settings (SysSettings.FpLocalPort),
-    /// and shows its state and the connected clients.
+    /// and shows its state and the connected clients. The service starts by itself when the
+    /// window first shows this page and a local port is set.
     /// </summary>
     public partial class FpService : FpServiceBase
     {

@@ -144,10 +144,13 @@ namespace LORVIRO.FpSservice
                 {
                     break;
                 }
-                ClientInfo request = Receive(remote, data);
-                if (request == null) continue;
+                ClientInfo request = null;
                 try
                 {
+                    // A datagram whose header cannot be taken (such as a length too large to
+                    // hold) is refused like any other.
+                    request = Receive(remote, data);
+                    if (request == null) continue;
                     byte[] reply = Process(request);
                     ClientInfo info = GetClient(remote);
                     info.SetSendData(reply);
@@ -156,7 +159,7 @@ namespace LORVIRO.FpSservice
                 }
                 catch (Exception ex)
                 {
-                    OnMessageChanged(string.Format("{0} {1}: {2}", remote, request.CommandType, ex.Message));
+                    OnMessageChanged(string.Format("{0} {1}: {2}", remote, request == null ? (object)"?" : request.CommandType, ex.Message));
                 }
             }
         }

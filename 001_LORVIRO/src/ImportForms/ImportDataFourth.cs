@@ -55,7 +55,7 @@ namespace LORVIRO.ImportForms
 
         public void SetTitleLabel()
         {
-            string str = Res.Labels.ImportTitleThree;
+            string str = Res.Labels.ImportTitleFour;
             str = str.Replace("4", "3");
             titleLabel.Text = str;
         }

@@ -9,16 +9,17 @@ namespace LORVIRO.ImportForms
 {
     /// <summary>
     /// Third step of the data-import wizard: shows the rows that will be imported. With a column
-    /// map from the second step (ColumnsKeyValue: target column -> spreadsheet header) the
-    /// table gets the target columns filled from the mapped headers; without one (punch and
-    /// leave imports skip the second step) the first sheet is taken as it is. Rows with every
-    /// used cell empty are dropped. The fourth step imports GetTableData().
+    /// map (ColumnsKeyValue: target column -> spreadsheet header; from the second step, or set by
+    /// the opener when the punch import skips it) the table gets the target columns filled from
+    /// the mapped headers; without one the first sheet is taken as it is. Rows with every used
+    /// cell empty are dropped. The fourth step imports GetTableData().
     /// </summary>
     public partial class ImportDataThird : ImportDataBase
     {
         /// <summary>
-        /// Key is the target column, value the spreadsheet header it is read from; an empty value
-        /// leaves that column out. Null takes the sheet's own columns.
+        /// Key is the target column, value the spreadsheet header it is read from; an empty value,
+        /// or a header the sheet doesn't have, leaves that column out. Null takes the sheet's own
+        /// columns.
         /// </summary>
         public SortedList ColumnsKeyValue;
 
@@ -55,8 +56,8 @@ namespace LORVIRO.ImportForms
 
         /// <summary>
         /// The rows of excelTable to import. With a map, a table of the mapped target columns
-        /// (text) read from their headers; without one, a copy of excelTable. A row whose used
-        /// cells are all empty is left out.
+        /// (text) read from their headers, for the headers the sheet has; without one, a copy of
+        /// excelTable. A row whose used cells are all empty is left out.
         /// </summary>
         public static DataTable ConvertTable(DataTable excelTable, SortedList columnsKeyValue)
         {
@@ -86,7 +87,9 @@ namespace LORVIRO.ImportForms
 
             for (int i = 0; i < columnsKeyValue.Count; i++)
             {
-                dataTable.Columns.Add(columnsKeyValue.GetKey(i).ToString(), typeof(string));
+                string header = columnsKeyValue.GetByIndex(i) as string;
+                if (!string.IsNullOrEmpty(header) && excelTable.Columns.Contains(header))
+                    dataTable.Columns.Add(columnsKeyValue.GetKey(i).ToString(), typeof(string));
             }
             foreach (DataRow row in excelTable.Rows)
             {

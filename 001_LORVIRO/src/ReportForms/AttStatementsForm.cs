@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using LORVIRO.AttForms;
 using LORVIRO.Controls;
 using LORVIRO.Entity;
+using LORVIRO.ImportForms;
 using LORVIRO.Reports;
 using LORVIRO.Res;
 
@@ -36,6 +37,16 @@ namespace LORVIRO.ReportForms
         /// </summary>
         private const int MaxSchedulingDays = 366;
 
+        /// <summary>
+        /// Imports punches from an Excel file (the data import wizard), beside the export.
+        /// </summary>
+        private ToolStripButton importToolStripButton;
+
+        /// <summary>
+        /// Clock columns (1, 2, ...) the punch import reads at least.
+        /// </summary>
+        private const int MinImportClocks = 24;
+
         #endregion
 
         #region Constructors
@@ -43,6 +54,13 @@ namespace LORVIRO.ReportForms
         public AttStatementsForm()
         {
             InitializeComponent();
+
+            importToolStripButton = new ToolStripButton();
+            importToolStripButton.Image = Res.Images.FromExcel;
+            importToolStripButton.ImageTransparentColor = Color.Magenta;
+            importToolStripButton.Name = "importToolStripButton";
+            importToolStripButton.Click += new EventHandler(importToolStripButton_Click);
+            statementsToolStrip.Items.Insert(statementsToolStrip.Items.IndexOf(exportToolStripButton) + 1, importToolStripButton);
 
             reports = new ReportBaseUC[] { rep10003, rep10004, rep10005 };
             foreach (ReportBaseUC report in reports)
@@ -75,6 +93,8 @@ namespace LORVIRO.ReportForms
             processToolStripButton.Text = Labels.Calculate;
             processToolStripButton.ToolTipText = Labels.AnalysisTips;
             exportToolStripButton.Text = Labels.Export;
+            importToolStripButton.Text = Labels.Import;
+            importToolStripButton.ToolTipText = Labels.ImportData;
             printToolStripButton.ToolTipText = Labels.Report;
             columnsToolStripButton.Text = Labels.SetColumnWidth;
             columnsToolStripButton.ToolTipText = Labels.SetShowColumnsAndWidth;
@@ -234,6 +254,7 @@ namespace LORVIRO.ReportForms
             ReportBaseUC report = CurrentReport;
             processToolStripButton.Enabled = (report == rep10003 || report == rep10004);
             exportToolStripButton.Enabled = (report != null);
+            importToolStripButton.Enabled = (report != null);
             printToolStripButton.Enabled = (report != null);
             columnsToolStripButton.Enabled = (report != null);
         }
@@ -273,6 +294,61 @@ namespace LORVIRO.ReportForms
                 ExportType exportType = (dialog.FilterIndex == 2) ? ExportType.Text : ExportType.Excel97;
                 report.Export(exportType, dialog.FileName);
             }
+        }
+
+        /// <summary>
+        /// The data import wizard for punches: choose the file, check the rows, import them
+        /// through the report (ReportBaseUC.ImportDataProcess). The punch import has no field
+        /// page (AttImport); the sheet's columns are taken by the headers the punch export
+        /// writes (GetImportColumns).
+        /// </summary>
+        private void importToolStripButton_Click(object sender, EventArgs e)
+        {
+            ReportBaseUC report = CurrentReport;
+            if (report == null || report.IsBusy) return;
+
+            using (ImportDataForm importForm = new ImportDataForm())
+            {
+                importForm.AttImport = true;
+                importForm.SetImportFormInfo(Labels.ImportData);
+                importForm.ThirdStepForm = new ImportDataThird();
+                importForm.ThirdStepForm.ColumnsKeyValue = GetImportColumns(report);
+                importForm.FourthStep = new ImportDataFourth();
+                importForm.FourthStep.Report = report;
+                importForm.FourthStep.SetTitleLabel();
+                importForm.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// The column map of the punch import: each REP10001 column (the layout of the punch
+        /// exports) read from the header its export writes (the caption without dots), and the
+        /// numbered clock columns of the daily clock-in table (1, 2, ... of REP10005: as many as
+        /// the report shows, at least MinImportClocks), so its export comes back in.
+        /// </summary>
+        private static System.Collections.SortedList GetImportColumns(ReportBaseUC report)
+        {
+            System.Collections.SortedList columns = new System.Collections.SortedList();
+            using (DataGridView grid = new DataGridView())
+            {
+                LORVIRO.Att.Report.CreateRep10001Columns(grid, false);
+                foreach (DataGridViewColumn column in grid.Columns)
+                {
+                    columns[column.Tag.ToString()] = column.HeaderText.Replace(".", string.Empty);
+                }
+            }
+            int clocks = MinImportClocks;
+            foreach (DataGridViewColumn column in report.ReportView.Columns)
+            {
+                int number;
+                if (column.Tag != null && int.TryParse(column.Tag.ToString(), out number) && number > clocks)
+                    clocks = number;
+            }
+            for (int i = 1; i <= clocks; i++)
+            {
+                columns[i.ToString()] = i.ToString();
+            }
+            return columns;
         }
 
         private void printToolStripButton_Click(object sender, EventArgs e)

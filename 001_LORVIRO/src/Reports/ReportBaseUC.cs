@@ -765,20 +765,169 @@ namespace LORVIRO.Reports
         #region Import
 
         /// <summary>
-        ///     Imports the rows of dtSource into the report's data, reporting ProcessResult progress
-        ///     through worker. A report that takes imported rows overrides this; the base imports
-        ///     nothing and reports every row as failed.
+        ///     Imports the punches of the data import wizard from the rows of dtSource, whose
+        ///     columns are named as the REP10001 columns (PIN or DIN, Date, Time, and optionally
+        ///     AttType, DN, Remark; ImportDataThird names them from the wizard's column map). A
+        ///     row holds one punch in Time, or, as the daily clock-in table REP10005 has them, one
+        ///     in each column numbered 1, 2, ... The user is found by PIN, or by DIN when the PIN
+        ///     is empty; a row whose user is unknown or whose date and times do not read as clocks
+        ///     is refused. A punch already stored
+        ///     for the user at that clock is replaced, as a download from a terminal does. Progress
+        ///     goes to worker as a ProcessResult after each row; a cancel request stops the import.
         /// </summary>
         public virtual void ImportDataProcess(BackgroundWorker worker, DataTable dtSource, DoWorkEventArgs e)
         {
-            int count = dtSource == null ? 0 : dtSource.Rows.Count;
-            ProcessResult result = new ProcessResult();
-            result.ProcessRecord = count;
-            result.SuccessRecord = 0;
-            result.FailedRecord = count;
-            result.Message = Res.Messages.ImportDataNotComplete + Environment.NewLine;
-            if (worker != null && worker.WorkerReportsProgress)
-                worker.ReportProgress(100, result);
+            int total = dtSource == null ? 0 : dtSource.Rows.Count;
+            int success = 0;
+            int failed = 0;
+            int operatorUid = Guider.Operator == null ? 0 : Guider.Operator.UID;
+            for (int i = 0; i < total; i++)
+            {
+                if (worker.CancellationPending)
+                {
+                    e.Cancel = true;
+                    break;
+                }
+                DataRow row = dtSource.Rows[i];
+                // A result a row: the progress handler runs later on the window's thread.
+                ProcessResult result = new ProcessResult();
+                result.ProcessRecord = i + 1;
+                result.Message = string.Empty;
+
+                string pin = GetImportCell(row, "PIN");
+                User user = null;
+                ulong din;
+                if (pin.Length > 0)
+                    user = User.GetUserByPIN(pin);
+                else if (ulong.TryParse(GetImportCell(row, "DIN"), out din))
+                    user = User.GetUserByDIN(din);
+                string day = GetImportCell(row, "Date");
+                List<string> times = new List<string>();
+                foreach (DataColumn column in dtSource.Columns)
+                {
+                    int number;
+                    string time = GetImportCell(row, column.ColumnName);
+                    if (time.Length > 0 && (column.ColumnName == "Time" || (int.TryParse(column.ColumnName, out number) && number > 0)))
+                        times.Add(time);
+                }
+                if (times.Count == 0)
+                    times.Add(string.Empty);
+                List<DateTime> clocks = new List<DateTime>();
+                string badTime = null;
+                foreach (string time in times)
+                {
+                    DateTime clock = GetImportClock(day, time);
+                    if (clock == Att.Date.MinDateValue)
+                        badTime = time;
+                    clocks.Add(clock);
+                }
+
+                if (user == null)
+                {
+                    failed++;
+                    result.Message = string.Format("{0} {1}: {2} - {3} {4}: {5}{6}", Res.Att.Row, i + 1, Res.Messages.ImportError,
+                        Res.Labels.PIN, pin.Length > 0 ? pin : GetImportCell(row, "DIN"), Res.Messages.DataNotExist, Environment.NewLine);
+                }
+                else if (badTime != null)
+                {
+                    failed++;
+                    result.Message = string.Format("{0} {1}: {2} - {3} {4} {5}{6}", Res.Att.Row, i + 1, Res.Messages.ImportError,
+                        Res.Messages.DateTime, day, badTime, Environment.NewLine);
+                }
+                else
+                {
+                    try
+                    {
+                        foreach (DateTime clock in clocks)
+                            SaveImportedRecord(row, user, clock, operatorUid);
+                        success++;
+                    }
+                    catch (Exception ex)
+                    {
+                        failed++;
+                        result.Message = string.Format("{0} {1}: {2} - {3}{4}", Res.Att.Row, i + 1, Res.Messages.ImportError, ex.Message, Environment.NewLine);
+                    }
+                }
+                result.SuccessRecord = success;
+                result.FailedRecord = failed;
+                worker.ReportProgress((int)((i + 1) * 100L / total), result);
+            }
+        }
+
+        private static void SaveImportedRecord(DataRow row, User user, DateTime clock, int operatorUid)
+        {
+            AttRecord record = new AttRecord();
+            record.DIN = user.DIN;
+            record.Clock = clock;
+            int dn;
+            if (int.TryParse(GetImportCell(row, "DN"), out dn))
+                record.DN = dn;
+            string type = GetImportAttTypeId(GetImportCell(row, "AttType"));
+            if (type != null)
+                record.AttTypeId = type;
+            record.Remark = GetImportCell(row, "Remark");
+            record.CollectDate = DateTime.Now;
+            record.LastUpdatedUID = operatorUid;
+            // Not new: Save removes a stored punch of the user at the same clock
+            // before writing this one, so importing a file twice adds nothing.
+            record.IsNew = false;
+            record.Save();
+        }
+
+        private static string GetImportCell(DataRow row, string column)
+        {
+            if (!row.Table.Columns.Contains(column) || row[column] == DBNull.Value) return string.Empty;
+            return Convert.ToString(row[column]).Trim();
+        }
+
+        /// <summary>
+        ///     The clock of a date cell and a time cell, each text or an Excel serial number; a
+        ///     date cell that holds a time as well is enough alone. MinDateValue when they don't
+        ///     read.
+        /// </summary>
+        private static DateTime GetImportClock(string dayText, string timeText)
+        {
+            DateTime day;
+            if (!TryReadImportDateTime(dayText, out day)) return Att.Date.MinDateValue;
+            if (timeText.Length == 0)
+                return (day.TimeOfDay.Ticks > 0) ? day : Att.Date.MinDateValue;
+            TimeSpan time;
+            DateTime clock;
+            if (TimeSpan.TryParse(timeText, out time) && time.Ticks >= 0 && time.TotalDays < 1)
+                return day.Date + time;
+            if (TryReadImportDateTime(timeText, out clock))
+                return day.Date + clock.TimeOfDay;
+            return Att.Date.MinDateValue;
+        }
+
+        private static bool TryReadImportDateTime(string text, out DateTime value)
+        {
+            if (DateTime.TryParse(text.Replace('/', '-'), out value) || DateTime.TryParse(text, out value)) return true;
+            double serial;
+            if (double.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out serial)
+                && serial > 0 && serial < 2958466)
+            {
+                value = DateTime.FromOADate(serial);
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        ///     The attendance type of a cell holding its ID (H01) or its name as the reports
+        ///     show it; null when empty or unknown, so the record keeps its default type.
+        /// </summary>
+        private static string GetImportAttTypeId(string text)
+        {
+            if (text.Length == 0) return null;
+            foreach (AttTypeItem item in AttTypeItem.AttTypeItems)
+            {
+                if (string.Equals(item.ID, text, StringComparison.OrdinalIgnoreCase)
+                    || string.Equals(Res.Att.ResourceManager.GetString(item.ID), text, StringComparison.OrdinalIgnoreCase)
+                    || string.Equals(Att.Utils.GetAttTypeItemName(item), text, StringComparison.OrdinalIgnoreCase))
+                    return item.ID;
+            }
+            return null;
         }
 
         #endregion
