@@ -600,9 +600,9 @@ namespace LORVIRO
             UserSettings.Instance.UDPPort = (int)nud_ListenPort.Value;
             if (cbo_SerialPort.Items.Count > 0)
             {
-                // Serial port names such as "COM3" are stored as the number alone, 3. A port name
-                // without the "COM" prefix makes Convert throw.
-                UserSettings.Instance.SerialPort = Convert.ToInt32(cbo_SerialPort.SelectedItem.ToString().Replace("COM", string.Empty));
+                // Serial port names such as "COM3" (or "/dev/ttyS3" under Mono) are stored as the
+                // number alone, 3.
+                UserSettings.Instance.SerialPort = Convert.ToInt32(System.Text.RegularExpressions.Regex.Replace(cbo_SerialPort.SelectedItem.ToString(), "\\D", string.Empty));
             }
             // Convert.ToInt32 of a null SelectedItem returns 0, so with no baud rate chosen the
             // saved baud rate is 0.
@@ -623,7 +623,7 @@ namespace LORVIRO
             {
                 for (int i = 0; i < cbo_SerialPort.Items.Count; i++)
                 {
-                    int tempPort = Convert.ToInt32(cbo_SerialPort.Items[i].ToString().Replace("COM", string.Empty));
+                    int tempPort = Convert.ToInt32(System.Text.RegularExpressions.Regex.Replace(cbo_SerialPort.Items[i].ToString(), "\\D", string.Empty));
                     if (UserSettings.Instance.SerialPort == tempPort)
                     {
                         cbo_SerialPort.SelectedIndex = i;

@@ -1062,7 +1062,7 @@ namespace LORVIRO.Att
         }
 
         /// <summary>
-        /// A downloaded log as an attendance record; its type comes from the verify mode.
+        /// A downloaded or live log as an attendance record; its type comes from the verify mode.
         /// </summary>
         public static void Convert(AttRecord record, DFRecord source)
         {
@@ -1074,6 +1074,9 @@ namespace LORVIRO.Att
             record.JobCode = source.JobCode;
             record.AntiPassback = source.Antipassback;
             record.AttTypeId = GetAttTypeIdByVerifyMode(source.VerifyMode);
+            // A live punch carries the terminal's MAC, which the monitors show and post.
+            if (source.ExtInfo != null)
+                record.Remark = source.ExtInfo;
         }
 
         /// <summary>
