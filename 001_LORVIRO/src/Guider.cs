@@ -561,14 +561,14 @@ namespace LORVIRO
         #endregion
 
         #region AppEvents
+        // Under Mono, Load is raised again when a window hidden during its first Load is shown.
+        bool loaded;
+
         /// <summary>
         /// Order matters here. The database update runs before anything reads data. DeviceChanged
         /// is subscribed before BindDevices so later device changes rebuild the menu. The logo is
         /// shown before the location is captured.
         /// </summary>
-        // Under Mono, Load is raised again when a window hidden during its first Load is shown.
-        bool loaded;
-
         private void Guider_Load(object sender, EventArgs e)
         {
             if (loaded)
@@ -1100,7 +1100,8 @@ namespace LORVIRO
             }
         }
         /// <summary>
-        /// The close box never closes the form directly, because e.Cancel is always set.
+        /// The close box never closes the form directly, because e.Cancel is set unless the
+        /// program itself exits.
         /// HideOrClose 0 hides the form and shows a notice, 1 exits, and 2 hides quietly; other
         /// values do nothing. UserSettingSaved prevents re-entry, because ExitApplication calls
         /// Close, which raises FormClosing again.

@@ -484,7 +484,18 @@ namespace LORVIRO.Tests
             holiday.Delete();
             holidays += "," + AttService.GetAllHoliday().Count(h => h.Name == "Spring");
 
-            return devices + ";" + enrolls + ";" + records + ";" + leaveText + ";" + holidays;
+            Log log = new Log();
+            log.IsNew = true;
+            log.TypeId = "LD04";
+            log.Contents = "backup.rdb";
+            log.UID = user.UID;
+            log.Save();
+            List<Log> logs = log.GetRemoteBackupLog(DateTime.Today, DateTime.Today.AddDays(1));
+            string logText = logs.Count + logs[0].Contents;
+            logs[0].Delete();
+            logText += "," + log.GetRemoteBackupLog(DateTime.Today, DateTime.Today.AddDays(1)).Count;
+
+            return devices + ";" + enrolls + ";" + records + ";" + leaveText + ";" + holidays + ";" + logText;
         }
     }
 
@@ -536,7 +547,7 @@ namespace LORVIRO.Tests
         [Fact]
         public void TerminalsEnrollsPunchesLeaveAndHolidays()
         {
-            Assert.Equal("Demo9,0;101234,0;108:59:30,1,0;1D01180,0;H0010503,0", _scenario.TerminalAndAttendance());
+            Assert.Equal("Demo9,0;101234,0;108:59:30,1,0;1D01180,0;H0010503,0;1backup.rdb,0", _scenario.TerminalAndAttendance());
         }
 
         [Fact]
