@@ -684,6 +684,7 @@ namespace LORVIRO
             IsGuiderLoaded = true;
             if (LoginForm.Visible)
                 return;
+            bool loggedIn = IsValid;
             ShowLoginForm();
             // The login step can end with this form disposed, in which case nothing more is shown.
             if (!this.IsDisposed)
@@ -711,6 +712,9 @@ namespace LORVIRO
                 WindowState = FormWindowState.Normal;
                 Activate();
                 Refresh();
+                // The backup policy is checked once, right after the log-in.
+                if (!loggedIn && IsValid)
+                    ShowBackupForm();
             }
         }
 

@@ -858,8 +858,9 @@ namespace LORVIRO.Tests
             List<Log> logs = AttService.GetAllLog().Where(l => l.TypeId == "LD04").ToList();
             string backedUp = File.Exists(backup) + "," + Messages() + "," + logs.Count(l => l.Contents == backup && l.OperateResult);
 
-            // Policy: automatic every 7 days to a folder, then the main window's check backs up
-            // when the span has passed and not before.
+            // Policy: automatic every 7 days to a folder, then the check after the log-in backs up
+            // when the span has passed and not before, skips when set to never, and in reminder
+            // mode opens the policy window, which backs up at once when switched to automatic.
             LORVIRO.SysForms.BackupDatabaseForm policy = Open(new LORVIRO.SysForms.BackupDatabaseForm());
             Get<RadioButton>(policy, "autoRadioButton").Checked = true;
             Get<TextBox>(policy, "databasePathTextBox").Text = Folder("Auto");
@@ -868,16 +869,21 @@ namespace LORVIRO.Tests
             System.Collections.Specialized.StringDictionary stored = AttService.LoadSettings();
             string rule = stored["databasebackupmethods"] + "," + stored["databaseautobackupspan"] + "," + (stored["autobackuppath"] == Folder("Auto"));
             Guider guider = new Guider();
+            Action logIn = delegate { Guider.IsValid = false; guider.ShowMainGuider(); };
             SysSettings.Instance.LastDatabaseBackupDate = DateTime.Now.AddDays(-3);
-            Call(guider, "ShowBackupForm");
+            logIn();
             rule += "," + Directory.GetFiles(Folder("Auto")).Length;
             SysSettings.Instance.LastDatabaseBackupDate = DateTime.Now.AddDays(-8);
-            Call(guider, "ShowBackupForm");
+            logIn();
             rule += "," + Directory.GetFiles(Folder("Auto")).Length + "," + ((DateTime.Now - SysSettings.Instance.LastDatabaseBackupDate).TotalMinutes < 1);
             SysSettings.Instance.DatabaseBackupMethods = 1;
             SysSettings.Instance.LastDatabaseBackupDate = DateTime.Now.AddDays(-8);
-            Call(guider, "ShowBackupForm");
+            logIn();
             rule += "," + Directory.GetFiles(Folder("Auto")).Length;
+            SysSettings.Instance.DatabaseBackupMethods = 0;
+            _onForm = f => { Get<RadioButton>(f, "autoRadioButton").Checked = true; Click(f, "okButton_Click"); };
+            Answering(logIn);
+            rule += "," + Directory.GetFiles(Folder("Auto")).Length + "," + SysSettings.Instance.DatabaseBackupMethods;
             guider.Dispose();
 
             // Restore: the user deleted after the backup comes back.
@@ -1115,7 +1121,7 @@ namespace LORVIRO.Tests
         [Fact]
         public void DatabaseIsBackedUpRestoredCleanedMigratedAndImported()
         {
-            Same("True,Database backup success,1;2,7,True,0,1,True,1;1,True;2023,Warning Do you want to Delete the Records？|Operate Success;1,Are you sure to perform this operation?|Operate Completed;Ivy,Depot,11=880011,True,1,1,0,Are you sure to perform this operation?|Operate Completed", _scenario.Database());
+            Same("True,Database backup success,1;2,7,True,0,1,True,1,2,2;1,True;2023,Warning Do you want to Delete the Records？|Operate Success;1,Are you sure to perform this operation?|Operate Completed;Ivy,Depot,11=880011,True,1,1,0,Are you sure to perform this operation?|Operate Completed", _scenario.Database());
         }
 
         [Fact]

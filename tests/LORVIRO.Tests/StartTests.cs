@@ -337,7 +337,8 @@ namespace LORVIRO.Tests
         }
 
         /// <summary>
-        /// Clicks a button; message boxes it shows are closed. Returns how many there were.
+        /// Clicks a button; message boxes it shows are closed. Returns how many there were. The
+        /// backup reminder that follows the first log-in is closed too.
         /// </summary>
         private static int Click(object owner, string name)
         {
@@ -353,6 +354,8 @@ namespace LORVIRO.Tests
                         boxes++;
                         form.Close();
                     }
+                    else if (form is LORVIRO.SysForms.BackupDatabaseForm && form.Visible)
+                        form.Close();
                 }
             };
             closer.Start();
