@@ -8,43 +8,19 @@ namespace LORVIRO.Entity
     /// 区域（设备安装地点）。IDs are "P" followed by 3 digits (P001, P002 ...).
     /// </summary>
     [Serializable]
-    public class Place : BaseEntity, IComparable<Place>
+    public class Place : CodedItem<Place>
     {
         private static object _SyncRoot = new object();
         private static List<Place> _places;
 
-        private string _id;
-        private string _name;
         private string _deptId;
-        private string _remark;
         private DateTime _lastUpdatedDate;
         private int _lastUpdatedUID;
 
         public Place()
         {
-            _id = string.Empty;
-            _name = string.Empty;
             _deptId = string.Empty;
-            _remark = string.Empty;
             _lastUpdatedDate = DateTime.Now;
-        }
-
-        /// <summary>
-        /// 区域编号
-        /// </summary>
-        public string ID
-        {
-            get { return _id; }
-            set { _id = value ?? string.Empty; }
-        }
-
-        /// <summary>
-        /// 区域名称
-        /// </summary>
-        public string Name
-        {
-            get { return _name; }
-            set { _name = value ?? string.Empty; }
         }
 
         /// <summary>
@@ -54,12 +30,6 @@ namespace LORVIRO.Entity
         {
             get { return _deptId; }
             set { _deptId = value ?? string.Empty; }
-        }
-
-        public string Remark
-        {
-            get { return _remark; }
-            set { _remark = value ?? string.Empty; }
         }
 
         public DateTime LastUpdatedDate
@@ -100,81 +70,23 @@ namespace LORVIRO.Entity
 
         public static Place GetPlace(string id)
         {
-            if (id == null) return null;
-            foreach (Place p in Places)
-            {
-                if (string.Equals(p.ID, id, StringComparison.OrdinalIgnoreCase)) return p;
-            }
-            return null;
+            return Find(Places, id);
         }
 
-        /// <summary>
-        /// The first free number: P001, P002, P004 gives P003.
-        /// </summary>
-        private static string GetNewID()
-        {
-            int next = 1;
-            while (GetPlace("P" + next.ToString().PadLeft(3, '0')) != null) next++;
-            return "P" + next.ToString().PadLeft(3, '0');
-        }
+        protected override string Prefix { get { return "P"; } }
 
-        public override void Save()
+        protected override List<Place> Items { get { return Places; } }
+
+        protected override void Store()
         {
-            if (string.IsNullOrEmpty(Name)) throw new Exception(Res.Messages.ErrItemNameEmpty);
-            foreach (Place p in Places)
-            {
-                if (ReferenceEquals(p, this) || (!IsNew && p.ID == ID)) continue;
-                if (p.Name == Name) throw new Exception(string.Format(Res.Messages.ErrItemNameRepeat, Name));
-            }
-            if (IsNew && (string.IsNullOrEmpty(ID) || GetPlace(ID) != null)) ID = GetNewID();
             LastUpdatedDate = DateTime.Now;
             LastUpdatedUID = Guider.Operator == null ? -1 : Guider.Operator.UID;
-
             AttService.SavePlace(this);
-
-            if (IsNew)
-            {
-                Places.Add(this);
-                Places.Sort();
-                IsNew = false;
-            }
-            else
-            {
-                UpdateData();
-            }
-            ClearErr();
         }
 
-        public override void Delete()
+        protected override void Remove()
         {
-            if (IsNew) return;
             AttService.DelPlace(this);
-            Places.RemoveAll(delegate(Place p) { return p.ID == ID; });
-            ClearErr();
-        }
-
-        protected override void UpdateData()
-        {
-            for (int i = 0; i < Places.Count; i++)
-            {
-                if (Places[i].ID == ID)
-                {
-                    Places[i] = this;
-                    return;
-                }
-            }
-            Places.Add(this);
-            Places.Sort();
-        }
-
-        public override string ToString()
-        {
-            return _name;
-        }
-
-        public int CompareTo(Place other)
-        {
-            return string.CompareOrdinal(ID, other.ID);
         }
     }
 }

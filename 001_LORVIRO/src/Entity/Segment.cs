@@ -11,14 +11,11 @@ namespace LORVIRO.Entity
     /// Times carry only their time of day; the date part is a fixed day.
     /// </summary>
     [Serializable]
-    public class Segment : BaseEntity, IComparable<Segment>
+    public class Segment : CodedItem<Segment>
     {
-        private const string Prefix = "E";
         private static object _SyncRoot = new object();
         private static List<Segment> _segments;
 
-        private string _id;
-        private string _name;
         private string _typeId;
         private DateTime _beginAttTime;
         private DateTime _endAttTime;
@@ -34,16 +31,12 @@ namespace LORVIRO.Entity
         private decimal _resultDays;
         private decimal _deductMinutes;
         private string _color;
-        private string _remark;
         private bool _crossDays;
 
         public Segment()
         {
-            _id = string.Empty;
-            _name = string.Empty;
             _typeId = string.Empty;
             _color = string.Empty;
-            _remark = string.Empty;
             _startWorkTime = Date.MinDateValue.AddHours(9);
             _offWorkTime = Date.MinDateValue.AddHours(18);
             _beginAttTime = _startWorkTime.AddHours(-0.5);
@@ -56,13 +49,6 @@ namespace LORVIRO.Entity
         }
 
         #region 属性
-        public string ID { get { return _id; } set { _id = value ?? string.Empty; } }
-
-        /// <summary>
-        /// 班段名称
-        /// </summary>
-        public string Name { get { return _name; } set { _name = value ?? string.Empty; } }
-
         /// <summary>
         /// 考勤类型项（AttTypeItem.ID）counted for time worked in this segment
         /// </summary>
@@ -123,8 +109,6 @@ namespace LORVIRO.Entity
         /// </summary>
         public string Color { get { return _color; } set { _color = value ?? string.Empty; } }
 
-        public string Remark { get { return _remark; } set { _remark = value ?? string.Empty; } }
-
         /// <summary>
         /// 跨天（下班时间在次日）
         /// </summary>
@@ -174,12 +158,7 @@ namespace LORVIRO.Entity
 
         public static Segment GetSegment(string id)
         {
-            if (id == null) return null;
-            foreach (Segment s in Segments)
-            {
-                if (string.Equals(s.ID, id, StringComparison.OrdinalIgnoreCase)) return s;
-            }
-            return null;
+            return Find(Segments, id);
         }
 
         /// <summary>
@@ -192,56 +171,23 @@ namespace LORVIRO.Entity
             return x.StartWorkTime.TimeOfDay.CompareTo(y.StartWorkTime.TimeOfDay);
         }
 
-        private static string GetNewID()
-        {
-            int next = 1;
-            while (GetSegment(Prefix + next.ToString().PadLeft(3, '0')) != null) next++;
-            return Prefix + next.ToString().PadLeft(3, '0');
-        }
+        protected override string Prefix { get { return "E"; } }
 
-        public override void Save()
-        {
-            if (string.IsNullOrEmpty(Name)) throw new Exception(Res.Messages.ErrItemNameEmpty);
-            foreach (Segment s in Segments)
-            {
-                if (ReferenceEquals(s, this) || (!IsNew && s.ID == ID)) continue;
-                if (s.Name == Name) throw new Exception(string.Format(Res.Messages.ErrItemNameRepeat, Name));
-            }
-            if (IsNew && (string.IsNullOrEmpty(ID) || GetSegment(ID) != null)) ID = GetNewID();
+        protected override List<Segment> Items { get { return Segments; } }
 
+        protected override void Store()
+        {
             AttService.SaveSegment(this);
-
-            if (IsNew)
-            {
-                Segments.Add(this);
-                Segments.Sort();
-                IsNew = false;
-            }
-            else
-            {
-                UpdateData();
-            }
-            ClearErr();
         }
 
-        public override void Delete()
+        protected override void Remove()
         {
-            if (IsNew) return;
             AttService.DelSegment(this);
-            Segments.RemoveAll(delegate(Segment s) { return s.ID == ID; });
-            ClearErr();
         }
 
         protected override void UpdateData()
         {
-            for (int i = 0; i < Segments.Count; i++)
-            {
-                if (Segments[i].ID == ID)
-                {
-                    Segments[i] = this;
-                    break;
-                }
-            }
+            base.UpdateData();
             // Shifts hold the segment objects themselves; they follow the saved one.
             if (Shift.IsLoaded)
             {
@@ -253,16 +199,6 @@ namespace LORVIRO.Entity
                     }
                 }
             }
-        }
-
-        public override string ToString()
-        {
-            return _name;
-        }
-
-        public int CompareTo(Segment other)
-        {
-            return string.CompareOrdinal(ID, other.ID);
         }
     }
 }

@@ -8,27 +8,12 @@ namespace LORVIRO.Entity
     /// 班次：a working day made of one or more segments. IDs are "S" followed by 3 digits.
     /// </summary>
     [Serializable]
-    public class Shift : BaseEntity, IComparable<Shift>
+    public class Shift : CodedItem<Shift>
     {
-        private const string Prefix = "S";
         private static object _SyncRoot = new object();
         private static List<Shift> _shifts;
 
-        private string _id;
-        private string _name;
-        private string _remark;
         private List<Segment> _segments = new List<Segment>();
-
-        public Shift()
-        {
-            _id = string.Empty;
-            _name = string.Empty;
-            _remark = string.Empty;
-        }
-
-        public string ID { get { return _id; } set { _id = value ?? string.Empty; } }
-        public string Name { get { return _name; } set { _name = value ?? string.Empty; } }
-        public string Remark { get { return _remark; } set { _remark = value ?? string.Empty; } }
 
         /// <summary>
         /// 班次包含的班段
@@ -87,12 +72,7 @@ namespace LORVIRO.Entity
 
         public static Shift GetShift(string id)
         {
-            if (id == null) return null;
-            foreach (Shift s in Shifts)
-            {
-                if (string.Equals(s.ID, id, StringComparison.OrdinalIgnoreCase)) return s;
-            }
-            return null;
+            return Find(Shifts, id);
         }
 
         /// <summary>
@@ -131,57 +111,29 @@ namespace LORVIRO.Entity
             return first;
         }
 
-        private static string GetNewID()
-        {
-            int next = 1;
-            while (GetShift(Prefix + next.ToString().PadLeft(3, '0')) != null) next++;
-            return Prefix + next.ToString().PadLeft(3, '0');
-        }
+        protected override string Prefix { get { return "S"; } }
 
-        public override void Save()
+        protected override List<Shift> Items { get { return Shifts; } }
+
+        protected override void Validate()
         {
-            if (string.IsNullOrEmpty(Name)) throw new Exception(Res.Messages.ErrItemNameEmpty);
             if (Segments.Count == 0) throw new Exception(Res.Messages.ErrSelectEmpty);
-            foreach (Shift s in Shifts)
-            {
-                if (ReferenceEquals(s, this) || (!IsNew && s.ID == ID)) continue;
-                if (s.Name == Name) throw new Exception(string.Format(Res.Messages.ErrItemNameRepeat, Name));
-            }
-            if (IsNew && (string.IsNullOrEmpty(ID) || GetShift(ID) != null)) ID = GetNewID();
-
-            AttService.SaveShift(this);
-
-            if (IsNew)
-            {
-                Shifts.Add(this);
-                Shifts.Sort();
-                IsNew = false;
-            }
-            else
-            {
-                UpdateData();
-            }
-            ClearErr();
         }
 
-        public override void Delete()
+        protected override void Store()
         {
-            if (IsNew) return;
+            AttService.SaveShift(this);
+        }
+
+        protected override void Remove()
+        {
             AttService.DelShift(this);
-            Shifts.RemoveAll(delegate(Shift s) { return s.ID == ID; });
-            ClearErr();
         }
 
         protected override void UpdateData()
         {
-            for (int i = 0; i < Shifts.Count; i++)
-            {
-                if (Shifts[i].ID == ID)
-                {
-                    Shifts[i] = this;
-                    break;
-                }
-            }
+            base.UpdateData();
+            // Shift groups hold the shift objects themselves; they follow the saved one.
             if (ShiftGroup.IsLoaded)
             {
                 foreach (ShiftGroup g in ShiftGroup.ShiftGroups)
@@ -192,16 +144,6 @@ namespace LORVIRO.Entity
                     }
                 }
             }
-        }
-
-        public override string ToString()
-        {
-            return _name;
-        }
-
-        public int CompareTo(Shift other)
-        {
-            return string.CompareOrdinal(ID, other.ID);
         }
     }
 }

@@ -9,27 +9,12 @@ namespace LORVIRO.Entity
     /// IDs are "G" followed by 3 digits.
     /// </summary>
     [Serializable]
-    public class ShiftGroup : BaseEntity, IComparable<ShiftGroup>
+    public class ShiftGroup : CodedItem<ShiftGroup>
     {
-        private const string Prefix = "G";
         private static object _SyncRoot = new object();
         private static List<ShiftGroup> _shiftGroups;
 
-        private string _id;
-        private string _name;
-        private string _remark;
         private List<Shift> _shifts = new List<Shift>();
-
-        public ShiftGroup()
-        {
-            _id = string.Empty;
-            _name = string.Empty;
-            _remark = string.Empty;
-        }
-
-        public string ID { get { return _id; } set { _id = value ?? string.Empty; } }
-        public string Name { get { return _name; } set { _name = value ?? string.Empty; } }
-        public string Remark { get { return _remark; } set { _remark = value ?? string.Empty; } }
 
         /// <summary>
         /// 班组包含的班次
@@ -72,75 +57,26 @@ namespace LORVIRO.Entity
 
         public static ShiftGroup GetShiftGroup(string id)
         {
-            if (id == null) return null;
-            foreach (ShiftGroup g in ShiftGroups)
-            {
-                if (string.Equals(g.ID, id, StringComparison.OrdinalIgnoreCase)) return g;
-            }
-            return null;
+            return Find(ShiftGroups, id);
         }
 
-        private static string GetNewID()
-        {
-            int next = 1;
-            while (GetShiftGroup(Prefix + next.ToString().PadLeft(3, '0')) != null) next++;
-            return Prefix + next.ToString().PadLeft(3, '0');
-        }
+        protected override string Prefix { get { return "G"; } }
 
-        public override void Save()
+        protected override List<ShiftGroup> Items { get { return ShiftGroups; } }
+
+        protected override void Validate()
         {
-            if (string.IsNullOrEmpty(Name)) throw new Exception(Res.Messages.ErrItemNameEmpty);
             if (Shifts.Count == 0) throw new Exception(Res.Messages.ErrSelectEmpty);
-            foreach (ShiftGroup g in ShiftGroups)
-            {
-                if (ReferenceEquals(g, this) || (!IsNew && g.ID == ID)) continue;
-                if (g.Name == Name) throw new Exception(string.Format(Res.Messages.ErrItemNameRepeat, Name));
-            }
-            if (IsNew && (string.IsNullOrEmpty(ID) || GetShiftGroup(ID) != null)) ID = GetNewID();
+        }
 
+        protected override void Store()
+        {
             AttService.SaveShiftGroup(this);
-
-            if (IsNew)
-            {
-                ShiftGroups.Add(this);
-                ShiftGroups.Sort();
-                IsNew = false;
-            }
-            else
-            {
-                UpdateData();
-            }
-            ClearErr();
         }
 
-        public override void Delete()
+        protected override void Remove()
         {
-            if (IsNew) return;
             AttService.DelShiftGroup(this);
-            ShiftGroups.RemoveAll(delegate(ShiftGroup g) { return g.ID == ID; });
-            ClearErr();
-        }
-
-        protected override void UpdateData()
-        {
-            for (int i = 0; i < ShiftGroups.Count; i++)
-            {
-                if (ShiftGroups[i].ID == ID)
-                {
-                    ShiftGroups[i] = this;
-                    return;
-                }
-            }
-        }
-
-        public override string ToString()
-        {
-            return _name;
-        }
-
-        public int CompareTo(ShiftGroup other)
-        {
-            return string.CompareOrdinal(ID, other.ID);
         }
     }
 }
