@@ -1073,5 +1073,126 @@ namespace LORVIRO
         }
 
         #endregion
+
+        #region 定时下载记录 Log scheduler
+
+        private CheckBox[] LogSchedulerTimeCheckBoxes
+        {
+            get { return new CheckBox[] { logS1TimeCheckBox, logS2TimeCheckBox, logS3TimeCheckBox, logS4TimeCheckBox, logS5TimeCheckBox }; }
+        }
+
+        private DateTimePicker[] LogSchedulerTimePickers
+        {
+            get { return new DateTimePicker[] { logS1TimePicker, logS2TimePicker, logS3TimePicker, logS4TimePicker, logS5TimePicker }; }
+        }
+
+        /// <summary>
+        /// The log-scheduler tab is filled each time it is shown, so it lists the terminals as
+        /// they are now.
+        /// </summary>
+        private void deviceOptionsInTabControl_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (deviceOptionsInTabControl.SelectedTab == logSchedulerTabPage)
+                InitLogSchedulerControls();
+        }
+
+        /// <summary>
+        /// Fills the log-scheduler tab from UserSettings.LogSchedulerSettings, the string that
+        /// Guider.ProcessLogScheduler reads ("on,period,day,10 run times,DNs..."), and from the
+        /// scheduler options in SysSettings.
+        /// </summary>
+        private void InitLogSchedulerControls()
+        {
+            string[] split = (UserSettings.Instance.LogSchedulerSettings ?? string.Empty).Split(',');
+            bool stored = split.Length >= 13;
+            enabledLogSchedulerRadioButton.Checked = stored && split[0] == "1";
+            disabledLogSchedulerRadioButton.Checked = !enabledLogSchedulerRadioButton.Checked;
+            logSchedulerPeriodComboBox.SelectedIndex = stored ? System.Convert.ToInt32(split[1]) : 0;
+            if (stored && logSchedulerPeriodDayComboBox.Items.Count > 0)
+                logSchedulerPeriodDayComboBox.SelectedIndex = System.Convert.ToInt32(split[2]);
+            for (int i = 0; i < LogSchedulerTimeCheckBoxes.Length; i++)
+            {
+                string time = stored ? split[3 + i] : string.Empty;
+                LogSchedulerTimeCheckBoxes[i].Checked = time != string.Empty;
+                if (time != string.Empty)
+                    LogSchedulerTimePickers[i].Value = DateTime.Today.Add(TimeSpan.Parse(time));
+            }
+
+            logSchedulerDeviceCheckedListBox.Items.Clear();
+            foreach (Device device in Device.Devices)
+            {
+                if (device.DN < Guider.OperableDeviceStartDN || device.DN > Guider.OperableDeviceEndDN) continue;
+                bool selected = stored && Array.IndexOf(split, device.DN.ToString(), 13) >= 0;
+                logSchedulerDeviceCheckedListBox.Items.Add(Res.Labels.Device + "#" + device.DN, selected);
+            }
+
+            logSchedulerSyncTimeCheckBox.Checked = SysSettings.Instance.SyncDeviceTimeInLogScheduler;
+            logSchedulerWriteToFilesCheckBox.Checked = SysSettings.Instance.WriteToFilesInLogScheduler != 0;
+            writeToFilesTextRadioButton.Checked = SysSettings.Instance.WriteToFilesInLogScheduler == 2;
+            writeToFilesExcelRadioButton.Checked = !writeToFilesTextRadioButton.Checked;
+            getRecordPhotoInLogSchedulerCheckBox.Checked = SysSettings.Instance.GetRecordPhotoInLogScheduler;
+            emptyRecordsInLogSchedulerCheckBox.Checked = SysSettings.Instance.EmptyRecordsInLogScheduler;
+        }
+
+        /// <summary>
+        /// The day selector follows the period: weekdays numbered as DayOfWeek (Sunday 0) for
+        /// every week, days 1 to 31 (index 0 is the 1st) for every month, none otherwise.
+        /// </summary>
+        private void logSchedulerPeriodComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            logSchedulerPeriodDayComboBox.Items.Clear();
+            if (logSchedulerPeriodComboBox.SelectedIndex == 1)
+                logSchedulerPeriodDayComboBox.Items.AddRange(new object[] { Res.Labels.Sunday, Res.Labels.Monday, Res.Labels.Tuesday,
+                    Res.Labels.Wednesday, Res.Labels.Thursday, Res.Labels.Friday, Res.Labels.Saturday });
+            else if (logSchedulerPeriodComboBox.SelectedIndex == 2)
+                for (int day = 1; day <= 31; day++) logSchedulerPeriodDayComboBox.Items.Add(day.ToString());
+            logSchedulerPeriodDayComboBox.Enabled = logSchedulerPeriodDayComboBox.Items.Count > 0;
+            if (logSchedulerPeriodDayComboBox.Enabled) logSchedulerPeriodDayComboBox.SelectedIndex = 0;
+        }
+
+        private void logSchedulerDeviceSelectAllLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            for (int i = 0; i < logSchedulerDeviceCheckedListBox.Items.Count; i++)
+                logSchedulerDeviceCheckedListBox.SetItemChecked(i, true);
+        }
+
+        private void logSchedulerDeviceSelectInvertLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            for (int i = 0; i < logSchedulerDeviceCheckedListBox.Items.Count; i++)
+                logSchedulerDeviceCheckedListBox.SetItemChecked(i, !logSchedulerDeviceCheckedListBox.GetItemChecked(i));
+        }
+
+        /// <summary>
+        /// Stores the tab in the form ProcessLogScheduler reads, and has the main window start or
+        /// stop its scheduler with it.
+        /// </summary>
+        private void applyLogSchedulerLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            List<string> fields = new List<string>();
+            fields.Add(enabledLogSchedulerRadioButton.Checked ? "1" : "0");
+            fields.Add(Math.Max(0, logSchedulerPeriodComboBox.SelectedIndex).ToString());
+            fields.Add(Math.Max(0, logSchedulerPeriodDayComboBox.SelectedIndex).ToString());
+            for (int i = 0; i < 10; i++)
+            {
+                bool used = i < LogSchedulerTimeCheckBoxes.Length && LogSchedulerTimeCheckBoxes[i].Checked;
+                fields.Add(used ? LogSchedulerTimePickers[i].Value.ToString("HH:mm") : string.Empty);
+            }
+            foreach (string item in logSchedulerDeviceCheckedListBox.CheckedItems)
+                fields.Add(item.Substring(item.LastIndexOf('#') + 1));
+            UserSettings.Instance.LogSchedulerSettings = string.Join(",", fields.ToArray());
+            Utils.SaveSettings();
+
+            SysSettings.Instance.SyncDeviceTimeInLogScheduler = logSchedulerSyncTimeCheckBox.Checked;
+            SysSettings.Instance.WriteToFilesInLogScheduler = !logSchedulerWriteToFilesCheckBox.Checked ? 0 : writeToFilesTextRadioButton.Checked ? 2 : 1;
+            SysSettings.Instance.GetRecordPhotoInLogScheduler = getRecordPhotoInLogSchedulerCheckBox.Checked;
+            SysSettings.Instance.EmptyRecordsInLogScheduler = emptyRecordsInLogSchedulerCheckBox.Checked;
+            SysSettings.Instance.Save();
+
+            Guider guider = Owner as Guider;
+            if (guider != null) guider.RunLogScheduler();
+            Utils.ShowMessage(Res.Messages.OperateSuccess, MessageBoxIcon.Information);
+        }
+
+        #endregion
     }
 }

@@ -897,6 +897,7 @@ namespace LORVIRO
             this.deviceOptionsInTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.deviceOptionsInTabControl.Name = "deviceOptionsInTabControl";
             this.deviceOptionsInTabControl.TabIndex = 0;
+            this.deviceOptionsInTabControl.SelectedIndexChanged += new System.EventHandler(this.deviceOptionsInTabControl_SelectedIndexChanged);
             // 
             // accessControlInTabControl
             // 
@@ -2026,6 +2027,7 @@ namespace LORVIRO
             this.logSchedulerPeriodComboBox.Size = new System.Drawing.Size(120, 21);
             this.logSchedulerPeriodComboBox.Name = "logSchedulerPeriodComboBox";
             this.logSchedulerPeriodComboBox.TabIndex = 0;
+            this.logSchedulerPeriodComboBox.SelectedIndexChanged += new System.EventHandler(this.logSchedulerPeriodComboBox_SelectedIndexChanged);
             // 
             // logSchedulerPeriodDayComboBox
             // 
@@ -2157,6 +2159,7 @@ namespace LORVIRO
             this.logSchedulerDeviceSelectAllLinkLabel.Location = new System.Drawing.Point(10, 176);
             this.logSchedulerDeviceSelectAllLinkLabel.Name = "logSchedulerDeviceSelectAllLinkLabel";
             this.logSchedulerDeviceSelectAllLinkLabel.TabIndex = 1;
+            this.logSchedulerDeviceSelectAllLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.logSchedulerDeviceSelectAllLinkLabel_LinkClicked);
             // 
             // logSchedulerDeviceSelectInvertLinkLabel
             // 
@@ -2164,6 +2167,7 @@ namespace LORVIRO
             this.logSchedulerDeviceSelectInvertLinkLabel.Location = new System.Drawing.Point(100, 176);
             this.logSchedulerDeviceSelectInvertLinkLabel.Name = "logSchedulerDeviceSelectInvertLinkLabel";
             this.logSchedulerDeviceSelectInvertLinkLabel.TabIndex = 2;
+            this.logSchedulerDeviceSelectInvertLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.logSchedulerDeviceSelectInvertLinkLabel_LinkClicked);
             // 
             // logSchedulerSyncTimePictureBox
             // 
@@ -2256,6 +2260,7 @@ namespace LORVIRO
             this.applyLogSchedulerLink.Location = new System.Drawing.Point(600, 426);
             this.applyLogSchedulerLink.Name = "applyLogSchedulerLink";
             this.applyLogSchedulerLink.TabIndex = 10;
+            this.applyLogSchedulerLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.applyLogSchedulerLink_LinkClicked);
             // 
             // monitorTabPage
             // 

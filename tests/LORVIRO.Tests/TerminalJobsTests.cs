@@ -496,13 +496,30 @@ namespace LORVIRO.Tests
             Until(() => _guider.UmsForm.Visible);
             string sync = string.Join(" ", TerminalFile(path).Descendants("User").Select(u => (string)u.Attribute("DIN"))) + "," + Messages();
 
-            // Collection now: new punches, the clock set, the terminal emptied.
+            // Collection now, set on the log-scheduler tab: every day at this minute and the next,
+            // this terminal, clock synchronised and terminal emptied. Apply stores it and the main
+            // window's scheduler collects at once.
             foreach (AttRecord r in AttService.GetAllRecord()) AttService.Provider.DelAttRecord(r);
-            UserSettings.Instance.LogSchedulerSettings = "1,0,0," + DateTime.Now.ToString("HH:mm") + "," + DateTime.Now.AddMinutes(1).ToString("HH:mm") + ",,,,,,,,," + device.DN;
-            SysSettings.Instance.SyncDeviceTimeInLogScheduler = true;
-            SysSettings.Instance.EmptyRecordsInLogScheduler = true;
-            Press(_guider, "RunLogScheduler", null);
-            string scheduled = Punches() + "," + TerminalFile(path).Attribute("ClockOffset").Value + "," + TerminalFile(path).Descendants("Record").Count();
+            DeviceForm form = OpenDeviceForm(null);
+            DateTime now = DateTime.Now;
+            Get<TabControl>(form, "deviceOptionsInTabControl").SelectedTab = Get<TabPage>(form, "logSchedulerTabPage");
+            Get<RadioButton>(form, "enabledLogSchedulerRadioButton").Checked = true;
+            Get<ComboBox>(form, "logSchedulerPeriodComboBox").SelectedIndex = 1;
+            Get<ComboBox>(form, "logSchedulerPeriodDayComboBox").SelectedIndex = (int)now.DayOfWeek;
+            Get<CheckBox>(form, "logS1TimeCheckBox").Checked = Get<CheckBox>(form, "logS3TimeCheckBox").Checked = true;
+            Get<DateTimePicker>(form, "logS1TimePicker").Value = now;
+            Get<DateTimePicker>(form, "logS3TimePicker").Value = now.AddMinutes(1);
+            Call(form, "logSchedulerDeviceSelectAllLinkLabel_LinkClicked", null, null);
+            Get<CheckBox>(form, "logSchedulerSyncTimeCheckBox").Checked = Get<CheckBox>(form, "emptyRecordsInLogSchedulerCheckBox").Checked = true;
+            Press(form, "applyLogSchedulerLink_LinkClicked", null);
+            Until(() => !Busy(_guider));
+            string stored = UserSettings.Instance.LogSchedulerSettings == "1,1," + (int)now.DayOfWeek + "," + now.ToString("HH:mm") + ",," + now.AddMinutes(1).ToString("HH:mm") + ",,,,,,,," + device.DN
+                ? "stored" : UserSettings.Instance.LogSchedulerSettings;
+            string scheduled = stored + "," + Messages() + "," + Punches() + "," + TerminalFile(path).Attribute("ClockOffset").Value + "," + TerminalFile(path).Descendants("Record").Count();
+            Get<RadioButton>(form, "disabledLogSchedulerRadioButton").Checked = true;
+            Press(form, "applyLogSchedulerLink_LinkClicked", null);
+            scheduled += "," + Get<Timer>(_guider, "logSchedulerTimer").Enabled;
+            form.Dispose();
             device.Delete();
             return first + ";" + fresh + ";" + all + ";" + users + ";" + sync + ";" + scheduled;
         }
@@ -766,7 +783,7 @@ namespace LORVIRO.Tests
         [Fact]
         public void MainWindowDownloadsSyncsAndCollectsOnSchedule()
         {
-            Assert.Equal("1,True,2,Device connect sucess;5@1201 6@1202;5@1101 5@1201 6@1202;5Eva 6Tom,;5 6 12,;5@1201 6@1202,0,0", _scenario.MainWindow());
+            Assert.Equal("1,True,2,Device connect sucess;5@1201 6@1202;5@1101 5@1201 6@1202;5Eva 6Tom,;5 6 12,;stored,Operate Success,5@1201 6@1202,0,0,False", _scenario.MainWindow());
         }
 
         [Fact]
