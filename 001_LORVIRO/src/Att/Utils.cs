@@ -2348,6 +2348,15 @@ namespace LORVIRO.Att
                 WriteLog(string.Format(Messages.BackupDatabaseError, ex.Message));
                 result = false;
             }
+            LogBackup(target, result);
+            return result;
+        }
+
+        /// <summary>
+        /// Logs a database backup (LD04) with its path, which the restore list offers.
+        /// </summary>
+        internal static void LogBackup(string target, bool result)
+        {
             Log log = new Log();
             log.IsNew = true;
             log.UID = Guider.Operator == null ? -65535 : Guider.Operator.UID;
@@ -2363,7 +2372,6 @@ namespace LORVIRO.Att
             {
                 WriteLog(ex.Message);
             }
-            return result;
         }
 
         /// <summary>

@@ -316,23 +316,7 @@ namespace LORVIRO.DAL
             bool result = Execute(connectionString, "BACKUP DATABASE @db TO DISK = @file WITH INIT",
                 new SqlParameter("@db", database), new SqlParameter("@file", file));
             if (log)
-            {
-                LORVIRO.Entity.Log entry = new LORVIRO.Entity.Log();
-                entry.IsNew = true;
-                entry.UID = Guider.Operator == null ? -65535 : Guider.Operator.UID;
-                entry.LogDates = DateTime.Now;
-                entry.TypeId = "LD04";
-                entry.Contents = file;
-                entry.OperateResult = result;
-                try
-                {
-                    entry.Save();
-                }
-                catch (Exception ex)
-                {
-                    LORVIRO.Att.Utils.WriteLog(ex.Message);
-                }
-            }
+                LORVIRO.Att.Utils.LogBackup(file, result);
             return result;
         }
 

@@ -557,7 +557,7 @@ namespace LORVIRO.DeviceForms
         private void MonitorForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // 关闭视频 设备
-            CloseCurrentVideoSource();
+            CloseCurrentVideoSource(videoSourcePlayer);
 
             e.Cancel = true;
             Hide();
@@ -817,7 +817,7 @@ namespace LORVIRO.DeviceForms
             // set busy cursor
             this.Cursor = Cursors.WaitCursor;
 
-            CloseCurrentVideoSource();
+            CloseCurrentVideoSource(videoSourcePlayer);
 
             videoSourcePlayer.VideoSource = source;
             videoSourcePlayer.Start();
@@ -834,8 +834,8 @@ namespace LORVIRO.DeviceForms
             OpenVideoSource(source);
         }
 
-        // Close current video source
-        private void CloseCurrentVideoSource()
+        // Close current video source (the photo capture window stops its camera here too)
+        internal static void CloseCurrentVideoSource(AForge.Controls.VideoSourcePlayer videoSourcePlayer)
         {
             if (videoSourcePlayer.VideoSource != null)
             {

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Threading;
 using System.Windows.Forms;
 
 using AForge.Video;
@@ -87,32 +86,10 @@ namespace LORVIRO.UserForms
         private void OpenVideoSource(IVideoSource source)
         {
             Cursor = Cursors.WaitCursor;
-            CloseCurrentVideoSource();
+            DeviceForms.MonitorVForm.CloseCurrentVideoSource(videoSourcePlayer);
             videoSourcePlayer.VideoSource = source;
             videoSourcePlayer.Start();
             Cursor = Cursors.Default;
-        }
-
-        /// <summary>
-        /// Stops the running camera, waiting up to three seconds for it.
-        /// </summary>
-        private void CloseCurrentVideoSource()
-        {
-            if (videoSourcePlayer.VideoSource != null)
-            {
-                videoSourcePlayer.SignalToStop();
-                for (int i = 0; i < 30; i++)
-                {
-                    if (!videoSourcePlayer.IsRunning)
-                        break;
-                    Thread.Sleep(100);
-                }
-                if (videoSourcePlayer.IsRunning)
-                {
-                    videoSourcePlayer.Stop();
-                }
-                videoSourcePlayer.VideoSource = null;
-            }
         }
 
         private void captureButton_Click(object sender, EventArgs e)
@@ -151,7 +128,7 @@ namespace LORVIRO.UserForms
 
         private void CaptureImageForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            CloseCurrentVideoSource();
+            DeviceForms.MonitorVForm.CloseCurrentVideoSource(videoSourcePlayer);
             if (capturedImage != null)
             {
                 capturePictureBox.Image = null;
