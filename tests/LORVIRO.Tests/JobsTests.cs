@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using LORVIRO.Entity;
 using LORVIRO.Providers;
 using Xunit;
+using static LORVIRO.Tests.Reflect;
 
 namespace LORVIRO.Tests
 {
@@ -19,7 +20,6 @@ namespace LORVIRO.Tests
     /// </summary>
     public class JobsScenario : MarshalByRefObject
     {
-        private static readonly BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
         private readonly List<string> _messages = new List<string>();
         private DialogResult _answer = DialogResult.OK;
         private string _fileAnswer;
@@ -48,49 +48,6 @@ namespace LORVIRO.Tests
         }
 
         #region Helpers
-
-        private static FieldInfo Field(Type type, string name)
-        {
-            for (Type t = type; t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, All | BindingFlags.DeclaredOnly);
-                if (f != null) return f;
-            }
-            throw new MissingFieldException(type.Name, name);
-        }
-
-        private static T Get<T>(object o, string name)
-        {
-            return (T)Field(o.GetType(), name).GetValue(o);
-        }
-
-        private static void Set(object o, string name, object value)
-        {
-            Field(o.GetType(), name).SetValue(o, value);
-        }
-
-        private static object Call(object o, string name, params object[] args)
-        {
-            Type type = o as Type ?? o.GetType();
-            for (Type t = type; t != null; t = t.BaseType)
-            {
-                foreach (MethodInfo m in t.GetMethods(All | BindingFlags.DeclaredOnly))
-                {
-                    if (m.Name == name && m.GetParameters().Length == args.Length)
-                    {
-                        try
-                        {
-                            return m.Invoke(o is Type ? null : o, args);
-                        }
-                        catch (TargetInvocationException ex)
-                        {
-                            System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
-                        }
-                    }
-                }
-            }
-            throw new MissingMethodException(type.Name, name);
-        }
 
         private static void Click(object o, string handler)
         {

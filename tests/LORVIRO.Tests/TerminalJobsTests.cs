@@ -9,6 +9,7 @@ using System.Xml.Linq;
 using LORVIRO.Entity;
 using LORVIRO.Providers;
 using Xunit;
+using static LORVIRO.Tests.Reflect;
 
 namespace LORVIRO.Tests
 {
@@ -19,7 +20,6 @@ namespace LORVIRO.Tests
     /// </summary>
     public class TerminalScenario : MarshalByRefObject
     {
-        private const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
         private readonly List<string> _messages = new List<string>();
         private readonly Queue<Func<Form, bool>> _dialogs = new Queue<Func<Form, bool>>();
 
@@ -36,39 +36,6 @@ namespace LORVIRO.Tests
         }
 
         #region Helpers
-
-        private static FieldInfo Field(Type type, string name)
-        {
-            for (Type t = type; t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, All | BindingFlags.DeclaredOnly);
-                if (f != null) return f;
-            }
-            throw new MissingFieldException(type.Name, name);
-        }
-
-        private static T Get<T>(object o, string name)
-        {
-            return (T)Field(o.GetType(), name).GetValue(o);
-        }
-
-        private static object Call(object o, string name, params object[] args)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethods(All | BindingFlags.DeclaredOnly).FirstOrDefault(x => x.Name == name && x.GetParameters().Length == args.Length);
-                if (m == null) continue;
-                try
-                {
-                    return m.Invoke(o, args);
-                }
-                catch (TargetInvocationException ex)
-                {
-                    System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
-                }
-            }
-            throw new MissingMethodException(o.GetType().Name, name);
-        }
 
         /// <summary>Clicks a handler, then lets the form's workers finish while dialogs are answered.</summary>
         private void Click(Control form, string handler, params Func<Form, bool>[] dialogs)

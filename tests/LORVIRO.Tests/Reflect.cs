@@ -1,0 +1,60 @@
+using System;
+using System.Reflection;
+
+namespace LORVIRO.Tests
+{
+    /// <summary>
+    /// Reaches the program's own fields and handlers, the way the scenarios drive the forms.
+    /// </summary>
+    internal static class Reflect
+    {
+        internal const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        internal static FieldInfo Field(Type type, string name)
+        {
+            for (Type t = type; t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, All | BindingFlags.DeclaredOnly);
+                if (f != null) return f;
+            }
+            throw new MissingFieldException(type.Name, name);
+        }
+
+        internal static T Get<T>(object o, string name)
+        {
+            return (T)Field(o.GetType(), name).GetValue(o);
+        }
+
+        internal static void Set(object o, string name, object value)
+        {
+            Field(o.GetType(), name).SetValue(o, value);
+        }
+
+        /// <summary>
+        /// Calls a method of o (or a static one of o when o is a Type) with as many arguments as
+        /// given; an exception it throws comes out as itself.
+        /// </summary>
+        internal static object Call(object o, string name, params object[] args)
+        {
+            Type type = o as Type ?? o.GetType();
+            for (Type t = type; t != null; t = t.BaseType)
+            {
+                foreach (MethodInfo m in t.GetMethods(All | BindingFlags.DeclaredOnly))
+                {
+                    if (m.Name == name && m.GetParameters().Length == args.Length)
+                    {
+                        try
+                        {
+                            return m.Invoke(o is Type ? null : o, args);
+                        }
+                        catch (TargetInvocationException ex)
+                        {
+                            System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+                        }
+                    }
+                }
+            }
+            throw new MissingMethodException(type.Name, name);
+        }
+    }
+}
