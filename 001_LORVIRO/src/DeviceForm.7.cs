@@ -1110,12 +1110,14 @@ namespace LORVIRO
             logSchedulerPeriodComboBox.SelectedIndex = stored ? System.Convert.ToInt32(split[1]) : 0;
             if (stored && logSchedulerPeriodDayComboBox.Items.Count > 0)
                 logSchedulerPeriodDayComboBox.SelectedIndex = System.Convert.ToInt32(split[2]);
-            for (int i = 0; i < LogSchedulerTimeCheckBoxes.Length; i++)
+            CheckBox[] boxes = LogSchedulerTimeCheckBoxes;
+            DateTimePicker[] pickers = LogSchedulerTimePickers;
+            for (int i = 0; i < boxes.Length; i++)
             {
                 string time = stored ? split[3 + i] : string.Empty;
-                LogSchedulerTimeCheckBoxes[i].Checked = time != string.Empty;
+                boxes[i].Checked = time != string.Empty;
                 if (time != string.Empty)
-                    LogSchedulerTimePickers[i].Value = DateTime.Today.Add(TimeSpan.Parse(time));
+                    pickers[i].Value = DateTime.Today.Add(TimeSpan.Parse(time));
             }
 
             logSchedulerDeviceCheckedListBox.Items.Clear();
@@ -1172,10 +1174,12 @@ namespace LORVIRO
             fields.Add(enabledLogSchedulerRadioButton.Checked ? "1" : "0");
             fields.Add(Math.Max(0, logSchedulerPeriodComboBox.SelectedIndex).ToString());
             fields.Add(Math.Max(0, logSchedulerPeriodDayComboBox.SelectedIndex).ToString());
+            CheckBox[] boxes = LogSchedulerTimeCheckBoxes;
+            DateTimePicker[] pickers = LogSchedulerTimePickers;
             for (int i = 0; i < 10; i++)
             {
-                bool used = i < LogSchedulerTimeCheckBoxes.Length && LogSchedulerTimeCheckBoxes[i].Checked;
-                fields.Add(used ? LogSchedulerTimePickers[i].Value.ToString("HH:mm") : string.Empty);
+                bool used = i < boxes.Length && boxes[i].Checked;
+                fields.Add(used ? pickers[i].Value.ToString("HH:mm") : string.Empty);
             }
             foreach (string item in logSchedulerDeviceCheckedListBox.CheckedItems)
                 fields.Add(item.Substring(item.LastIndexOf('#') + 1));
