@@ -20,7 +20,6 @@ namespace Riss.Devices.Reader
         private const int ImageWidth = 256;
         private const int ImageHeight = 288;
         private static readonly object SyncRoot = new object();
-        private static string databasePath;
         private static string lastFinger;
         private static DateTime pressStart = DateTime.MinValue;
         private static string imageFinger;
@@ -32,10 +31,9 @@ namespace Riss.Devices.Reader
             get { return Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reader"), "finger.txt"); }
         }
 
-        /// <summary>Folder of the reader's local template store.</summary>
+        /// <summary>Folder of the reader's local template store; the simulated reader keeps none.</summary>
         public static int SetDatabasePath(string path)
         {
-            databasePath = path;
             return 0;
         }
 

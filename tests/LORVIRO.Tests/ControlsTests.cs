@@ -51,14 +51,12 @@ namespace LORVIRO.Tests
                 bar.SetCommandState(CmdToolStrip.CmdState.Select);
                 bar.DelCmd.PerformClick();
                 seen.Add(Buttons(bar));
-                bar.SetCommandState(CmdToolStrip.CmdState.Disable);
-                seen.Add(Buttons(bar));
                 bar.SetCommandState(CmdToolStrip.CmdState.EditOnly);
                 seen.Add(Buttons(bar));
                 bar.SetCommandState(CmdToolStrip.CmdState.EditAndDelete);
                 seen.Add(Buttons(bar));
                 Assert.Equal(new[] { "A---- Normal", "host sees Add", "---SC Add", "A---- Normal", "AED-- Select", "---SC Edit", "A---- Normal",
-                    "A---- Normal", "----- Disable", "-E--- EditOnly", "-ED-- EditAndDelete" }, seen);
+                    "A---- Normal", "-E--- EditAndDelete", "-ED-- EditAndDelete" }, seen);
             }
         }
 

@@ -367,8 +367,6 @@ namespace LORVIRO.Providers
             List<User> users = new List<User>();
 
             string strDept = Utils.GetDeptCondition(deptId);
-            // A bool concatenates as "True" or "False", so this yields text such as
-            // "IsLockedOut=False".
             string keyName = "IsLockedOut=" + (isLockOut ? 1 : 0);  //获取列名
 
             //表示取得无部门人员
