@@ -525,7 +525,8 @@ namespace LORVIRO.Tests
 
         /// <summary>
         /// The schedule editors: a rotation pattern (ShiftSetting), the shift picker (ShiftList)
-        /// and the monthly calendar (AttShiftRecordForm) that stores a user's shift for a day.
+        /// and the monthly calendar (AttShiftRecordForm), opened from the scheduling view for its
+        /// chosen users, whose shift for a day the view's Query then shows.
         /// </summary>
         private string ScheduleJob()
         {
@@ -556,9 +557,12 @@ namespace LORVIRO.Tests
             list.Dispose();
 
             User user = NewUser(700, "700", "Sam");
-            LORVIRO.AttForms.AttShiftRecordForm calendar = new LORVIRO.AttForms.AttShiftRecordForm();
-            calendar.Users = new List<User> { user };
-            Open(calendar);
+            User other = NewUser(701, "701", "Max");
+            Guider guider = new Guider();
+            LORVIRO.ReportForms.AttStatementsForm view = Open(guider.AttStatement);
+            Get<LORVIRO.Controls.UserSelector>(view, "userSelector").AddUsers(new List<User> { user, other });
+            Click(view, "schedulingDayButton_Click");
+            LORVIRO.AttForms.AttShiftRecordForm calendar = guider.AttScheduleForm;
             CheckedListBox calendarChoices = Get<CheckedListBox>(calendar, "shiftCheckedListBox");
             calendarChoices.SelectedIndex = index;
             DataGridView month = Get<DataGridView>(calendar, "shiftRecordDataGridView");
@@ -573,11 +577,15 @@ namespace LORVIRO.Tests
                 System.ComponentModel.BackgroundWorker worker = Get<System.ComponentModel.BackgroundWorker>(calendar, "saveScheduleBackgroundWorker");
                 while (worker.IsBusy) Application.DoEvents();
             });
-            List<ShiftRecord> stored = ShiftRecord.GetShiftRecords(new List<User> { user }, first, first.AddDays(5));
-            string saved = shown + "," + string.Join(" ", stored.Select(r => r.DutyDay.Day + "=" + r.ShiftId)) + Messages();
+            Click(view, "schedulingQueryButton_Click");
+            string saved = shown + "," + string.Join(" ", Get<DataGridView>(view, "schedulingDataGridView").Rows.Cast<DataGridViewRow>()
+                .Select(r => r.Cells[2].Value + "=" + r.Cells[first.AddDays(2).ToString("yyyyMMdd")].Value)) + Messages();
             calendar.Dispose();
+            view.Dispose();
+            guider.Dispose();
             setting.Dispose();
             user.Delete();
+            other.Delete();
             early.Delete();
             return (pattern + ";" + picked + ";" + saved).Replace(early.ID, "#");
         }
@@ -1054,7 +1062,7 @@ namespace LORVIRO.Tests
         [Fact]
         public void SchedulesArePatternedPickedAndStoredPerDay()
         {
-            Same("1=##,OK;1,No shift,False;Early,3=#", _scenario.Schedule());
+            Same("1=##,OK;1,No shift,False;Early,Sam=Early Max=Early", _scenario.Schedule());
         }
 
         [Fact]

@@ -52,6 +52,7 @@ namespace LORVIRO.ReportForms
             this.schedulingToDateTimePicker = new System.Windows.Forms.DateTimePicker();
             this.schedulingQueryButton = new LORVIRO.Controls.TidyButton();
             this.schedulingSetButton = new LORVIRO.Controls.TidyButton();
+            this.schedulingDayButton = new LORVIRO.Controls.TidyButton();
             this.schedulingShowModeLabel = new System.Windows.Forms.Label();
             this.schedulingShowModeComboBox = new System.Windows.Forms.ComboBox();
             this.statementsStatusStrip = new System.Windows.Forms.StatusStrip();
@@ -242,6 +243,7 @@ namespace LORVIRO.ReportForms
             this.schedulingPanel.Controls.Add(this.schedulingToDateTimePicker);
             this.schedulingPanel.Controls.Add(this.schedulingQueryButton);
             this.schedulingPanel.Controls.Add(this.schedulingSetButton);
+            this.schedulingPanel.Controls.Add(this.schedulingDayButton);
             this.schedulingPanel.Controls.Add(this.schedulingShowModeLabel);
             this.schedulingPanel.Controls.Add(this.schedulingShowModeComboBox);
             this.schedulingPanel.Dock = System.Windows.Forms.DockStyle.Top;
@@ -304,10 +306,20 @@ namespace LORVIRO.ReportForms
             this.schedulingSetButton.UseVisualStyleBackColor = true;
             this.schedulingSetButton.Click += new System.EventHandler(this.schedulingSetButton_Click);
             // 
+            // schedulingDayButton
+            // 
+            this.schedulingDayButton.Location = new System.Drawing.Point(485, 6);
+            this.schedulingDayButton.Name = "schedulingDayButton";
+            this.schedulingDayButton.Size = new System.Drawing.Size(130, 23);
+            this.schedulingDayButton.TabIndex = 8;
+            this.schedulingDayButton.Text = "按日排班";
+            this.schedulingDayButton.UseVisualStyleBackColor = true;
+            this.schedulingDayButton.Click += new System.EventHandler(this.schedulingDayButton_Click);
+            // 
             // schedulingShowModeLabel
             // 
             this.schedulingShowModeLabel.AutoSize = true;
-            this.schedulingShowModeLabel.Location = new System.Drawing.Point(494, 11);
+            this.schedulingShowModeLabel.Location = new System.Drawing.Point(630, 11);
             this.schedulingShowModeLabel.Name = "schedulingShowModeLabel";
             this.schedulingShowModeLabel.Size = new System.Drawing.Size(53, 12);
             this.schedulingShowModeLabel.TabIndex = 6;
@@ -317,7 +329,7 @@ namespace LORVIRO.ReportForms
             // 
             this.schedulingShowModeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.schedulingShowModeComboBox.FormattingEnabled = true;
-            this.schedulingShowModeComboBox.Location = new System.Drawing.Point(580, 7);
+            this.schedulingShowModeComboBox.Location = new System.Drawing.Point(716, 7);
             this.schedulingShowModeComboBox.Name = "schedulingShowModeComboBox";
             this.schedulingShowModeComboBox.Size = new System.Drawing.Size(130, 20);
             this.schedulingShowModeComboBox.TabIndex = 7;
@@ -403,6 +415,7 @@ namespace LORVIRO.ReportForms
         private System.Windows.Forms.DateTimePicker schedulingToDateTimePicker;
         private LORVIRO.Controls.TidyButton schedulingQueryButton;
         private LORVIRO.Controls.TidyButton schedulingSetButton;
+        private LORVIRO.Controls.TidyButton schedulingDayButton;
         private System.Windows.Forms.Label schedulingShowModeLabel;
         private System.Windows.Forms.ComboBox schedulingShowModeComboBox;
         private System.Windows.Forms.StatusStrip statementsStatusStrip;

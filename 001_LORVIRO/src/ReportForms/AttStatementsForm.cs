@@ -19,7 +19,8 @@ namespace LORVIRO.ReportForms
     /// table REP10005) with its own date range, query filter and paging, and the toolbar
     /// calculates, exports, prints or sets the columns of the report shown. The last tab is the
     /// scheduling view (REP40001): the shift of every chosen user on every day of a range, set
-    /// by applying a week, month or cycle pattern from the scheduling pattern window.
+    /// by applying a week, month or cycle pattern from the scheduling pattern window, or day by
+    /// day in the main window's per-day scheduling window (Guider.AttScheduleForm).
     /// The main window's report and attendance buttons show it, and its schedule button shows
     /// it on the scheduling view (SelectedSchedulingReport).
     /// </summary>
@@ -104,6 +105,7 @@ namespace LORVIRO.ReportForms
             schedulingToLabel.Text = Res.Att.To;
             schedulingQueryButton.Text = Labels.Query;
             schedulingSetButton.Text = Labels.SchedulingShift;
+            schedulingDayButton.Text = Labels.Day + " " + Labels.SchedulingShift;
             schedulingShowModeLabel.Text = Labels.ShowMode;
             schedulingShowModeComboBox.Items.Clear();
             schedulingShowModeComboBox.Items.AddRange(new object[] { Labels.SchedulingUseName, Labels.SchedulingUseID });
@@ -585,6 +587,18 @@ namespace LORVIRO.ReportForms
         private void schedulingSetButton_Click(object sender, EventArgs e)
         {
             SetScheduling();
+        }
+
+        /// <summary>
+        /// Opens the main window's per-day scheduling window (a month calendar) on the chosen
+        /// users; Query then shows the days it saved.
+        /// </summary>
+        private void schedulingDayButton_Click(object sender, EventArgs e)
+        {
+            AttShiftRecordForm attScheduleForm = (Owner as Guider).AttScheduleForm;
+            attScheduleForm.Users = userSelector.GetSelectedUsers();
+            attScheduleForm.Show();
+            attScheduleForm.Activate();
         }
 
         /// <summary>
