@@ -1036,7 +1036,7 @@ namespace LORVIRO.Tests
         [Fact]
         public void AUserIsAddedWithExtraFieldsPasswordCardAndPhotoAndDuplicatesAreRefused()
         {
-            Same("Ann Lee,P41,Clerk,ann@example.org,10=4321 11=123456 13=True;/;Item Cannot be repeat;Item Cannot be repeat,1", _scenario.AddUser());
+            Same("Ann Lee,P41,Clerk,ann@example.org,10=4321 11=123456 13=True;/;PIN P41 already exists.;DIN 41 already exists.,1", _scenario.AddUser());
         }
 
         [Fact]
@@ -1048,7 +1048,7 @@ namespace LORVIRO.Tests
         [Fact]
         public void RulePagesSaveListsItemsHolidaysSegmentsShiftsAndGroups()
         {
-            Same("R002,True45,Attendance Rule In Used,Cannot Delete,1,0,Delete Alarm?;D11,DJ;0916-0918;,Item Name Cannot Repeat,Time Conflict,Morning=E0010812 Afternoon=E0021317;S001,Morning Afternoon;G001,Day", _scenario.Rules());
+            Same("R002,True45,Attendance Rule In Used,Cannot Delete,1,0,Delete Alarm?;D11,DJ;0916-0918;,The name Morning is already used.,Time Conflict,Morning=E0010812 Afternoon=E0021317;S001,Morning Afternoon;G001,Day", _scenario.Rules());
         }
 
         [Fact]
@@ -1078,7 +1078,7 @@ namespace LORVIRO.Tests
         [Fact]
         public void DatabaseIsBackedUpRestoredCleanedMigratedAndImported()
         {
-            Same("True,Database backup success,1;2,7,True,0,1,True,1,2,2;1,True;2023,Warning Do you want to Delete the Records？|Operate Success;1,Are you sure to perform this operation?|Operate Completed;Ivy,Depot,11=880011,True,1,1,0,Are you sure to perform this operation?|Operate Completed", _scenario.Database());
+            Same("True,Database backup success,1;2,7,True,0,1,True,1,2,2;1,True;2023,Warning Do you want to Delete the Records？|Operate Success;1,Import: are you sure you want to perform this operation?|Operate Completed;Ivy,Depot,11=880011,True,1,1,0,Import: are you sure you want to perform this operation?|Operate Completed", _scenario.Database());
         }
 
         [Fact]
@@ -1090,7 +1090,7 @@ namespace LORVIRO.Tests
         [Fact]
         public void UsersAreFoundSelectedBatchEditedAndExported()
         {
-            Same("601 603,602,603,604;602,601 603 604;601 602 603 604;601 603,Are you sure to perform this operation?|Operate Success,2False;4Export Successfully,5,16,1,21600,1", _scenario.FindUsers());
+            Same("601 603,602,603,604;602,601 603 604;601 602 603 604;601 603,Dept.: are you sure you want to perform this operation?|Operate Success,2False;4Export Successfully,5,16,1,21600,1", _scenario.FindUsers());
         }
     }
 }

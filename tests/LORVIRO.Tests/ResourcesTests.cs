@@ -1,9 +1,11 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Resources;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace LORVIRO.Tests
@@ -145,6 +147,51 @@ namespace LORVIRO.Tests
             }
             Assert.True(missing.Count == 0, string.Join("\n", missing));
             Assert.True(checkedTypes.Count >= 20, "only " + checkedTypes.Count + " designers found");
+        }
+
+        /// <summary>
+        /// Every string.Format (or AppendFormat) of the program's sources whose format is a Messages
+        /// or Labels text with n arguments finds {0}..{n-1} in that text and no higher placeholder.
+        /// </summary>
+        [Fact]
+        public void FormattedTextsHoldAPlaceholderPerArgument()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "LORVIRO.slnx")))
+            {
+                dir = Path.GetDirectoryName(dir);
+            }
+            var wrong = new List<string>();
+            int sites = 0;
+            foreach (string file in Directory.GetFiles(Path.Combine(dir, "001_LORVIRO", "src"), "*.cs", SearchOption.AllDirectories))
+            {
+                string code = File.ReadAllText(file);
+                foreach (Match m in Regex.Matches(code, @"Format\((?:LORVIRO\.)?(?:Res\.)?(Messages|Labels)\.(\w+)(?:\s*\+[^,]*)?,"))
+                {
+                    // The arguments: commas outside parentheses and quotes up to the closing parenthesis.
+                    int depth = 1, count = 1;
+                    for (int i = m.Index + m.Length; depth > 0; i++)
+                    {
+                        char c = code[i];
+                        if (c == '"' || c == '\'')
+                        {
+                            while (code[++i] != c) i += code[i] == '\\' ? 1 : 0;
+                        }
+                        depth += c == '(' ? 1 : c == ')' ? -1 : 0;
+                        count += c == ',' && depth == 1 ? 1 : 0;
+                    }
+                    Type type = m.Groups[1].Value == "Messages" ? typeof(LORVIRO.Res.Messages) : typeof(LORVIRO.Res.Labels);
+                    string text = (string)type.GetProperty(m.Groups[2].Value, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null, null);
+                    var found = Regex.Matches(text, @"\{(\d+)").Cast<Match>().Select(p => int.Parse(p.Groups[1].Value)).Distinct().OrderBy(p => p);
+                    if (!found.SequenceEqual(Enumerable.Range(0, count)))
+                    {
+                        wrong.Add(Path.GetFileName(file) + ": " + m.Groups[2].Value + " (" + count + " arguments): " + text);
+                    }
+                    sites++;
+                }
+            }
+            Assert.True(wrong.Count == 0, string.Join("\n", wrong));
+            Assert.True(sites >= 140, "only " + sites + " format calls found");
         }
 
         /// <summary>The method a call or newobj at i names, or null when i starts no such instruction.</summary>

@@ -738,7 +738,7 @@ namespace LORVIRO.Tests
         [Fact]
         public void TerminalOperationsChangeTheTerminalAndTheDatabase()
         {
-            Assert.Equal("0;5@1101 5@1201;5@1101 5@1201 6@1202,3;5Eva 6Tom,5:0 5:1 5:10 5:11 6:10;Ann,1024,555,Upload user information and fingerprint;1 1 1,;0,Device attendance record is empty!;0,Device information exists is empty!;0,0,Device data is empty!;true,False", _scenario.Operations());
+            Assert.Equal("0;5@1101 5@1201;5@1101 5@1201 6@1202,3;5Eva 6Tom,5:0 5:1 5:10 5:11 6:10;Ann,1024,555,Upload the users and their enrollments to device #1?;1 1 1,;0,Delete all attendance records on device #1?;0,Delete all users and their enrollments on device #1?;0,0,Delete all users, enrollments and attendance records on device #1?;true,False", _scenario.Operations());
         }
 
         [Fact]
@@ -750,19 +750,19 @@ namespace LORVIRO.Tests
         [Fact]
         public void MainWindowDownloadsSyncsAndCollectsOnSchedule()
         {
-            Assert.Equal("1,True,2,Device connect sucess;5@1201 6@1202;5@1101 5@1201 6@1202;5Eva 6Tom,;5 6 12,;stored,Operate Success,5@1201 6@1202,0,0,False", _scenario.MainWindow());
+            Assert.Equal("1,True,2,Device connected successfully: 1;5@1201 6@1202;5@1101 5@1201 6@1202;5Eva 6Tom,;5 6 12,;stored,Operate Success,5@1201 6@1202,0,0,False", _scenario.MainWindow());
         }
 
         [Fact]
         public void UserManagementTerminalMenu()
         {
-            Assert.Equal("True,2;0 1 10 11;Ann555;Eve;6 9,Delete user enrollments?;5Eve 6Tom 9Ann;5 6 9;ANN EVE TOM;5@1201 6@1202,", _scenario.UserManagement());
+            Assert.Equal("True,2;0 1 10 11;Ann555;Eve;6 9,Eve: delete the enrollments?;5Eve 6Tom 9Ann;5 6 9;ANN EVE TOM;5@1201 6@1202,", _scenario.UserManagement());
         }
 
         [Fact]
         public void WorkbenchListsUploadsDownloadsAndDeletesTerminalUsers()
         {
-            Assert.Equal("True,5 6;5 6 9,Upload user information and fingerprint;5Eva 6Tom 9Ann,0 1 10 11;5 9,Delete user enrollments?", _scenario.Workbench());
+            Assert.Equal("True,5 6;5 6 9,Upload the users and their enrollments to device #1?;5Eva 6Tom 9Ann,0 1 10 11;5 9,Selected users: delete the enrollments?", _scenario.Workbench());
         }
 
         [Fact]
@@ -774,7 +774,7 @@ namespace LORVIRO.Tests
         [Fact]
         public void TerminalsAreAddedConnectedEditedAndDeleted()
         {
-            Assert.Equal("1,ZDC2911,True,2,2,1,Device connect failure|Device connect sucess;True,Number of users: 2;9,False,Device connect failure;False,;Gate 2,0;2,True,Gate 2,Device connect sucess;0,0", _scenario.AddConnectEditDelete());
+            Assert.Equal("1,ZDC2911,True,2,2,1,Device connection failed: 1|Device connected successfully: 1;True,Number of users: 2;9,False,Device connection failed: 1;False,;Gate 2,0;2,True,Gate 2,Device connected successfully: 2;0,0", _scenario.AddConnectEditDelete());
         }
     }
 }

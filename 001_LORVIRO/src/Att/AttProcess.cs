@@ -117,7 +117,7 @@ namespace LORVIRO.Att
             int reported = 0;
             try
             {
-                worker.ReportProgress(0, Messages.AttendanceInProcess);
+                worker.ReportProgress(0, string.Format(Messages.AttendanceInProcess, string.Empty));
                 Calculate(users, fromDate, toDate, delegate(AttResultRecord record)
                 {
                     queue.Add(record);
@@ -127,7 +127,7 @@ namespace LORVIRO.Att
                     {
                         reported = percent;
                         queue.ProgressPercentage = percent;
-                        worker.ReportProgress(percent, string.Format("{0} {1} {2}", Messages.AttendanceInProcess,
+                        worker.ReportProgress(percent, string.Format(Messages.AttInProcess,
                             record.User == null ? string.Empty : record.User.UserName, record.AttDate.ToString(Date.DayFormat)));
                     }
                 });

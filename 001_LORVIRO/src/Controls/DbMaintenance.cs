@@ -138,7 +138,7 @@ namespace LORVIRO.Controls
 
         private void compactButton_Click(object sender, EventArgs e)
         {
-            if (Utils.ShowMessage(Messages.OperateConfirm, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
+            if (Utils.ShowMessage(string.Format(Messages.OperateConfirm, compactButton.Text), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
                 return;
             Cursor current = Cursor.Current;
             Cursor.Current = Cursors.WaitCursor;
@@ -212,7 +212,7 @@ namespace LORVIRO.Controls
         /// </summary>
         private void systemDatabaseButton_Click(object sender, EventArgs e)
         {
-            if (Utils.ShowMessage(Messages.OperateConfirm, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
+            if (Utils.ShowMessage(string.Format(Messages.OperateConfirm, systemDatabaseButton.Text), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
                 return;
             Utils.ChangeProviderInfo(string.Empty, false);
             Utils.RestartApplication();

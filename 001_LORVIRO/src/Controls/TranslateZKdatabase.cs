@@ -89,7 +89,7 @@ namespace LORVIRO.Controls
                 Utils.ShowMessage(Messages.InvalidFile, MessageBoxIcon.Exclamation);
                 return;
             }
-            if (Utils.ShowMessage(Messages.OperateConfirm, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
+            if (Utils.ShowMessage(string.Format(Messages.OperateConfirm, startButton.Text), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
                 return;
 
             TransitionArgument argument = new TransitionArgument();

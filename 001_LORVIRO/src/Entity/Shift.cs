@@ -117,7 +117,7 @@ namespace LORVIRO.Entity
 
         protected override void Validate()
         {
-            if (Segments.Count == 0) throw new Exception(Res.Messages.ErrSelectEmpty);
+            if (Segments.Count == 0) throw new Exception(Res.Messages.NoSegmentSelected);
         }
 
         protected override void Store()

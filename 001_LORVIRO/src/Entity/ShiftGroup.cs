@@ -66,7 +66,7 @@ namespace LORVIRO.Entity
 
         protected override void Validate()
         {
-            if (Shifts.Count == 0) throw new Exception(Res.Messages.ErrSelectEmpty);
+            if (Shifts.Count == 0) throw new Exception(Res.Messages.NoShiftSelect);
         }
 
         protected override void Store()

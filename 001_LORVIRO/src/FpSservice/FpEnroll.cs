@@ -679,7 +679,7 @@ namespace LORVIRO.FpSservice
                     EnrollSuccess = CaptureFinger();
                     if (!EnrollSuccess)
                     {
-                        enrollBackgroundWorker.ReportProgress(97, Messages.FpError);
+                        enrollBackgroundWorker.ReportProgress(97, string.Format(Messages.FpError, string.Empty));
                         break;
                     }
                     err = ReaderDevic.EnrollNth(i);

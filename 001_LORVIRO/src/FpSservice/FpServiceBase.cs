@@ -119,7 +119,7 @@ namespace LORVIRO.FpSservice
             int ret = ReaderDevic.Open();
             if (ret >= 0)
             {
-                connectReaderBackgroundWorker.ReportProgress(100, Messages.DeviceConnectSuccess);
+                connectReaderBackgroundWorker.ReportProgress(100, string.Format(Messages.DeviceConnectSuccess, Labels.FingerprintReader));
             }
             else
             {

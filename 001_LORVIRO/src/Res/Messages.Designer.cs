@@ -59,7 +59,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Attendance processing.....
+        ///   Looks up a localized string similar to Processing attendance... {0}.
         /// </summary>
         internal static string AttendanceInProcess {
             get {
@@ -77,7 +77,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Attendance processing.....
+        ///   Looks up a localized string similar to Processing: {0} {1}.
         /// </summary>
         internal static string AttInProcess {
             get {
@@ -140,7 +140,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Card.
+        ///   Looks up a localized string similar to Card {0}.
         /// </summary>
         internal static string Card {
             get {
@@ -149,7 +149,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Card Number In Used.
+        ///   Looks up a localized string similar to Card number {0} is already used by DIN {1}..
         /// </summary>
         internal static string CardNoInUsed {
             get {
@@ -226,7 +226,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Fail to connect the device !.
+        ///   Looks up a localized string similar to Failed to connect to device #{0}!.
         /// </summary>
         internal static string ConnectDeviceFailed {
             get {
@@ -364,7 +364,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Database restore success.
+        ///   Looks up a localized string similar to The database has been restored from:{1}{0}.
         /// </summary>
         internal static string DatabaseRestoreSuccess {
             get {
@@ -535,7 +535,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to User enrollment delete success.
+        ///   Looks up a localized string similar to Device #{0}: the enrollments of DIN {1} are deleted..
         /// </summary>
         internal static string DeleteUserEnroll {
             get {
@@ -544,7 +544,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Delete user enrollments?.
+        ///   Looks up a localized string similar to {0}: delete the enrollments?.
         /// </summary>
         internal static string DeleteUserEnrolls {
             get {
@@ -553,7 +553,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Delete image file success.
+        ///   Looks up a localized string similar to {0} image file(s) deleted..
         /// </summary>
         internal static string DelImageSuccess {
             get {
@@ -616,7 +616,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Device connect failure.
+        ///   Looks up a localized string similar to Device connection failed: {0}.
         /// </summary>
         internal static string DeviceConnectFailure {
             get {
@@ -625,7 +625,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Device connect sucess.
+        ///   Looks up a localized string similar to Device connected successfully: {0}.
         /// </summary>
         internal static string DeviceConnectSuccess {
             get {
@@ -643,7 +643,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Set the device access control parameters.
+        ///   Looks up a localized string similar to Setting the access control parameters of DIN {0}.
         /// </summary>
         internal static string DeviceSetAccessControl {
             get {
@@ -679,7 +679,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Device wrote user enrollment success.
+        ///   Looks up a localized string similar to Device #{0}: writing the enrollments of DIN {1}.
         /// </summary>
         internal static string DeviceWroteUserEnroll {
             get {
@@ -688,7 +688,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Device wrote username success.
+        ///   Looks up a localized string similar to Device #{2}: the name of DIN {0} is set to {1}..
         /// </summary>
         internal static string DeviceWroteUsername {
             get {
@@ -715,7 +715,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Device attendance record is empty!.
+        ///   Looks up a localized string similar to Delete all attendance records on device #{0}?.
         /// </summary>
         internal static string EmptyDeviceAttRecordAlarm {
             get {
@@ -724,7 +724,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Device data is empty!.
+        ///   Looks up a localized string similar to Delete all users, enrollments and attendance records on device #{0}?.
         /// </summary>
         internal static string EmptyDeviceDataAlarm {
             get {
@@ -733,7 +733,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Device information exists is empty!.
+        ///   Looks up a localized string similar to Delete all users and their enrollments on device #{0}?.
         /// </summary>
         internal static string EmptyDeviceEnrollAlarm {
             get {
@@ -760,7 +760,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Item Cannot be empty.
+        ///   Looks up a localized string similar to {0} cannot be empty..
         /// </summary>
         internal static string ErrItemEmpty {
             get {
@@ -778,7 +778,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Item Name Cannot Repeat.
+        ///   Looks up a localized string similar to The name {0} is already used..
         /// </summary>
         internal static string ErrItemNameRepeat {
             get {
@@ -787,7 +787,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Item Cannot be repeat.
+        ///   Looks up a localized string similar to {0} {1} already exists..
         /// </summary>
         internal static string ErrItemRepeat {
             get {
@@ -796,7 +796,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Item Value Cannot Repeat.
+        ///   Looks up a localized string similar to The value {0} is already used..
         /// </summary>
         internal static string ErrItemValueRepeat {
             get {
@@ -814,7 +814,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Please select a holiday.
+        ///   Looks up a localized string similar to Please select: {0}.
         /// </summary>
         internal static string ErrSelectEmpty {
             get {
@@ -869,7 +869,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Fingerprint.
+        ///   Looks up a localized string similar to Fingerprint {0}.
         /// </summary>
         internal static string Fingerprint {
             get {
@@ -906,8 +906,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Fingerprint enroll: the greater the force the better the quality.
-        ///.
+        ///   Looks up a localized string similar to Press {0} of 3: put your finger on the reader; the firmer the press, the better the quality..
         /// </summary>
         internal static string FpEnrollTip {
             get {
@@ -916,7 +915,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Device operation exception!.
+        ///   Looks up a localized string similar to Fingerprint reader error. {0}.
         /// </summary>
         internal static string FpError {
             get {
@@ -1123,7 +1122,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Import Repeat.
+        ///   Looks up a localized string similar to DIN {0} already exists and is not imported..
         /// </summary>
         internal static string ImportRepeat {
             get {
@@ -1132,7 +1131,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Import Success.
+        ///   Looks up a localized string similar to DIN {0} imported..
         /// </summary>
         internal static string ImportSuccess {
             get {
@@ -1360,7 +1359,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Are you sure to perform this operation?.
+        ///   Looks up a localized string similar to {0}: are you sure you want to perform this operation?.
         /// </summary>
         internal static string OperateConfirm {
             get {
@@ -1495,7 +1494,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Saved card enrollment :{0}.
+        ///   Looks up a localized string similar to Device #{0}, DIN {1}: card {2} saved..
         /// </summary>
         internal static string SavedCardEnroll {
             get {
@@ -1504,7 +1503,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Saved fingerprint enrollment :{0},{1} fingerprint(s) in all.
+        ///   Looks up a localized string similar to Device #{0}, DIN {1}: fingerprint {2}.
         /// </summary>
         internal static string SavedFingerprintEnroll {
             get {
@@ -1513,7 +1512,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Saved password enrollment : {0}.
+        ///   Looks up a localized string similar to Device #{0}, DIN {1}: password saved..
         /// </summary>
         internal static string SavedPasswordEnroll {
             get {
@@ -1522,7 +1521,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to &lt;Save record&gt;.
+        ///   Looks up a localized string similar to Record saved: DIN {0}, {1}, {2}.
         /// </summary>
         internal static string SavedRecord {
             get {
@@ -1531,7 +1530,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Save As.
+        ///   Looks up a localized string similar to , photo saved.
         /// </summary>
         internal static string SavePhoto {
             get {
@@ -1578,7 +1577,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Delete This Segment?.
+        ///   Looks up a localized string similar to This segment is used by the shift {0} and cannot be deleted..
         /// </summary>
         internal static string SegmentDelAlarm {
             get {
@@ -1660,7 +1659,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Delete This Shift?.
+        ///   Looks up a localized string similar to This shift is used by the shift group {0} and cannot be deleted..
         /// </summary>
         internal static string ShiftDelAlarm {
             get {
@@ -1742,7 +1741,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Please check Access_control_time of device return successfully.
+        ///   Looks up a localized string similar to Only data older than {0} month(s) can be deleted..
         /// </summary>
         internal static string TimeLimitTip {
             get {
@@ -1805,7 +1804,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Upload user information and fingerprint.
+        ///   Looks up a localized string similar to Upload the users and their enrollments to device #{0}?.
         /// </summary>
         internal static string UploadEnrollToDevice {
             get {

@@ -120,7 +120,7 @@ namespace LORVIRO.UserForms
                 Utils.ShowMessage(Messages.SelectFirst, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (Utils.ShowMessage(Messages.DeleteUserEnrolls, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
+            if (Utils.ShowMessage(string.Format(Messages.DeleteUserEnrolls, user.UserName), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
                 return;
 
             foreach (object item in enrollCheckedListBox.CheckedItems)

@@ -1415,7 +1415,7 @@ namespace LORVIRO.UserForms
                 if (CurrentDevice != null)
                     if (CurrentDevice.IsOnline)
                     {
-                        DialogResult result = Att.Utils.ShowMessage(string.Format(LORVIRO.Res.Messages.DeleteUserEnrolls, string.Empty), MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                        DialogResult result = Att.Utils.ShowMessage(string.Format(LORVIRO.Res.Messages.DeleteUserEnrolls, LORVIRO.Res.Labels.SelectedUsers), MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                         if (result == DialogResult.OK)
                         {
                             if (DeleteDeviceEnrollBackgroundWorker == null)
@@ -1441,7 +1441,7 @@ namespace LORVIRO.UserForms
                 OperateDevices = GetCheckedDevices();
                 if (OperateDevices.Count > 0)
                 {
-                    DialogResult result = Att.Utils.ShowMessage(string.Format(LORVIRO.Res.Messages.DeleteUserEnrolls, string.Empty), MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                    DialogResult result = Att.Utils.ShowMessage(string.Format(LORVIRO.Res.Messages.DeleteUserEnrolls, LORVIRO.Res.Labels.SelectedUsers), MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                     if (result == DialogResult.OK)
                     {
                         if (DeleteDeviceEnrollBackgroundWorker == null)

@@ -223,7 +223,7 @@ namespace LORVIRO.UserForms
                 {
                     ++failedRecord;
                     // Appends the full exception text, including the stack trace.
-                    this.message = String.Format(Messages.ImportError, user.DIN) + e1.ToString() + "\r\n";
+                    this.message = String.Format("{0} ({1} {2}): ", Messages.ImportError, Labels.DIN, user.DIN) + e1.ToString() + "\r\n";
                 }
                 finally
                 {
