@@ -999,7 +999,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to System Common Settings -&gt; General -&gt; Change Background Image.
+        ///   Looks up a localized string similar to Enter the company name. The monitor windows and the tray notifications show it as their title..
         /// </summary>
         internal static string GuiderCompanyInfoText {
             get {
@@ -1017,7 +1017,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to System Common Settings -&gt; General -&gt; Change Background Image.
+        ///   Looks up a localized string similar to Set the company's default attendance rule: how punches are counted, the limits for late arrival and early leave, and the overtime rules. It can be changed later with Attendance rule..
         /// </summary>
         internal static string GuiderCompanyRuleText {
             get {
