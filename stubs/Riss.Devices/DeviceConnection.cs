@@ -367,7 +367,7 @@ namespace Riss.Devices
             return String.IsNullOrEmpty(text) || !text.All(c => c >= '0' && c <= '9') ? null : text;
         }
 
-        /// <summary>users, managers, fingerprints, cards, passwords, new/all admin logs, new/all punches.</summary>
+        /// <summary>users, managers (privilege above 1, a normal user's), fingerprints, cards, passwords, new/all admin logs, new/all punches.</summary>
         private static UInt32[] Counts(TerminalFile t)
         {
             UInt32[] counts = new UInt32[9];
@@ -375,7 +375,7 @@ namespace Riss.Devices
             {
                 int mask = TerminalFile.Mask(user);
                 counts[0]++;
-                if (TerminalFile.Int(user, "Privilege") != 0)
+                if (TerminalFile.Int(user, "Privilege") > 1)
                     counts[1]++;
                 for (int i = 0; i < FingerprintSlots; i++)
                 {
