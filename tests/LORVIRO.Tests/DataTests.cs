@@ -95,16 +95,30 @@ namespace LORVIRO.Tests
         private string StartUpJob()
         {
             AttService.DatabaseUpdateProcess();
-            // Every start runs it again on the updated database.
-            AttService.DatabaseUpdateProcess();
+            // The start runs it again while the database records no update, then records it; a
+            // user without a UserEx row (as a terminal's upload leaves) outlives the next start.
+            LORVIRO.Att.Utils.AutoUpdateDatabase();
+            Execute("INSERT INTO lorviro_Users (UID, DIN, PIN) VALUES (990, 990, '990')");
+            LORVIRO.Att.Utils.AutoUpdateDatabase();
             AttResultRecord.InitAttResultRecordColumns();
             return string.Join(";", new string[] {
+                Execute("DELETE FROM lorviro_Users WHERE UID = 990").ToString(),
                 AttService.CheckDatabase(LORVIRO.DAL.Utils.DatabaseFile).ToString(),
                 string.Join(",", AttService.GetAllWeekend().Select(w => w.ID)),
                 string.Join(",", AttService.GetAllRoles().Select(r => r.RoleName)),
                 (Resource.DmDeviceManage != null).ToString(),
                 AttService.GetAllPlace().Count.ToString(),
                 new AttResultRecord().Values.Contains("D07").ToString() });
+        }
+
+        private static int Execute(string sql)
+        {
+            using (Mono.Data.Sqlite.SqliteConnection c = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + LORVIRO.DAL.Utils.DatabaseFile))
+            using (Mono.Data.Sqlite.SqliteCommand cmd = new Mono.Data.Sqlite.SqliteCommand(sql, c))
+            {
+                c.Open();
+                return cmd.ExecuteNonQuery();
+            }
         }
 
         public string UserRound()
@@ -594,7 +608,7 @@ namespace LORVIRO.Tests
         [Fact]
         public void StartUpUpdateRunsCleanOnAFreshDatabase()
         {
-            Assert.Equal("True;W000;Operator1;True;3;True", _fixture.StartUp);
+            Assert.Equal("1;True;W000;Operator1;True;3;True", _fixture.StartUp);
         }
     }
 }

@@ -208,11 +208,18 @@ namespace LORVIRO.Att
 
         /// <summary>
         /// Brings the database up to the current version (tables and seed rows the program
-        /// creates itself) before anything reads data.
+        /// creates itself) before anything reads data, once per database: only while its recorded
+        /// update date is older than the provider's, which is recorded afterwards. A new SQL Server
+        /// database gets its tables, the settings among them, from the update's scripts (which
+        /// may run again), so there it runs at every start.
         /// </summary>
         public static void AutoUpdateDatabase()
         {
+            if (IsAccess && SysSettings.Instance.LastDatabaseUpdatedDate >= AttService.LastDatabaseUpdatedDate)
+                return;
             AttService.DatabaseUpdateProcess();
+            SysSettings.Instance.LastDatabaseUpdatedDate = AttService.LastDatabaseUpdatedDate;
+            SysSettings.Instance.Save();
         }
 
         /// <summary>

@@ -3,7 +3,7 @@
 -- is missing. These are the 24 tables the program assumes, in the shape of the database it
 -- shipped before its own upgrades: DatabaseUpdateProcess (Providers/AccessAttProvider.2.cs)
 -- adds the later columns, creates the 13 other tables and seeds resources, roles, log types and
--- the later attendance type items at every start.
+-- the later attendance type items once per database (Att.Utils.AutoUpdateDatabase).
 -- Types follow Access: Long/int read as Int32, YesNo as Boolean, DateTime kept as text
 -- 'yyyy-MM-dd HH:mm:ss', Text compared without regard to case as in Jet.
 -- Seed rows carry the fixed stamp 2009-05-26 14:25:40 and updater -65535 the program's own
