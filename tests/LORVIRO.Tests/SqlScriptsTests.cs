@@ -31,6 +31,14 @@ namespace LORVIRO.Tests
         }
 
         [Fact]
+        public void StartWithNoSavedConnectionRunsNoScriptAndGoesOn()
+        {
+            // DbConnect without "save password" stores no connection string; the first read then
+            // asks for a connection.
+            new LORVIRO.Providers.SqlAttProvider().DatabaseUpdateProcess();
+        }
+
+        [Fact]
         public void EveryProcedureAndParameterTheProviderBindsIsCreated()
         {
             Dictionary<string, string> procedures = ScriptProcedures();

@@ -391,8 +391,9 @@ namespace LORVIRO.Providers
             string db = SQLUtils.GetDefaultDatabase(); 
             // The connection is pointed at master by replacing the database name in the connection
             // string. Replace changes every occurrence of that name, including any inside other
-            // settings such as the server name.
-            masterConnStr = masterConnStr.Replace(db, "master");
+            // settings such as the server name. With no database named (no connection string
+            // saved) the scripts run nowhere and the first read asks for a connection.
+            if (db.Length > 0) masterConnStr = masterConnStr.Replace(db, "master");
 
             // The scripts run in a fixed order: first the schema update, then the initial values
             // for the current language, then the values shared by both languages.

@@ -110,9 +110,10 @@ namespace LORVIRO.Providers
                     LORVIRO.DAL.Utils.SetProviderInfo(providerInfo, false);
                     LORVIRO.DAL.Utils.SaveSettings("defaultProvider", "AccessAttProvider");
 
-                    // After the restart request, the getter still returns the empty string to the
-                    // current caller.
+                    // The new process starts on Access; this one ends here, as its caller has no
+                    // connection to go on with.
                     Utils.RestartApplication();  //重新启动应用程序
+                    Environment.Exit(0);
 
                 }
                 return connectionString;
