@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Data.OleDb;
-using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 
@@ -817,11 +816,10 @@ namespace LORVIRO.Providers
             string connStr = ConnectionString;
             string sourceFile = Application.StartupPath + "\\Database\\LORVIRO.mdb";
             object[] Parameters;
-            Type JRO = Type.GetTypeFromProgID("JRO.JetEngine");
-            object objJRO = Activator.CreateInstance(JRO);
+            object objJRO = new JRO.JetEngine();
             //获取临时文件夹路径
             tempFile = Environment.GetEnvironmentVariable("TEMP");
-            if (string.IsNullOrEmpty(tempFile)) tempFile = "C:";
+            if (string.IsNullOrEmpty(tempFile)) tempFile = System.IO.Path.GetTempPath();
             tempFile = string.Format("{0}\\tempdb.mdb", tempFile);
             if (Utils.Is64bitOS())
             {
@@ -835,8 +833,6 @@ namespace LORVIRO.Providers
 
             System.IO.File.Delete(sourceFile);
             System.IO.File.Move(tempFile, sourceFile);
-            //释放
-            Marshal.ReleaseComObject(objJRO);
             objJRO = null;
         }
 
