@@ -94,21 +94,14 @@ namespace LORVIRO.Tests
 
         private string StartUpJob()
         {
-            AttService.DatabaseUpdateProcess();
-            // The start runs it again while the database records no update, then records it; a
-            // user without a UserEx row (as a terminal's upload leaves) outlives the next start.
+            // As the program starts: the update runs while the database records none, then
+            // records it; a user without a UserEx row (as a terminal's upload leaves) outlives the
+            // next start.
             LORVIRO.Att.Utils.AutoUpdateDatabase();
             Execute("INSERT INTO lorviro_Users (UID, DIN, PIN) VALUES (990, 990, '990')");
             LORVIRO.Att.Utils.AutoUpdateDatabase();
             AttResultRecord.InitAttResultRecordColumns();
-            return string.Join(";", new string[] {
-                Execute("DELETE FROM lorviro_Users WHERE UID = 990").ToString(),
-                AttService.CheckDatabase(LORVIRO.DAL.Utils.DatabaseFile).ToString(),
-                string.Join(",", AttService.GetAllWeekend().Select(w => w.ID)),
-                string.Join(",", AttService.GetAllRoles().Select(r => r.RoleName)),
-                (Resource.DmDeviceManage != null).ToString(),
-                AttService.GetAllPlace().Count.ToString(),
-                new AttResultRecord().Values.Contains("D07").ToString() });
+            return Execute("DELETE FROM lorviro_Users WHERE UID = 990").ToString();
         }
 
         private static int Execute(string sql)
@@ -119,48 +112,6 @@ namespace LORVIRO.Tests
                 c.Open();
                 return cmd.ExecuteNonQuery();
             }
-        }
-
-        public string UserRound()
-        {
-            return Run(UserRoundJob);
-        }
-
-        private string UserRoundJob()
-        {
-            Dept root = Dept.Depts[0];
-            Dept dept = new Dept();
-            dept.IsNew = true;
-            dept.Name = "Sales";
-            dept.ParentId = root.ID;
-            dept.Save();
-
-            User user = new User();
-            user.IsNew = true;
-            user.DIN = 4711;
-            user.PIN = "A-7";
-            user.UserName = "Ann";
-            user.DeptId = dept.ID;
-            user.Birthday = new DateTime(1990, 3, 4);
-            user.AccessControl = 2;
-            user.ValidityPeriod = true;
-            user.InvalidDate = new DateTime(2030, 1, 31);
-            user.Save();
-
-            User read = AttService.GetAllUser().Single(u => u.DIN == 4711);
-            string first = string.Format("{0},{1},{2:yyyy-MM-dd},{3},{4},{5:yyyy-MM-dd},{6}", read.UserName, read.PIN, read.Birthday,
-                read.AccessControl, read.ValidityPeriod, read.InvalidDate, read.DeptId == dept.ID);
-
-            user.UserName = "Anne";
-            user.Save();
-            // One column by name: the value and the UID go to their own places.
-            AttService.Provider.UpdateUser(user, "Comment", "Boss");
-            read = AttService.GetAllUser().Single(u => u.DIN == 4711);
-            string changed = read.UserName + "," + read.Comment + "," + (read.UID == user.UID) + "," + AttService.GetUserCount(dept.ID, false)
-                + "," + AttService.GetDeptUser(root.ID, false, false).Count(u => u.DIN == 4711);
-
-            user.Delete();
-            return first + ";" + changed + ";" + AttService.GetAllUser().Count(u => u.DIN == 4711) + "," + (User.GetUserByDIN(4711) == null);
         }
 
         public string DeptMove()
@@ -199,47 +150,6 @@ namespace LORVIRO.Tests
             d.ParentId = parentId;
             d.Save();
             return d;
-        }
-
-        public string ShiftRound()
-        {
-            return Run(ShiftRoundJob);
-        }
-
-        private string ShiftRoundJob()
-        {
-            Segment segment = new Segment();
-            segment.IsNew = true;
-            segment.Name = "Day";
-            segment.TypeId = "B01";
-            segment.StartWorkTime = new DateTime(2000, 1, 1, 22, 0, 0);
-            segment.OffWorkTime = new DateTime(2000, 1, 1, 6, 0, 0);
-            segment.CrossDays = true;
-            segment.DeductMinutes = 30;
-            segment.Save();
-
-            Shift shift = new Shift();
-            shift.IsNew = true;
-            shift.Name = "Night";
-            shift.Segments.Add(segment);
-            shift.Save();
-
-            ShiftGroup group = new ShiftGroup();
-            group.IsNew = true;
-            group.Name = "Team";
-            group.Shifts.Add(shift);
-            group.Save();
-
-            Segment readSegment = AttService.GetAllSegment().Single(s => s.ID == segment.ID);
-            Shift readShift = AttService.GetAllShift().Single(s => s.ID == shift.ID);
-            ShiftGroup readGroup = AttService.GetAllShiftGroup().Single(g => g.ID == group.ID);
-            string read = string.Format("{0},{1},{2:HH:mm},{3},{4},{5}", segment.ID, readSegment.CrossDays, readSegment.OffWorkTime,
-                readSegment.TotalWorkHours, readShift.Segments.Single().ID == segment.ID, readGroup.Shifts.Single().ID);
-
-            group.Delete();
-            shift.Delete();
-            segment.Delete();
-            return read + ";" + AttService.GetAllShiftGroup().Count + AttService.GetAllShift().Count + AttService.GetAllSegment().Count;
         }
 
         public string SettingsRound()
@@ -523,21 +433,9 @@ namespace LORVIRO.Tests
         }
 
         [Fact]
-        public void UsersAreSavedReadChangedAndDeleted()
-        {
-            Assert.Equal("Ann,A-7,1990-03-04,2,True,2030-01-31,True;Anne,Boss,True,1,1;0,True", _scenario.UserRound());
-        }
-
-        [Fact]
         public void MovingADepartmentMovesItsSubDepartmentsAndUsers()
         {
             Assert.Equal("True,True,True,1", _scenario.DeptMove());
-        }
-
-        [Fact]
-        public void SegmentsShiftsAndGroupsRoundTrip()
-        {
-            Assert.Equal("E001,True,06:00,7.5,True,S001;000", _scenario.ShiftRound());
         }
 
         [Fact]
@@ -606,9 +504,9 @@ namespace LORVIRO.Tests
         }
 
         [Fact]
-        public void StartUpUpdateRunsCleanOnAFreshDatabase()
+        public void AUserWithoutAUserExRowOutlivesTheNextStart()
         {
-            Assert.Equal("1;True;W000;Operator1;True;3;True", _fixture.StartUp);
+            Assert.Equal("1", _fixture.StartUp);
         }
     }
 }

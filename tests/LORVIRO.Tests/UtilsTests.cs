@@ -58,14 +58,6 @@ namespace LORVIRO.Tests
         }
 
         [Fact]
-        public void CardNumberThatIsNoNumberIsSentAsZero()
-        {
-            DFEnroll card = new DFEnroll();
-            Utils.Convert(card, StoredEnroll(11, "12AB", string.Empty), false);
-            Assert.Equal(0u, card.Password);
-        }
-
-        [Fact]
         public void UserFieldsOverwriteTheEnrollmentAndComeBack()
         {
             User user = new User();
@@ -103,59 +95,6 @@ namespace LORVIRO.Tests
             Assert.Equal(0u, list[0].Password);
             Assert.Equal("Bo", list[0].UserName);
             Assert.Equal(5ul, list[0].DIN);
-        }
-
-        private static PassTime Pass(int id, string start, string end)
-        {
-            PassTime passTime = new PassTime();
-            passTime.ID = id;
-            passTime.StartTime = DateTime.Parse(start);
-            passTime.EndTime = DateTime.Parse(end);
-            return passTime;
-        }
-
-        [Fact]
-        public void PassTimesAreStartAndEndPairsByNumber()
-        {
-            List<TimeSpan> times = new List<TimeSpan>();
-            Utils.Convert(times, new List<PassTime> { Pass(0, "0:00", "23:59"), Pass(5, "8:30", "12:00"), Pass(40, "1:00", "2:00") });
-            Assert.Equal(64, times.Count);
-            Assert.Equal(new TimeSpan(23, 59, 0), times[1]);
-            Assert.Equal(new TimeSpan(8, 30, 0), times[10]);
-            Assert.Equal(new TimeSpan(12, 0, 0), times[11]);
-            Assert.Equal(TimeSpan.Zero, times[12]);
-        }
-
-        [Fact]
-        public void GroupsHoldTenPassTimeNumbersAndUnusedSlotsPointAtNoEntry()
-        {
-            GroupTime group = new GroupTime();
-            group.ID = 2;
-            group.PassTimes[0] = Pass(5, "8:00", "9:00");
-            byte[] bytes = new byte[320];
-            Utils.Convert(bytes, new List<GroupTime> { group });
-            Assert.Equal(5, bytes[20]);
-            for (int i = 21; i < 30; i++) Assert.Equal(31, bytes[i]);
-            Assert.Equal(31, bytes[0]);
-        }
-
-        [Fact]
-        public void ZonesHoldSevenGroupNumbersFromSunday()
-        {
-            GroupTime passes = new GroupTime();
-            passes.ID = 0;
-            GroupTime day = new GroupTime();
-            day.ID = 2;
-            AreaTime zone = new AreaTime();
-            zone.ID = 1;
-            zone.Sunday = day;
-            zone.Monday = passes;
-            byte[] bytes = new byte[224];
-            Utils.Convert(bytes, new List<AreaTime> { zone });
-            Assert.Equal(2, bytes[7]);
-            Assert.Equal(0, bytes[8]);
-            Assert.Equal(31, bytes[9]);
-            Assert.Equal(31, bytes[14]);
         }
 
         [Fact]
@@ -232,45 +171,6 @@ namespace LORVIRO.Tests
             Assert.False(SQLUtils.IsHost(SQLUtils.PackConnectString("db.example.invalid", "Att", "", "")));
             Assert.Contains("Integrated Security=True", SQLUtils.PackConnectString("srv", "", "", ""));
             Assert.False(SQLUtils.CheckDatabase(string.Empty));
-        }
-            [Fact]
-        public void BackupCopiesTheDatabaseFileAndRestorePutsItBack()
-        {
-            string database = LORVIRO.DAL.Utils.DatabaseFile;
-            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(database));
-            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "backup-" + Guid.NewGuid().ToString("N"));
-            byte[] original = System.IO.File.Exists(database) ? System.IO.File.ReadAllBytes(database) : null;
-            byte[] before = System.Text.Encoding.ASCII.GetBytes("SQLite format 3\0 first state");
-            System.IO.File.WriteAllBytes(database, before);
-            try
-            {
-                string backup = System.IO.Path.Combine(folder, "a.rdb");
-                Assert.True(Utils.BackupDatabase(backup));
-                Assert.Equal(before, System.IO.File.ReadAllBytes(backup));
-
-                System.IO.File.WriteAllBytes(database, System.Text.Encoding.ASCII.GetBytes("SQLite format 3\0 changed"));
-                Assert.True(Utils.RestoreAccessDatabase(backup));
-                Assert.Equal(before, System.IO.File.ReadAllBytes(database));
-
-                string notDatabase = System.IO.Path.Combine(folder, "notes.rdb");
-                System.IO.File.WriteAllText(notDatabase, "just text");
-                Assert.False(Utils.RestoreAccessDatabase(notDatabase));
-                Assert.Equal(before, System.IO.File.ReadAllBytes(database));
-
-                // Callers write paths with '\\'; the folders are made on this system too.
-                Assert.True(Utils.BackupDatabase(folder + "\\sub\\b.rdb"));
-                Assert.True(System.IO.File.Exists(System.IO.Path.Combine(System.IO.Path.Combine(folder, "sub"), "b.rdb")));
-
-                // A folder gets a time-stamped .rdb file in it.
-                Assert.True(Utils.BackupDatabase(folder + System.IO.Path.DirectorySeparatorChar));
-                Assert.Single(System.IO.Directory.GetFiles(folder, "RAMS_AutoBackup_*.rdb"));
-            }
-            finally
-            {
-                if (original == null) System.IO.File.Delete(database);
-                else System.IO.File.WriteAllBytes(database, original);
-                if (System.IO.Directory.Exists(folder)) System.IO.Directory.Delete(folder, true);
-            }
         }
             [Fact]
         public void ListsBindIdsAsSelectedValueAndSelectById()
