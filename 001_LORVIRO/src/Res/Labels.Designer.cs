@@ -366,7 +366,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Attendance manage.
+        ///   Looks up a localized string similar to Records.
         /// </summary>
         internal static string AttendanceManage {
             get {
@@ -402,7 +402,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Attendance rule.
+        ///   Looks up a localized string similar to Rules.
         /// </summary>
         internal static string AttRule {
             get {
@@ -1194,7 +1194,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Back up database.
+        ///   Looks up a localized string similar to Back up.
         /// </summary>
         internal static string DBBackup {
             get {
@@ -1248,7 +1248,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Restore database.
+        ///   Looks up a localized string similar to Restore.
         /// </summary>
         internal static string DBRestore {
             get {
@@ -1482,7 +1482,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Device management.
+        ///   Looks up a localized string similar to Devices.
         /// </summary>
         internal static string DeviceManagement {
             get {
@@ -3444,7 +3444,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Scheduling report.
+        ///   Looks up a localized string similar to Scheduling.
         /// </summary>
         internal static string Rep40001 {
             get {
@@ -4227,7 +4227,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to System maintenance.
+        ///   Looks up a localized string similar to System.
         /// </summary>
         internal static string SysMaintenance {
             get {
@@ -4659,7 +4659,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to User management.
+        ///   Looks up a localized string similar to Users.
         /// </summary>
         internal static string UserManagement {
             get {
