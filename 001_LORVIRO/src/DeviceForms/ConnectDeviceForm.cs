@@ -89,8 +89,9 @@ namespace LORVIRO.DeviceForms
         {
             SaveDevice();
 
-            // Hide keeps the instance, and Load does not run again if it is shown later.
-            Hide();
+            // Ending the dialog through DialogResult keeps the instance, and Load does not run
+            // again if it is shown later; under Mono, Hide() alone leaves the owner disabled.
+            DialogResult = DialogResult.Cancel;
         }
 
         private void BindDeviceCommunicationInfo()

@@ -59,12 +59,13 @@ namespace LORVIRO.DeviceForms
         }
 
         /// <summary>
-        /// The form is hidden rather than closed, so the caller can still read CurrentDevice.
+        /// The dialog is ended through DialogResult, which hides it without disposing it, so the
+        /// caller can still read CurrentDevice; under Mono, Hide() alone leaves the owner disabled.
         /// </summary>
         private void Return()
         {
             SaveDevice();
-            this.Hide();
+            this.DialogResult = DialogResult.Cancel;
         }
 
         private void SaveDevice()

@@ -200,6 +200,7 @@ namespace LORVIRO.DeviceForms
         private void previousToolStripButton_Click(object sender, EventArgs e)
         {
             this.Return();
+            Close();
             base.Dispose();
         }
 
