@@ -192,6 +192,8 @@ namespace LORVIRO
             // 
             this.queryTextToolStripTextBox.Name = "queryTextToolStripTextBox";
             this.queryTextToolStripTextBox.Size = new System.Drawing.Size(125, 25);
+            this.queryTextToolStripTextBox.TextBox.MinimumSize = new System.Drawing.Size(125, 0);
+            this.queryTextToolStripTextBox.TextBox.MaximumSize = new System.Drawing.Size(125, 0);
             this.queryTextToolStripTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.queryTextToolStripTextBox_KeyPress);
             this.queryTextToolStripTextBox.TextChanged += new System.EventHandler(this.queryTextToolStripTextBox_TextChanged);
             // 
