@@ -196,6 +196,35 @@ namespace LORVIRO.Tests
         }
 
         [Fact]
+        public void UserImportAfterTheUsbDiskWindowClosedSavesTheRowAndItsCard()
+        {
+            User old = User.GetUserByDIN(880401);
+            if (old != null)
+                old.Delete();
+            // The USB-disk window follows the user events while it is open.
+            UDiskDataManagementForm udisk = new UDiskDataManagementForm();
+            udisk.Show();
+            udisk.Close();
+
+            DataTable table = new DataTable();
+            Reflect.Call(new ImportUsersDataThird(), "CreateColumns", table);
+            DataRow row = table.NewRow();
+            row["Username"] = "Excel Ida";
+            row["PIN"] = row["DIN"] = "880401";
+            row["Sex"] = Labels.Female;
+            row["CardNumber"] = "88040101";
+            table.Rows.Add(row);
+            ImportUsersDataFourth fourth = new ImportUsersDataFourth();
+            fourth.ImportDataTable = table;
+            fourth.StartImportDataProcess();
+            WaitFor(() => fourth.IsComplete);
+
+            Assert.Equal("0", fourth.Controls.Find("failedRecordLabel", true)[0].Text);
+            Assert.Contains(Enroll.GetEnrolls(880401), e => e.Password == "88040101");
+            User.GetUserByDIN(880401).Delete();
+        }
+
+        [Fact]
         public void UserListExportIsMappedByTheImportWithoutChoosing()
         {
             User user = NewUser(880201, "Excel Flo");

@@ -224,6 +224,13 @@ namespace LORVIRO.UserForms
             // raising them reaches this form.
             User.Changed += User_Changed;
             User.Deleted += User_Deleted;
+            // A closed form lets go of them, or a save elsewhere would still reach it.
+            FormClosed += delegate
+            {
+                User.Added -= User_Added;
+                User.Changed -= User_Changed;
+                User.Deleted -= User_Deleted;
+            };
         }
 
         private List<User> GetAllUsers()
