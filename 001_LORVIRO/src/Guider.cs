@@ -712,9 +712,13 @@ namespace LORVIRO
                 WindowState = FormWindowState.Normal;
                 Activate();
                 Refresh();
-                // The backup policy is checked once, right after the log-in.
+                // Right after the log-in: the download list gets the operator's terminals (it was
+                // filled before anyone had logged in), and the backup policy is checked once.
                 if (!loggedIn && IsValid)
+                {
+                    BindDevices();
                     ShowBackupForm();
+                }
             }
         }
 

@@ -487,6 +487,19 @@ namespace LORVIRO.Tests
             Press(form, "applyLogSchedulerLink_LinkClicked", null);
             scheduled += "," + Get<Timer>(_guider, "logSchedulerTimer").Enabled;
             form.Dispose();
+
+            // The download list is filled when the main window loads, before anyone has logged
+            // in; the log-in fills it with the operator's terminals.
+            Guider.Operator = null;
+            Guider.OperableDeviceRange = new int[2];
+            Guider.IsValid = false;
+            Field(typeof(Guider), "IsGuiderLoaded").SetValue(null, true);
+            SysSettings.Instance.LastDatabaseBackupDate = DateTime.Now;
+            _guider.Show();
+            Call(_guider, "BindDevices");
+            _guider.ShowMainGuider();
+            scheduled += "," + Get<ToolStripSplitButton>(_guider, "deviceDownloadToolStripSplitButton").DropDownItems.Count;
+            _guider.Hide();
             device.Delete();
             return first + ";" + fresh + ";" + all + ";" + users + ";" + sync + ";" + scheduled;
         }
@@ -750,7 +763,7 @@ namespace LORVIRO.Tests
         [Fact]
         public void MainWindowDownloadsSyncsAndCollectsOnSchedule()
         {
-            Assert.Equal("1,True,2,Device connected successfully: 1;5@1201 6@1202;5@1101 5@1201 6@1202;5Eva 6Tom,;5 6 12,;stored,Operate Success,5@1201 6@1202,0,0,False", _scenario.MainWindow());
+            Assert.Equal("1,True,2,Device connected successfully: 1;5@1201 6@1202;5@1101 5@1201 6@1202;5Eva 6Tom,;5 6 12,;stored,Operate Success,5@1201 6@1202,0,0,False,1", _scenario.MainWindow());
         }
 
         [Fact]
