@@ -19,22 +19,10 @@ namespace LORVIRO.Tests
     /// segment 22-06, weekend Saturday and Sunday, a holiday on the first Wednesday, a rule that
     /// lets 5 minutes of lateness pass and counts rest-day work as overtime.
     /// </summary>
-    public class AttProcessScenario : MarshalByRefObject
+    public class AttProcessScenario : ProgramScenario
     {
         private static readonly DateTime Mon = new DateTime(2026, 3, 2);
         private string shiftId, nightId, weekendId, ruleId;
-
-        private static string Run(Func<string> job)
-        {
-            try
-            {
-                return job();
-            }
-            catch (Exception ex)
-            {
-                throw new InvalidOperationException(ex.ToString());
-            }
-        }
 
         private void SetUp()
         {

@@ -13,11 +13,11 @@ namespace LORVIRO.Tests
     /// The rules the shared controls carry: the command bar's button states, and the user
     /// selector's picking of a department's users.
     /// </summary>
-    public class ControlsTests : IClassFixture<ControlsFixture>
+    public class ControlsTests : IClassFixture<ProgramFixture<ControlsScenario>>
     {
-        private readonly ControlsFixture _fixture;
+        private readonly ProgramFixture<ControlsScenario> _fixture;
 
-        public ControlsTests(ControlsFixture fixture)
+        public ControlsTests(ProgramFixture<ControlsScenario> fixture)
         {
             _fixture = fixture;
         }
@@ -69,31 +69,12 @@ namespace LORVIRO.Tests
         }
     }
 
-    public sealed class ControlsFixture : IDisposable
-    {
-        private readonly DataProgram _program = new DataProgram();
-
-        public ControlsFixture()
-        {
-            _program.Scenario.StartUp();
-            AppDomain domain = (AppDomain)typeof(DataProgram).GetField("_domain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_program);
-            Scenario = (ControlsScenario)domain.CreateInstanceAndUnwrap(typeof(ControlsScenario).Assembly.FullName, typeof(ControlsScenario).FullName);
-        }
-
-        public ControlsScenario Scenario { get; private set; }
-
-        public void Dispose()
-        {
-            _program.Dispose();
-        }
-    }
-
     /// <summary>Runs in the program's domain.</summary>
-    public class ControlsScenario : MarshalByRefObject
+    public class ControlsScenario : ProgramScenario
     {
         public string SelectDeptUsers()
         {
-            try
+            return Run(delegate
             {
                 Dept root = Dept.Depts[0];
                 Dept sales = NewDept("Sales", root.ID);
@@ -123,11 +104,7 @@ namespace LORVIRO.Tests
                     Guider.Operator = User.Administrator;
                     return first + ";" + again + ";" + tops;
                 }
-            }
-            catch (Exception ex)
-            {
-                throw new InvalidOperationException(ex.ToString());
-            }
+            });
         }
 
         /// <summary>The menu item named name at any depth (Mono's Find looks at one level only).</summary>

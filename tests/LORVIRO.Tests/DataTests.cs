@@ -37,7 +37,13 @@ namespace LORVIRO.Tests
             setup.ApplicationBase = _folder;
             setup.ConfigurationFile = config;
             _domain = AppDomain.CreateDomain("data-" + Path.GetFileName(_folder), null, setup);
-            Scenario = (DataScenario)_domain.CreateInstanceAndUnwrap(typeof(DataScenario).Assembly.FullName, typeof(DataScenario).FullName);
+            Scenario = Create<DataScenario>();
+        }
+
+        /// <summary>A scenario object made in the program copy's domain.</summary>
+        public T Create<T>() where T : MarshalByRefObject
+        {
+            return (T)_domain.CreateInstanceAndUnwrap(typeof(T).Assembly.FullName, typeof(T).FullName);
         }
 
         public DataScenario Scenario { get; private set; }
@@ -69,24 +75,8 @@ namespace LORVIRO.Tests
     /// <summary>
     /// Runs in the program's domain; each job returns what it read back as text.
     /// </summary>
-    public class DataScenario : MarshalByRefObject
+    public class DataScenario : ProgramScenario
     {
-        /// <summary>
-        /// Exceptions of the program's own types cannot cross to the test's domain; their text
-        /// does.
-        /// </summary>
-        private static string Run(Func<string> job)
-        {
-            try
-            {
-                return job();
-            }
-            catch (Exception ex)
-            {
-                throw new InvalidOperationException(ex.ToString());
-            }
-        }
-
         public string StartUp()
         {
             return Run(StartUpJob);

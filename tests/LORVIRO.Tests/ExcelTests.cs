@@ -50,25 +50,10 @@ namespace LORVIRO.Tests
             Assert.True(done(), "the background job did not finish");
         }
 
-        private static User NewUser(ulong din, string name)
-        {
-            User old = User.GetUserByDIN(din);
-            if (old != null)
-                old.Delete();
-            User user = new User();
-            user.IsNew = true;
-            user.DIN = din;
-            user.PIN = din.ToString();
-            user.UserName = name;
-            user.DeptId = Dept.Depts[0].ID;
-            user.Save();
-            return User.GetUserByDIN(din);
-        }
-
         [Fact]
         public void ReportExportWritesTheVisibleColumnsAndRowsToAnXlsFile()
         {
-            User user = NewUser(880001, "Excel Ann");
+            User user = ProgramScenario.NewUser(880001, "Excel Ann");
             DateTime day = new DateTime(2024, 2, 5);
             foreach (TimeSpan time in new[] { new TimeSpan(8, 0, 0), new TimeSpan(17, 30, 0) })
             {
@@ -227,7 +212,7 @@ namespace LORVIRO.Tests
         [Fact]
         public void UserListExportIsMappedByTheImportWithoutChoosing()
         {
-            User user = NewUser(880201, "Excel Flo");
+            User user = ProgramScenario.NewUser(880201, "Excel Flo");
             user.Sex = "F";
             string file = Path.Combine(_folder, "users.xls");
             Assert.True(LORVIRO.Att.Utils.UserExcelExport(new List<User> { user }, file));
@@ -247,7 +232,7 @@ namespace LORVIRO.Tests
         [Fact]
         public void PunchImportTakesTheMappedColumnsAndRefusesUnknownUsersAndBadDates()
         {
-            User user = NewUser(880301, "Excel Gus");
+            User user = ProgramScenario.NewUser(880301, "Excel Gus");
             string file = Path.Combine(_folder, "punches.xls");
             HSSFWorkbook workbook = new HSSFWorkbook();
             ISheet sheet = workbook.CreateSheet("Punches");

@@ -18,7 +18,7 @@ namespace LORVIRO.Tests
     /// loopback, the enrolment page as its client over UDP (provider UdpAttProvider), and the
     /// reader stand-in with a finger on it.
     /// </summary>
-    public class FpServiceScenario : MarshalByRefObject
+    public class FpServiceScenario : ProgramScenario
     {
         /// <summary>
         /// The service listens on the local port of the settings, the enrolment client on it plus 10.
@@ -46,18 +46,6 @@ namespace LORVIRO.Tests
                 if (DateTime.Now > deadline) throw new TimeoutException(what);
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
-            }
-        }
-
-        private static string Run(Func<string> job)
-        {
-            try
-            {
-                return job();
-            }
-            catch (Exception ex)
-            {
-                throw new InvalidOperationException(ex.ToString());
             }
         }
 
@@ -205,8 +193,7 @@ namespace LORVIRO.Tests
             File.WriteAllText(config, File.ReadAllText(config).Replace("</configSections>",
                 "</configSections><appSettings><add key=\"fpServiceProvider\" value=\"UdpAttProvider\" /></appSettings>"));
             _program.Scenario.StartUp();
-            AppDomain domain = (AppDomain)typeof(DataProgram).GetField("_domain", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_program);
-            Scenario = (FpServiceScenario)domain.CreateInstanceAndUnwrap(typeof(FpServiceScenario).Assembly.FullName, typeof(FpServiceScenario).FullName);
+            Scenario = _program.Create<FpServiceScenario>();
         }
 
         public FpServiceScenario Scenario { get; private set; }

@@ -18,7 +18,7 @@ namespace LORVIRO.Tests
     /// the forms' own handlers, as a click runs them. Message boxes and file dialogs that a job
     /// opens are answered by a timer (as a person would) and their texts kept.
     /// </summary>
-    public class JobsScenario : MarshalByRefObject
+    public class JobsScenario : ProgramScenario
     {
         private readonly List<string> _messages = new List<string>();
         private DialogResult _answer = DialogResult.OK;
@@ -34,17 +34,10 @@ namespace LORVIRO.Tests
             Guider.Operator = User.Administrator;
         }
 
-        private string Run(Func<string> job)
+        private new string Run(Func<string> job)
         {
             _messages.Clear();
-            try
-            {
-                return job();
-            }
-            catch (Exception ex)
-            {
-                throw new InvalidOperationException(ex.ToString());
-            }
+            return ProgramScenario.Run(job);
         }
 
         #region Helpers
@@ -991,38 +984,11 @@ namespace LORVIRO.Tests
         #endregion
     }
 
-    /// <summary>
-    /// A fresh program copy started as the program starts, with the jobs' scenario in its domain.
-    /// </summary>
-    public sealed class JobsFixture : IDisposable
-    {
-        private readonly DataProgram _program = new DataProgram();
-
-        public JobsFixture()
-        {
-            _program.Scenario.StartUp();
-            AppDomain domain = (AppDomain)typeof(DataProgram).GetField("_domain", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_program);
-            Scenario = (JobsScenario)domain.CreateInstanceAndUnwrap(typeof(JobsScenario).Assembly.FullName, typeof(JobsScenario).FullName);
-        }
-
-        public JobsScenario Scenario { get; private set; }
-
-        public string DatabaseFile
-        {
-            get { return _program.DatabaseFile; }
-        }
-
-        public void Dispose()
-        {
-            _program.Dispose();
-        }
-    }
-
-    public class JobsTests : IClassFixture<JobsFixture>
+    public class JobsTests : IClassFixture<ProgramFixture<JobsScenario>>
     {
         private readonly JobsScenario _scenario;
 
-        public JobsTests(JobsFixture fixture)
+        public JobsTests(ProgramFixture<JobsScenario> fixture)
         {
             _scenario = fixture.Scenario;
         }

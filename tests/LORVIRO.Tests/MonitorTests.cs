@@ -23,11 +23,11 @@ namespace LORVIRO.Tests
     /// Live monitoring from the main window: a punch appended to a terminal file while the
     /// program listens is saved and notified, the monitor windows show it, stopping ends it.
     /// </summary>
-    public class MonitorTests : IClassFixture<MonitorTestsFixture>
+    public class MonitorTests : IClassFixture<ProgramFixture<MonitorScenario>>
     {
         private readonly MonitorScenario _scenario;
 
-        public MonitorTests(MonitorTestsFixture fixture)
+        public MonitorTests(ProgramFixture<MonitorScenario> fixture)
         {
             _scenario = fixture.Scenario;
         }
@@ -60,46 +60,12 @@ namespace LORVIRO.Tests
     }
 
     /// <summary>
-    /// A fresh program copy (DataProgram) with the monitor scenario loaded into its domain.
-    /// </summary>
-    public sealed class MonitorTestsFixture : IDisposable
-    {
-        private readonly DataProgram _program = new DataProgram();
-
-        public MonitorTestsFixture()
-        {
-            _program.Scenario.StartUp();
-            AppDomain domain = (AppDomain)typeof(DataProgram).GetField("_domain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_program);
-            Scenario = (MonitorScenario)domain.CreateInstanceAndUnwrap(typeof(MonitorScenario).Assembly.FullName, typeof(MonitorScenario).FullName);
-        }
-
-        public MonitorScenario Scenario { get; private set; }
-
-        public void Dispose()
-        {
-            _program.Dispose();
-        }
-    }
-
-    /// <summary>
     /// Runs in the program's domain. Each job uses its own terminal file and DIN, starts
     /// monitoring on a main window, appends punches and reports what it saw as text.
     /// </summary>
-    public class MonitorScenario : MarshalByRefObject
+    public class MonitorScenario : ProgramScenario
     {
         private static readonly DateTime Day = DateTime.Today;
-
-        private static string Run(Func<string> job)
-        {
-            try
-            {
-                return job();
-            }
-            catch (Exception ex)
-            {
-                throw new InvalidOperationException(ex.ToString());
-            }
-        }
 
         public string NormalMonitor()
         {
@@ -244,18 +210,6 @@ namespace LORVIRO.Tests
                     form.Dispose();
             }
             guider.Dispose();
-        }
-
-        private static User NewUser(ulong din, string name)
-        {
-            User user = new User();
-            user.IsNew = true;
-            user.DIN = din;
-            user.PIN = din.ToString();
-            user.UserName = name;
-            user.DeptId = Dept.Depts[0].ID;
-            user.Save();
-            return user;
         }
 
         private static List<AttRecord> Records(ulong din)

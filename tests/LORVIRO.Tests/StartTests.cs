@@ -73,8 +73,7 @@ namespace LORVIRO.Tests
 
         public StartFixture()
         {
-            AppDomain domain = (AppDomain)typeof(DataProgram).GetField("_domain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_program);
-            Scenario = (StartScenario)domain.CreateInstanceAndUnwrap(typeof(StartScenario).Assembly.FullName, typeof(StartScenario).FullName);
+            Scenario = _program.Create<StartScenario>();
             StartUp = Scenario.StartUp();
         }
 
@@ -93,21 +92,9 @@ namespace LORVIRO.Tests
     /// Runs in the program's domain. Each page is opened the way the wizard opens it (the main
     /// window's Show... method), filled in, and moved on with its own buttons.
     /// </summary>
-    public class StartScenario : MarshalByRefObject
+    public class StartScenario : ProgramScenario
     {
         private static Guider guider;
-
-        private static string Run(Func<string> job)
-        {
-            try
-            {
-                return job();
-            }
-            catch (Exception ex)
-            {
-                throw new InvalidOperationException(ex.ToString());
-            }
-        }
 
         public string StartUp()
         {

@@ -18,22 +18,10 @@ namespace LORVIRO.Tests
     /// simulated terminals (terminal files the scenario writes). Dialogs a job opens are answered
     /// by a timer, their texts kept.
     /// </summary>
-    public class TerminalScenario : MarshalByRefObject
+    public class TerminalScenario : ProgramScenario
     {
         private readonly List<string> _messages = new List<string>();
         private readonly Queue<Func<Form, bool>> _dialogs = new Queue<Func<Form, bool>>();
-
-        private static string Run(Func<string> job)
-        {
-            try
-            {
-                return job();
-            }
-            catch (Exception ex)
-            {
-                throw new InvalidOperationException(ex.ToString());
-            }
-        }
 
         #region Helpers
 
@@ -719,31 +707,11 @@ namespace LORVIRO.Tests
         #endregion
     }
 
-    /// <summary>A fresh program copy started as the program starts, with the terminal scenario in its domain.</summary>
-    public sealed class TerminalJobsFixture : IDisposable
-    {
-        private readonly DataProgram _program = new DataProgram();
-
-        public TerminalJobsFixture()
-        {
-            _program.Scenario.StartUp();
-            AppDomain domain = (AppDomain)typeof(DataProgram).GetField("_domain", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_program);
-            Scenario = (TerminalScenario)domain.CreateInstanceAndUnwrap(typeof(TerminalScenario).Assembly.FullName, typeof(TerminalScenario).FullName);
-        }
-
-        public TerminalScenario Scenario { get; private set; }
-
-        public void Dispose()
-        {
-            _program.Dispose();
-        }
-    }
-
-    public class TerminalJobsTests : IClassFixture<TerminalJobsFixture>
+    public class TerminalJobsTests : IClassFixture<ProgramFixture<TerminalScenario>>
     {
         private readonly TerminalScenario _scenario;
 
-        public TerminalJobsTests(TerminalJobsFixture fixture)
+        public TerminalJobsTests(ProgramFixture<TerminalScenario> fixture)
         {
             _scenario = fixture.Scenario;
         }

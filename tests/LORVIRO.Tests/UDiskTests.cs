@@ -18,7 +18,7 @@ namespace LORVIRO.Tests
     /// The dialogs the handlers open are answered from a queue; file and folder dialogs through
     /// the fields of Mono's dialog forms, which the tests run on.
     /// </summary>
-    public class UDiskScenario : MarshalByRefObject
+    public class UDiskScenario : ProgramScenario
     {
         private readonly Queue<Func<Form, bool>> _answers = new Queue<Func<Form, bool>>();
         private readonly HashSet<Form> _answered = new HashSet<Form>();
@@ -28,17 +28,10 @@ namespace LORVIRO.Tests
         /// <summary>
         /// Jobs run with the administrator logged in.
         /// </summary>
-        private string Run(Func<string> job)
+        private new string Run(Func<string> job)
         {
             Guider.Operator = User.Administrator;
-            try
-            {
-                return job();
-            }
-            catch (Exception ex)
-            {
-                throw new InvalidOperationException(ex.ToString());
-            }
+            return ProgramScenario.Run(job);
         }
 
         private static object Field(object o, string name)
@@ -151,17 +144,6 @@ namespace LORVIRO.Tests
             byte[] data = new byte[498];
             for (int i = 0; i < data.Length; i++) data[i] = (byte)(i * seed + 1);
             return ZDC2911Utils.MakeLongeFingerprint(data);
-        }
-
-        private static void NewUser(ulong din, string name)
-        {
-            User user = new User();
-            user.IsNew = true;
-            user.DIN = din;
-            user.PIN = din.ToString();
-            user.UserName = name;
-            user.DeptId = Dept.Depts[0].ID;
-            user.Save();
         }
 
         private static void NewEnroll(ulong din, int backupNumber, string password, string fingerprint)
@@ -345,8 +327,7 @@ namespace LORVIRO.Tests
         public UDiskTests()
         {
             _program.Scenario.StartUp();
-            AppDomain domain = (AppDomain)typeof(DataProgram).GetField("_domain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_program);
-            _scenario = (UDiskScenario)domain.CreateInstanceAndUnwrap(typeof(UDiskScenario).Assembly.FullName, typeof(UDiskScenario).FullName);
+            _scenario = _program.Create<UDiskScenario>();
         }
 
         public void Dispose()

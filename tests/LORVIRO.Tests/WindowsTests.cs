@@ -21,11 +21,11 @@ namespace LORVIRO.Tests
     /// The program's windows open from their callers on a fresh database: created, shown and
     /// closed, with no exception on the way.
     /// </summary>
-    public class WindowsTests : IClassFixture<WindowsFixture>
+    public class WindowsTests : IClassFixture<ProgramFixture<WindowsScenario>>
     {
         private readonly WindowsScenario _scenario;
 
-        public WindowsTests(WindowsFixture fixture)
+        public WindowsTests(ProgramFixture<WindowsScenario> fixture)
         {
             _scenario = fixture.Scenario;
         }
@@ -44,31 +44,12 @@ namespace LORVIRO.Tests
         }
     }
 
-    public sealed class WindowsFixture : IDisposable
-    {
-        private readonly DataProgram _program = new DataProgram();
-
-        public WindowsFixture()
-        {
-            _program.Scenario.StartUp();
-            AppDomain domain = (AppDomain)typeof(DataProgram).GetField("_domain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_program);
-            Scenario = (WindowsScenario)domain.CreateInstanceAndUnwrap(typeof(WindowsScenario).Assembly.FullName, typeof(WindowsScenario).FullName);
-        }
-
-        public WindowsScenario Scenario { get; private set; }
-
-        public void Dispose()
-        {
-            _program.Dispose();
-        }
-    }
-
     /// <summary>
     /// Runs in the program's domain. Each window is opened the way its caller opens it; what
     /// opened is returned by type name, and any exception, also one raised in an event handler
     /// while the window was shown, fails the job.
     /// </summary>
-    public class WindowsScenario : MarshalByRefObject
+    public class WindowsScenario : ProgramScenario
     {
         private static readonly List<Exception> errors = new List<Exception>();
 
@@ -77,20 +58,16 @@ namespace LORVIRO.Tests
             Application.ThreadException += delegate (object sender, ThreadExceptionEventArgs e) { errors.Add(e.Exception); };
         }
 
-        private static string Run(Func<string> job)
+        private static new string Run(Func<string> job)
         {
             errors.Clear();
-            try
+            return ProgramScenario.Run(delegate
             {
                 string result = job();
                 if (errors.Count > 0)
                     throw errors[0];
                 return result;
-            }
-            catch (Exception ex)
-            {
-                throw new InvalidOperationException(ex.ToString());
-            }
+            });
         }
 
         public string MainWindows()
