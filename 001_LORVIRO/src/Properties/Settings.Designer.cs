@@ -11,9 +11,9 @@ namespace LORVIRO.Properties {
     
     
     /// <summary>
-    ///   User-scoped settings. Defaults come from the attributes below and from the
-    ///   userSettings section of App.config; Save() writes the user's values to the
-    ///   per-user configuration file.
+    ///   User-scoped settings. Defaults come from the attributes below only (App.config lists
+    ///   none: Mono's Save() leaves out of user.config each setting it lists); Save() writes
+    ///   the user's values to the per-user configuration file.
     /// </summary>
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
