@@ -222,6 +222,9 @@ namespace LORVIRO.AttForms
             // 
             // recordEditStatusStrip
             // 
+            // Not auto-sized: Mono shrinks an empty auto-sized strip to 1 px and stacks it, and the
+            // field panel, above the Update and Return buttons.
+            this.recordEditStatusStrip.AutoSize = false;
             this.recordEditStatusStrip.Location = new System.Drawing.Point(0, 215);
             this.recordEditStatusStrip.Name = "recordEditStatusStrip";
             this.recordEditStatusStrip.Size = new System.Drawing.Size(408, 22);
