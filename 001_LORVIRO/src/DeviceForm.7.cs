@@ -539,11 +539,13 @@ namespace LORVIRO
         #region 其它
 
         /// <summary>
-        /// Closing is always cancelled and routed through Return(), so the form is hidden or
-        /// navigated away from rather than disposed by the close button.
+        /// Closing is cancelled and routed through Return(), so the form is hidden or navigated
+        /// away from rather than disposed by the close button; the program's own
+        /// Application.Exit is not held up.
         /// </summary>
         private void DeviceForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason == CloseReason.ApplicationExitCall) return;
             e.Cancel = true;
             Return();
         }

@@ -2200,8 +2200,10 @@ namespace LORVIRO
 
         private void UserManagementForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing never disposes this form. It is cancelled and Return() takes over, so the
-            // handlers on the static User, Dept, ImageBin and Device events stay attached.
+            // Only the program's own Application.Exit closes this form. Any other closing is
+            // cancelled and Return() takes over, so the handlers on the static User, Dept,
+            // ImageBin and Device events stay attached.
+            if (e.CloseReason == CloseReason.ApplicationExitCall) return;
             e.Cancel = true;
             Return();
         }

@@ -742,7 +742,9 @@ namespace LORVIRO.DeviceForms
         private void MonitorForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing is cancelled and the form only hides. The single instance and its
-            // RecordChanged subscription survive, and the next punch shows it again.
+            // RecordChanged subscription survive, and the next punch shows it again. The
+            // program's own Application.Exit is not held up.
+            if (e.CloseReason == CloseReason.ApplicationExitCall) return;
             e.Cancel = true;
             this.Hide();
             if (this.StartScreenSaver != null)

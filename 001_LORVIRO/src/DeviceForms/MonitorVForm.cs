@@ -559,6 +559,8 @@ namespace LORVIRO.DeviceForms
             // 关闭视频 设备
             CloseCurrentVideoSource(videoSourcePlayer);
 
+            // The program's own Application.Exit is not held up.
+            if (e.CloseReason == CloseReason.ApplicationExitCall) return;
             e.Cancel = true;
             Hide();
 
