@@ -124,16 +124,6 @@ namespace LORVIRO.Tests
             return string.Join(",", selector.GetSelectedUsers().Select(u => u.UserName));
         }
 
-        private static Dept NewDept(string name, string parentId)
-        {
-            Dept dept = new Dept();
-            dept.IsNew = true;
-            dept.Name = name;
-            dept.ParentId = parentId;
-            dept.Save();
-            return dept;
-        }
-
         private static void NewUser(ulong din, string name, string deptId)
         {
             User user = new User();

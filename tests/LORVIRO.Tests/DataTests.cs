@@ -132,16 +132,6 @@ namespace LORVIRO.Tests
             return moved;
         }
 
-        private static Dept NewDept(string name, string parentId)
-        {
-            Dept d = new Dept();
-            d.IsNew = true;
-            d.Name = name;
-            d.ParentId = parentId;
-            d.Save();
-            return d;
-        }
-
         public string SettingsRound()
         {
             return Run(SettingsRoundJob);

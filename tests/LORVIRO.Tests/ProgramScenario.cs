@@ -25,6 +25,16 @@ namespace LORVIRO.Tests
             }
         }
 
+        internal static Dept NewDept(string name, string parentId)
+        {
+            Dept dept = new Dept();
+            dept.IsNew = true;
+            dept.Name = name;
+            dept.ParentId = parentId;
+            dept.Save();
+            return dept;
+        }
+
         /// <summary>A user of the root department whose PIN is the DIN, in place of any before.</summary>
         internal static User NewUser(ulong din, string name)
         {
