@@ -541,11 +541,12 @@ namespace LORVIRO
         /// <summary>
         /// Closing is cancelled and routed through Return(), so the form is hidden or navigated
         /// away from rather than disposed by the close button; the program's own
-        /// Application.Exit is not held up.
+        /// Application.Exit is not held up. Shown as a dialog (from User management) it closes,
+        /// as Mono gives the other windows back only when a dialog has closed.
         /// </summary>
         private void DeviceForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (e.CloseReason == CloseReason.ApplicationExitCall) return;
+            if (e.CloseReason == CloseReason.ApplicationExitCall || Modal) return;
             e.Cancel = true;
             Return();
         }

@@ -545,8 +545,14 @@ namespace LORVIRO.Tests
             string names = string.Join(" ", TerminalFile(path).Descendants("User").Select(u => (string)u.Attribute("UserName")).OrderBy(d => d));
             Click(ums, "getAttRecordToolStripMenuItem_Click");
             string punches = Punches() + "," + Messages();
+            // The Device button shows Device management as a dialog: its Return and its close box
+            // hand user management back.
+            Click(ums, "deviceToolStripSplitButton_ButtonClick", f => f is DeviceForm && Call(f, "previousToolStripButton_Click", null, EventArgs.Empty) == null);
+            string back = ums.Enabled + ",";
+            Click(ums, "deviceToolStripSplitButton_ButtonClick", f => f is DeviceForm && Call(f, "Close") == null);
+            back += ums.Enabled;
             device.Delete();
-            return standBy + ";" + one + ";" + upload + ";" + named + ";" + deleted + ";" + all + ";" + allUp + ";" + names + ";" + punches;
+            return standBy + ";" + one + ";" + upload + ";" + named + ";" + deleted + ";" + all + ";" + allUp + ";" + names + ";" + punches + ";" + back;
         }
 
         /// <summary>
@@ -737,7 +743,7 @@ namespace LORVIRO.Tests
         [Fact]
         public void UserManagementTerminalMenu()
         {
-            Assert.Equal("True,2;0 1 10 11;Ann555;Eve;6 9,Eve: delete the enrollments?;5Eve 6Tom 9Ann;5 6 9;ANN EVE TOM;5@1201 6@1202,", _scenario.UserManagement());
+            Assert.Equal("True,2;0 1 10 11;Ann555;Eve;6 9,Eve: delete the enrollments?;5Eve 6Tom 9Ann;5 6 9;ANN EVE TOM;5@1201 6@1202,;True,True", _scenario.UserManagement());
         }
 
         [Fact]

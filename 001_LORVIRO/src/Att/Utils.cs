@@ -233,7 +233,9 @@ namespace LORVIRO.Att
 
         /// <summary>
         /// Starts a new instance and ends this one. Under Mono the program is started again
-        /// through the mono runtime (the environment, such as MONO_IOMAP, is passed on).
+        /// through the mono runtime (the environment, such as MONO_IOMAP, is passed on). As on the
+        /// main window's exit, its tray icon is hidden (Mono's NotifyIcon ignores the container, so
+        /// disposing the window leaves it) and the window disposed, which ends the program's loop.
         /// </summary>
         public static void RestartApplication()
         {
@@ -246,6 +248,12 @@ namespace LORVIRO.Att
             start.UseShellExecute = false;
             start.WorkingDirectory = Environment.CurrentDirectory;
             Process.Start(start);
+            Guider guider = Application.OpenForms["Guider"] as Guider;
+            if (guider != null)
+            {
+                guider.GuiderNotifyIcon.Visible = false;
+                guider.Dispose();
+            }
             Application.Exit();
         }
 

@@ -73,7 +73,10 @@ namespace LORVIRO.Controls
             }
             if (base.Owner != null)
                 base.Owner.Activate();
-            // Hiding neither closes nor disposes the form, so FormClosing does not run here.
+            // A dialog ends through its DialogResult, as Mono gives the other windows back only
+            // when a dialog has closed. Hiding neither closes nor disposes the form.
+            if (this.Modal)
+                this.DialogResult = DialogResult.Cancel;
             this.Hide();
         }
 

@@ -42,11 +42,12 @@ namespace LORVIRO.SysForms
                 }
                 if (settings.HideOrClose == 1)
                 {
-                    // Saved before Application.Exit so the choice persists.
+                    // Saved before the exit so the choice persists.
                     Utils.SaveSettings();
+                    Guider guider = (Guider)Owner;
                     this.Close();
                     this.Dispose();
-                    Application.Exit();
+                    guider.ExitApplication();
                 }
                 else
                 {
@@ -63,9 +64,10 @@ namespace LORVIRO.SysForms
         {
             if (this.closeRadioButton.Checked)
             {
+                Guider guider = (Guider)Owner;
                 this.Close();
                 this.Dispose();
-                Application.Exit();
+                guider.ExitApplication();
             }
             else
             {
