@@ -175,16 +175,39 @@ namespace LORVIRO.Tests
             Punch(ann, Mon.AddDays(2), "10:00", "12:00");      // holiday work
             Punch(ann, Mon.AddDays(3), "08:50", "17:30");      // early 30
             Punch(ann, Mon.AddDays(5), "10:00", "14:00");      // Friday absent, Saturday work
-            AttLeaveRecord leave = new AttLeaveRecord();
-            leave.IsNew = true;
-            leave.UID = ann.UID;
-            leave.AttTypeId = "D01";
-            leave.FromDate = Mon.AddDays(7).AddHours(9);
-            leave.ToDate = Mon.AddDays(7).AddHours(13.5);
-            leave.Save();
+            Leave(ann, Mon.AddDays(7).AddHours(9), 4.5);
             Punch(ann, Mon.AddDays(7), "13:25", "18:01");      // half a day's leave, then work
             Process(new List<User> { ann }, Mon, Mon.AddDays(7));
             return Days(ann, Mon, Mon.AddDays(7)) + "\n" + MonthSummary(ann, Mon, Mon.AddDays(7));
+        }
+
+        private static void Leave(User u, DateTime from, double hours)
+        {
+            AttLeaveRecord leave = new AttLeaveRecord();
+            leave.IsNew = true;
+            leave.UID = u.UID;
+            leave.AttTypeId = "D01";
+            leave.FromDate = from;
+            leave.ToDate = from.AddHours(hours);
+            leave.Save();
+        }
+
+        public string LeaveInsideTheShift()
+        {
+            return Run(LeaveInsideTheShiftJob);
+        }
+
+        private string LeaveInsideTheShiftJob()
+        {
+            SetUp();
+            User cat = NewUser(3, "Cat", shiftId);
+            DateTime tue = Mon.AddDays(8);
+            Leave(cat, tue.AddHours(9), 4.5);
+            Punch(cat, tue, "13:40", "18:03");                 // late 10 after the leave
+            Leave(cat, tue.AddDays(1).AddHours(13), 5);
+            Punch(cat, tue.AddDays(1), "08:55", "12:40");      // early 20 before the leave
+            Process(new List<User> { cat }, tue, tue.AddDays(1));
+            return Days(cat, tue, tue.AddDays(1));
         }
 
         /// <summary>
@@ -319,6 +342,12 @@ namespace LORVIRO.Tests
                 "09 S001 13:25;18:01;0;0 A01=4 D01=0.5",
                 "1 Ann: AttCounts=12 A01=27 A01Days=3.3 B02=4 B03=2 D01=0.5 G01=20 G01Times=1 G02=30 G02Times=1 G03=1" }),
                 _scenario.Week());
+        }
+
+        [Fact]
+        public void LeaveCoveringTheStartOrEndMovesThePunchWindows()
+        {
+            Assert.Equal("10 S001 13:40;18:03;1;0 A01=4 D01=0.5 G01=10\n11 S001 08:55;12:40;0;1 A01=3.5 D01=0.5 G02=20", _scenario.LeaveInsideTheShift());
         }
 
         [Fact]

@@ -27,11 +27,11 @@ namespace LORVIRO.Att
     ///   going out/back (H09, H10) only with InOutRecordsCalcAttendance, neither under
     ///   StrictAttendance; a punch within ValidAttRecordSpanTime minutes of the previous one is a
     ///   repeat. Punches a cross-day segment of the previous day claims belong to that day.
-    /// - Segment (day + StartWorkTime..OffWorkTime, into the next day when CrossDays): the
-    ///   check-in is the first punch from BeginAttTime to the middle of the segment, the
-    ///   check-out the last one from the middle to EndAttTime (or halfway to the next segment).
-    ///   ToPunchIn/ToPunchOut off: start/end of work stand in. Leave (D, E, F) covering the
-    ///   start or end moves it. No punch at all: absent. One punch missing: absent under
+    /// - Segment (day + StartWorkTime..OffWorkTime, into the next day when CrossDays; leave
+    ///   (D, E, F) covering the start or end moves it): the check-in is the first punch from
+    ///   BeginAttTime to the middle of the segment, the check-out the last one from the middle
+    ///   to EndAttTime (or halfway to the next segment). ToPunchIn/ToPunchOut off: start/end
+    ///   of work stand in. No punch at all: absent. One punch missing: absent under
     ///   StrictAttendance; otherwise ForgetPunchInBeLate/ForgetPunchOutLeaveEarly: 65535 absent,
     ///   n late/early by n minutes, off no penalty.
     /// - Late/early (CalcBeLate/CalcLeaveEarly): minutes after start/before end, counted when
@@ -278,6 +278,8 @@ namespace LORVIRO.Att
         {
             public Segment Segment;
             public DateTime Begin, Start, Middle, Off, End;
+            // Start and Off, moved by leave covering them.
+            public DateTime DutyStart, DutyOff;
             public AttRecord In, Out;
 
             public Slot(Segment segment, DateTime day)
@@ -516,6 +518,20 @@ namespace LORVIRO.Att
                 }
                 if (claimed >= lower) lower = claimed.AddTicks(1);
                 List<AttRecord> free = punches.FindAll(delegate(AttRecord r) { return r.Clock >= lower && r.Clock <= upper; });
+                // Leave covering the start or the end moves it; the punches are matched against what is left.
+                foreach (Slot s in slots)
+                {
+                    DateTime start = s.Start, off = s.Off;
+                    foreach (AttLeaveRecord l in leaves)
+                    {
+                        if (!IsExcusing(l)) continue;
+                        if (l.FromDate <= start && l.ToDate > start) start = l.ToDate < off ? l.ToDate : off;
+                        if (l.FromDate < off && l.ToDate >= off) off = l.FromDate > start ? l.FromDate : start;
+                    }
+                    s.DutyStart = start;
+                    s.DutyOff = off;
+                    s.Middle = start.AddTicks((off - start).Ticks / 2);
+                }
                 Match(slots, free);
 
                 decimal dayHours = 0m;
@@ -527,14 +543,7 @@ namespace LORVIRO.Att
                 foreach (Slot s in slots)
                 {
                     Segment seg = s.Segment;
-                    // Leave covering the start or the end moves it.
-                    DateTime start = s.Start, off = s.Off;
-                    foreach (AttLeaveRecord l in leaves)
-                    {
-                        if (!IsExcusing(l)) continue;
-                        if (l.FromDate <= start && l.ToDate > start) start = l.ToDate < off ? l.ToDate : off;
-                        if (l.FromDate < off && l.ToDate >= off) off = l.FromDate > start ? l.FromDate : start;
-                    }
+                    DateTime start = s.DutyStart, off = s.DutyOff;
                     if (start >= off) continue;
 
                     decimal full = Minutes(s.Start, s.Off);
