@@ -553,6 +553,8 @@ namespace LORVIRO.Tests
             User other = NewUser(701, "701", "Max");
             Guider guider = new Guider();
             LORVIRO.ReportForms.AttStatementsForm view = Open(guider.AttStatement);
+            Answering(() => Click(view, "schedulingDayButton_Click"));
+            string nobody = Messages() + "," + guider.AttScheduleForm.Visible;
             Get<LORVIRO.Controls.UserSelector>(view, "userSelector").AddUsers(new List<User> { user, other });
             Click(view, "schedulingDayButton_Click");
             LORVIRO.AttForms.AttShiftRecordForm calendar = guider.AttScheduleForm;
@@ -580,7 +582,7 @@ namespace LORVIRO.Tests
             user.Delete();
             other.Delete();
             early.Delete();
-            return (pattern + ";" + picked + ";" + saved).Replace(early.ID, "#");
+            return (pattern + ";" + picked + ";" + nobody + ";" + saved).Replace(early.ID, "#");
         }
 
         #endregion
@@ -1028,7 +1030,7 @@ namespace LORVIRO.Tests
         [Fact]
         public void SchedulesArePatternedPickedAndStoredPerDay()
         {
-            Same("1=##,OK;1,No shift,False;Early,Sam=Early Max=Early", _scenario.Schedule());
+            Same("1=##,OK;1,No shift,False;Please select at least one user.,False;Early,Sam=Early Max=Early", _scenario.Schedule());
         }
 
         [Fact]

@@ -595,8 +595,10 @@ namespace LORVIRO.ReportForms
         /// </summary>
         private void schedulingDayButton_Click(object sender, EventArgs e)
         {
+            List<User> users = userSelector.GetSelectedUsers();
+            if (!CheckSchedulingCondition(users, schedulingFromDateTimePicker.Value.Date, schedulingToDateTimePicker.Value.Date)) return;
             AttShiftRecordForm attScheduleForm = (Owner as Guider).AttScheduleForm;
-            attScheduleForm.Users = userSelector.GetSelectedUsers();
+            attScheduleForm.Users = users;
             attScheduleForm.Show();
             attScheduleForm.Activate();
         }
