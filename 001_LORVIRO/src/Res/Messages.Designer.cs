@@ -1035,7 +1035,7 @@ namespace LORVIRO.Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Add the company's holidays: give each a name and its start and end dates...
+        ///   Looks up a localized string similar to Add the company's holidays: give each a name and its start and end dates..
         /// </summary>
         internal static string GuiderHolidayText {
             get {
