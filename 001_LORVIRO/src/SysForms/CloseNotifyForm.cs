@@ -44,10 +44,8 @@ namespace LORVIRO.SysForms
                 {
                     // Saved before the exit so the choice persists.
                     Utils.SaveSettings();
-                    Guider guider = (Guider)Owner;
-                    this.Close();
-                    this.Dispose();
-                    guider.ExitApplication();
+                    // Close is chosen, so the notice's own end exits the program.
+                    ExitNotify();
                 }
                 else
                 {
