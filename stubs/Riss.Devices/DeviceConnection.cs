@@ -294,6 +294,8 @@ namespace Riss.Devices
                         stored.Privilege = user.Privilege;
                         break;
                     case UserProperty.UnlockSetting:
+                        stored.AccessControl = user.AccessControl;
+                        stored.ValidityPeriod = user.ValidityPeriod;
                         stored.AccessTimeZone = user.AccessTimeZone;
                         stored.ValidDate = user.ValidDate;
                         stored.InvalidDate = user.InvalidDate;

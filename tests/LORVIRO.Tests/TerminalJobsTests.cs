@@ -411,6 +411,39 @@ namespace LORVIRO.Tests
             return texts + ";" + messages + ";" + door + ";" + access + ";" + passTimes + ";" + groups + ";" + bells + ";" + restart;
         }
 
+        /// <summary>
+        /// Per-user access rights: a week zone, both locks, the validity period with its dates,
+        /// uploaded for one user; the terminal and the database keep them.
+        /// </summary>
+        public string UserAccess()
+        {
+            return Run(UserAccessJob);
+        }
+
+        private string UserAccessJob()
+        {
+            Fresh();
+            string path = WriteTerminal("10.1.1.14", 5005);
+            Device device = SavedTerminal("10.1.1.14", 5005, 7);
+            User alice = NewUser(5, "Alice");
+            DeviceForm form = OpenDeviceForm(device);
+            Click(form, "refreshToolStripMenuItem_Click");
+            Get<Controls.UserSelector>(form, "userSelector").AddUsers(new List<User> { alice });
+            ComboBox zones = Get<ComboBox>(form, "accessTimeZoneComboBox");
+            zones.SelectedIndex = zones.Items.Count - 1;
+            Get<CheckBox>(form, "chk_AccessControl1").Checked = Get<CheckBox>(form, "chk_AccessControl2").Checked = true;
+            Get<CheckBox>(form, "chk_ValidityPeriod").Checked = true;
+            Get<DateTimePicker>(form, "validDatePicker").Value = new DateTime(2026, 12, 1);
+            Get<DateTimePicker>(form, "invalidDatePicker").Value = new DateTime(2027, 6, 30);
+            Click(form, "setUsersAccessLink_Click");
+            XElement t = TerminalFile(path).Descendants("User").Single(u => (string)u.Attribute("DIN") == "5");
+            User saved = AttService.GetAllUser().Single(u => u.DIN == 5);
+            device.Delete();
+            form.Dispose();
+            return string.Join(",", new[] { "AccessControl", "ValidityPeriod", "AccessTimeZone" }.Select(a => (string)t.Attribute(a)))
+                + ";" + saved.AccessControl + "," + saved.ValidityPeriod + "," + saved.AccessTimeZone + "," + saved.InvalidDate.ToString("yyyyMMdd");
+        }
+
         #endregion
 
         #region Main window
@@ -581,14 +614,22 @@ namespace LORVIRO.Tests
             Application.DoEvents();
             Controls.ShowDeviceUser operate = Get<Controls.ShowDeviceUser>(form, "showOperateUser");
             Controls.ShowDeviceUser onTerminal = Get<Controls.ShowDeviceUser>(form, "showDeviceUser");
-            string listed = device.IsOnline + "," + string.Join(" ", onTerminal.Users.Select(u => u.DIN));
+            // The first department (the root) is selected on opening: its users are listed.
+            Controls.ShowDeviceUser system = Get<Controls.ShowDeviceUser>(form, "showSystemSelectUser");
+            string listed = device.IsOnline + "," + string.Join(" ", onTerminal.Users.Select(u => u.DIN)) + "," + string.Join(" ", system.Users.Select(u => u.DIN));
 
             operate.Users = new List<User> { User.GetUserByDIN(9) };
             Click(form, "addDeviceUserButton_Click");
             string up = string.Join(" ", TerminalFile(path).Descendants("User").Select(u => (string)u.Attribute("DIN"))) + "," + Messages();
 
             Click(form, "refreshToolStripMenuItem_Click");
-            operate.Users = onTerminal.Users.Where(u => u.DIN == 5 || u.DIN == 6).ToList();
+            // 5 and 6 are both unknown to the database: 5 goes to the operate list through the
+            // select button, then 6 through "all".
+            foreach (ListViewItem row in Get<ListView>(onTerminal, "userListView").Items) row.Selected = row.Text == "5";
+            Click(form, "selectDeviceUserButton_Click");
+            string moved = string.Join(" ", operate.Users.Select(u => u.DIN)) + "/" + string.Join(" ", onTerminal.Users.Select(u => u.DIN));
+            Click(form, "allDeviceUsertButton_Click");
+            moved += "," + string.Join(" ", operate.Users.Select(u => u.DIN)) + "/" + string.Join(" ", onTerminal.Users.Select(u => u.DIN));
             Click(form, "addSysUserButton_Click");
             string down = string.Join(" ", AttService.GetAllUser().OrderBy(u => u.DIN).Select(u => u.DIN + u.UserName)) + ","
                 + string.Join(" ", AttService.GetAllEnroll().Where(x => x.DIN == 5).Select(x => x.BackupNumber));
@@ -598,7 +639,7 @@ namespace LORVIRO.Tests
             string deleted = string.Join(" ", TerminalFile(path).Descendants("User").Select(u => (string)u.Attribute("DIN"))) + "," + Messages();
             form.Dispose();
             device.Delete();
-            return listed + ";" + up + ";" + down + ";" + deleted;
+            return listed + ";" + up + ";" + moved + ";" + down + ";" + deleted;
         }
 
         private static void NewPassword(ulong din, string password)
@@ -735,6 +776,12 @@ namespace LORVIRO.Tests
         }
 
         [Fact]
+        public void UserAccessRightsReachTheTerminalAndTheDatabase()
+        {
+            Assert.Equal("3,true,31;3,True,31,20270630", _scenario.UserAccess());
+        }
+
+        [Fact]
         public void MainWindowDownloadsSyncsAndCollectsOnSchedule()
         {
             Assert.Equal("1,True,2,Device connected successfully: 1;5@1201 6@1202;5@1101 5@1201 6@1202;5Eva 6Tom,;5 6 12,;stored,Operate Success,5@1201 6@1202,0,0,False,1", _scenario.MainWindow());
@@ -749,7 +796,7 @@ namespace LORVIRO.Tests
         [Fact]
         public void WorkbenchListsUploadsDownloadsAndDeletesTerminalUsers()
         {
-            Assert.Equal("True,5 6;5 6 9,Upload the users and their enrollments to device #1?;5Eva 6Tom 9Ann,0 1 10 11;5 9,Selected users: delete the enrollments?", _scenario.Workbench());
+            Assert.Equal("True,5 6,9;5 6 9,Upload the users and their enrollments to device #1?;9 5/6,9 5 6/;5Eva 6Tom 9Ann,0 1 10 11;5 9,Selected users: delete the enrollments?", _scenario.Workbench());
         }
 
         [Fact]

@@ -1617,24 +1617,24 @@ namespace LORVIRO.Att
         }
 
         /// <summary>
-        /// users with those of added that are not in it yet (by UID) appended.
+        /// users with those of added that are not in it yet (by DIN) appended.
         /// </summary>
         public static List<User> MergeUsers(List<User> users, List<User> added)
         {
             List<User> result = new List<User>(users);
             foreach (User user in added)
             {
-                if (!result.Exists(delegate (User u) { return u.UID == user.UID; })) result.Add(user);
+                if (!result.Exists(delegate (User u) { return u.DIN == user.DIN; })) result.Add(user);
             }
             return result;
         }
 
         /// <summary>
-        /// users without those that are in removed (by UID).
+        /// users without those that are in removed (by DIN).
         /// </summary>
         public static List<User> DeleteContainUser(List<User> users, List<User> removed)
         {
-            return users.FindAll(delegate (User u) { return !removed.Exists(delegate (User r) { return r.UID == u.UID; }); });
+            return users.FindAll(delegate (User u) { return !removed.Exists(delegate (User r) { return r.DIN == u.DIN; }); });
         }
 
         /// <summary>

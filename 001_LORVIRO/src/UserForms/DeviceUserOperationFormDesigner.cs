@@ -247,6 +247,7 @@ namespace LORVIRO.UserForms
             this.deptTreeView.Name = "deptTreeView";
             this.deptTreeView.Size = new System.Drawing.Size(136, 507);
             this.deptTreeView.TabIndex = 38;
+            this.deptTreeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.deptTreeView_AfterSelect);
             this.deptTreeView.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.deptTreeView_NodeMouseClick);
             this.deptTreeView.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.deptTreeView_NodeMouseDoubleClick);
             // 
