@@ -194,9 +194,9 @@ namespace LORVIRO.Tests
             [Fact]
         public void UserListRules()
         {
-            User a = new User(); a.UID = 1; a.IsLockedOut = false; a.UserName = "a";
-            User b = new User(); b.UID = 2; b.IsLockedOut = true;
-            User c = new User(); c.UID = 3;
+            User a = new User(); a.UID = 1; a.DIN = 1; a.IsLockedOut = false; a.UserName = "a";
+            User b = new User(); b.UID = 2; b.DIN = 2; b.IsLockedOut = true;
+            User c = new User(); c.UID = 3; c.DIN = 3;
             List<User> all = new List<User> { a, b, c };
             Assert.Equal(new[] { a, c }, Utils.FilterUsers(all, false));
             Assert.Equal(new[] { b }, Utils.FilterUsers(all, true));
