@@ -291,6 +291,91 @@ namespace LORVIRO.Tests
         }
 
         /// <summary>
+        /// A USB file holding 401 and 402, opened into the list.
+        /// </summary>
+        private UDiskDataManagementForm OpenTwo()
+        {
+            Directory.CreateDirectory(_folder);
+            string file = Path.Combine(_folder, "AllEnrollData.fps");
+            Func<ulong, string, int, DorroFen.Enroll> entry = (din, name, backupNumber) =>
+            {
+                DorroFen.Enroll enroll = new DorroFen.Enroll();
+                enroll.DIN = din;
+                enroll.UserName = name;
+                enroll.BackupNumber = backupNumber;
+                // A terminal's user carries its validity dates.
+                enroll.ValidDate = ZDC2911Utils.DeviceMinDateValue;
+                enroll.InvalidDate = ZDC2911Utils.DeviceMaxDateValue;
+                return enroll;
+            };
+            List<DorroFen.Enroll> enrolls = new List<DorroFen.Enroll> { entry(401, "Ann", 0), entry(401, "Ann", 10), entry(402, "Bob", 10) };
+            enrolls[0].Fingerprint = Fingerprint(2);
+            enrolls[1].Password = 1234;
+            enrolls[2].Password = 555;
+            new ZDC2911UserFileManagement().SaveAllUserToFile(file, enrolls);
+            UDiskDataManagementForm form = new UDiskDataManagementForm();
+            form.Show();
+            Answer(Files(file));
+            Click(form, "OpenAllToolStripMenuItem_Click");
+            return form;
+        }
+
+        /// <summary>
+        /// The list's Edit opens UserForm on the file's 401, which is renamed and saved; New
+        /// opens it empty for 403. Both are stored and their rows show them.
+        /// </summary>
+        public string EditAndNewInList()
+        {
+            return Run(delegate
+            {
+                UDiskDataManagementForm form = OpenTwo();
+                Select(form, 401);
+                Click(form, "userEditToolStripMenuItem_Click");
+                UserForm edit = Application.OpenForms.OfType<UserForm>().Single();
+                ((TextBox)Field(edit, "usernameTextBox")).Text = "Anna";
+                Click(edit, "SaveCmd_Click");
+                edit.Close();
+                Click(form, "userNewToolStripMenuItem_Click");
+                UserForm add = Application.OpenForms.OfType<UserForm>().Single();
+                ((NumericUpDown)Field(add, "dinNumericUpDown")).Value = 403;
+                ((TextBox)Field(add, "usernameTextBox")).Text = "Cy";
+                ((TextBox)Field(add, "pinTextBox")).Text = "403";
+                Click(add, "SaveCmd_Click");
+                add.Close();
+                string rows = Rows(form);
+                form.Close();
+                return rows + "|" + Stored(401) + ";" + Stored(403);
+            });
+        }
+
+        /// <summary>
+        /// Remove takes 402 off the list once confirmed; Delete enrolment takes 401's password
+        /// off through DeleteEnrollForm, leaving its fingerprint.
+        /// </summary>
+        public string RemoveFromList()
+        {
+            return Run(delegate
+            {
+                UDiskDataManagementForm form = OpenTwo();
+                Select(form, 402);
+                Answer(Message(DialogResult.OK));
+                Click(form, "delToolStripMenuItem_Click");
+                Select(form, 401);
+                Answer(f =>
+                {
+                    if (!(f is DeleteEnrollForm)) return false;
+                    ((CheckedListBox)Field(f, "enrollCheckedListBox")).SetItemChecked(1, true);
+                    f.BeginInvoke((MethodInvoker)delegate { Click(f, "deleteButton_Click"); });
+                    return true;
+                }, Message(DialogResult.OK));
+                Click(form, "delEnrollToolStripMenuItem_Click");
+                string rows = Rows(form);
+                form.Close();
+                return rows;
+            });
+        }
+
+        /// <summary>
         /// A terminal's log file with a bad line and a punch given twice, through "Import log".
         /// </summary>
         public string ImportPunchLog()
@@ -346,6 +431,18 @@ namespace LORVIRO.Tests
         public void ImportKeepsAStoredUserUntilTheUsbCopyIsChosen()
         {
             Assert.Equal("201:Soft:201:11=9001;202:New:202:10=4321|OK,True,201:none|201:Usb:201:3=fp", _scenario.ImportWithConflict());
+        }
+
+        [Fact]
+        public void UsersEditedOrAddedFromTheUsbListAreStoredAndShownInIt()
+        {
+            Assert.Equal("401:Anna:0=fp 10=1234;402:Bob:10=555;403:Cy:|401:Anna:401:0=fp 10=1234;403:Cy:403:", _scenario.EditAndNewInList());
+        }
+
+        [Fact]
+        public void RemovingAUserOrAnEnrolmentTakesItOffTheUsbList()
+        {
+            Assert.Equal("401:Ann:0=fp", _scenario.RemoveFromList());
         }
 
         [Fact]
