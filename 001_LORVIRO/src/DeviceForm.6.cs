@@ -328,8 +328,6 @@ namespace LORVIRO
                 AreaTimeInfo();
                 try
                 {
-                    // The device is marked as new before the zone is saved.
-                    CurrentDevice.IsNew = true;
                     CurrentAreaTime.Save();
                     BindAreaTimeList();
                 }

@@ -16,6 +16,7 @@ using LORVIRO.Entity;
 using LORVIRO.Providers;
 using LORVIRO.SysForms;
 using Xunit;
+using static LORVIRO.Tests.Reflect;
 
 namespace LORVIRO.Tests
 {
@@ -50,6 +51,18 @@ namespace LORVIRO.Tests
         {
             // The head image comes from the user-info address; the post carries the punch and a JPEG.
             Assert.Equal("MonitorVForm,Ann;/info,/head.png,/push;7,True,True;True", _scenario.VideoMonitor());
+        }
+
+        [Fact]
+        public void StartOnTheTerminalPageStoresTheMonitoringSettingsShown()
+        {
+            Assert.Equal("0,5107,True,False;True,False", _scenario.StartWithSettings());
+        }
+
+        [Fact]
+        public void MonitoringStartsAfterTheLogInOnlyWhenSetToStartWithTheProgram()
+        {
+            Assert.Equal("True,False;True,True", _scenario.AutoStart());
         }
 
         [Fact]
@@ -191,6 +204,66 @@ namespace LORVIRO.Tests
                 Pump(() => User.GetUserByDIN(99) != null, 1500);
                 CloseAll(guider);
                 return result + ";" + (User.GetUserByDIN(98) != null) + "," + (User.GetUserByDIN(99) != null);
+            });
+        }
+
+        /// <summary>
+        /// The monitoring page of the terminal window: start with start-up monitoring ticked,
+        /// then another listen port and the photo pop-up off; Start stores them and listens.
+        /// </summary>
+        public string StartWithSettings()
+        {
+            return Run(delegate
+            {
+                Guider.Operator = User.Administrator;
+                UserSettings.Instance.AdvancedMonitor = false;
+                UserSettings.Instance.AutoMonitorOnAppStartup = false;
+                UserSettings.Instance.ShowUserImageInMonitorNotify = true;
+                Guider guider = NewGuider();
+                DeviceForm form = guider.DeviceForm;
+                form.Show();
+                Application.DoEvents();
+                Get<CheckBox>(form, "autoMonitorOnAppStartupCheckBox").Checked = true;
+                Get<NumericUpDown>(form, "nud_ListenPort").Value = 5107;
+                Get<CheckBox>(form, "showUserImageCheckBox").Checked = false;
+                Call(form, "startMonitorButton_Click", null, EventArgs.Empty);
+                UserSettings stored = UserSettings.Instance;
+                string result = stored.MonitorMode + "," + stored.UDPPort + "," + stored.AutoMonitorOnAppStartup + "," + stored.ShowUserImageInMonitorNotify
+                    + ";" + guider.InMonitoring + "," + Get<Button>(form, "startMonitorButton").Enabled;
+                guider.StopMonitor();
+                UserSettings.Instance.AutoMonitorOnAppStartup = false;
+                form.Dispose();
+                CloseAll(guider);
+                return result;
+            });
+        }
+
+        /// <summary>
+        /// Log-ins, first with start-up monitoring off, then on: the main window's timer after
+        /// the log-in starts monitoring only in the second.
+        /// </summary>
+        public string AutoStart()
+        {
+            return Run(delegate
+            {
+                UserSettings.Instance.AdvancedMonitor = false;
+                Guider guider = NewGuider();
+                System.Windows.Forms.Timer timer = Get<System.Windows.Forms.Timer>(guider, "autoRunMonitorTimer");
+                Func<bool, string> logIn = delegate (bool auto)
+                {
+                    UserSettings.Instance.AutoMonitorOnAppStartup = auto;
+                    Guider.IsValid = false;
+                    Guider.Operator = null;
+                    guider.ShowLoginForm();
+                    string started = timer.Enabled + ",";
+                    Pump(() => !timer.Enabled);
+                    return started + guider.InMonitoring;
+                };
+                string result = logIn(false) + ";" + logIn(true);
+                guider.StopMonitor();
+                UserSettings.Instance.AutoMonitorOnAppStartup = false;
+                CloseAll(guider);
+                return result;
             });
         }
 

@@ -284,6 +284,38 @@ namespace LORVIRO.Tests
         }
 
         /// <summary>
+        /// Batch connect of one place (the terminal button's context menu): its offline
+        /// terminals are connected and checked; a terminal of another place is left alone.
+        /// </summary>
+        public string BatchConnectPlace()
+        {
+            return Run(BatchConnectPlaceJob);
+        }
+
+        private string BatchConnectPlaceJob()
+        {
+            Fresh();
+            Place hall = Place.Places.FirstOrDefault(x => x.Name == "Hall") ?? new Place { IsNew = true, Name = "Hall" };
+            hall.Save();
+            WriteTerminal("10.1.1.15", 5005);
+            WriteTerminal("10.1.1.17", 5005);
+            List<Device> devices = new[] { "10.1.1.15", "10.1.1.16", "10.1.1.17" }.Select(ip => SavedTerminal(ip, 5005, 7)).ToList();
+            devices[0].PlaceId = devices[1].PlaceId = hall.ID;
+            devices[0].Save();
+            devices[1].Save();
+            DeviceForm form = OpenDeviceForm(devices[0]);
+            Call(form, "CreateBatchDeviceOperateMenu");
+            ToolStripItem item = Get<ToolStripMenuItem>(form, "batchConnectToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Hall");
+            Press(form, "placeBatchDeviceOperateMenuItem_Click", item);
+            string result = string.Join(" ", devices.Select(d => d.IsOnline)) + ","
+                + string.Join(" ", Get<List<int>>(form, "CheckedDeviceCollection").Select(dn => dn - devices[0].DN));
+            form.Dispose();
+            foreach (Device d in devices) d.Delete();
+            hall.Delete();
+            return result;
+        }
+
+        /// <summary>
         /// Clock, new punches, a date span of all punches, all users and enrolments down and up,
         /// manager rights, clearing punches, enrolments and all data, and shutting down.
         /// </summary>
@@ -409,6 +441,63 @@ namespace LORVIRO.Tests
             device.Delete();
             form.Dispose();
             return texts + ";" + messages + ";" + door + ";" + access + ";" + passTimes + ";" + groups + ";" + bells + ";" + restart;
+        }
+
+        /// <summary>
+        /// Time groups and weekly time zones kept locally: a group of the pass time "Day" is
+        /// added and renamed, a zone using it on Monday is added and changed on Sunday.
+        /// </summary>
+        public string GroupsAndZones()
+        {
+            return Run(GroupsAndZonesJob);
+        }
+
+        private string GroupsAndZonesJob()
+        {
+            Fresh();
+            WriteTerminal("10.1.1.18", 5005);
+            Device device = SavedTerminal("10.1.1.18", 5005, 7);
+            int dn = device.DN;
+            Action clear = delegate
+            {
+                foreach (AreaTime a in AreaTime.GetAreaTimes(dn)) a.Delete();
+                foreach (GroupTime g in GroupTime.GetGroupTimes(dn)) g.Delete();
+                foreach (PassTime p in PassTime.GetPassTimes(dn)) p.Delete();
+            };
+            clear();
+            DeviceForm form = OpenDeviceForm(device);
+            Click(form, "refreshToolStripMenuItem_Click");
+            new PassTime { IsNew = true, DN = dn, ItemName = "Day", StartTime = DateTime.Today.AddHours(8), EndTime = DateTime.Today.AddHours(17) }.Save();
+
+            // A group of "Day" (the rest of its ten slots are NoEntry), then renamed.
+            Click(form, "AddGoupTimeCmd_Click");
+            Get<ComboBox>(form, "groupTimeComboBox").Text = "Work";
+            Get<CheckedListBox>(form, "passTimeListBox").SetItemChecked(1, true);
+            Click(form, "SaveGroupTimeCmd_Click");
+            Get<ComboBox>(form, "groupTimeComboBox").SelectedIndex = 1;
+            Click(form, "EditGroupTimeCmd_Click");
+            Get<ComboBox>(form, "groupTimeComboBox").Text = "Shift";
+            Click(form, "SaveGroupTimeCmd_Click");
+            string groups = string.Join(" ", AttService.GetAllGroupTime().Where(g => g.DN == dn && g.ID > 0 && g.ID < 31)
+                .Select(g => g.ID + g.ItemName + "=" + string.Join(".", g.PassTimes.Select(t => t.ID))));
+
+            // A zone with the group on Monday (new zones start every day on NoEntry), then Sunday
+            // changed to Passes.
+            Click(form, "AddAreaTime_Click");
+            Get<ComboBox>(form, "areaTimeComboBox").Text = "Week";
+            Get<ComboBox>(form, "mondayComboBox").SelectedIndex = 1;
+            Click(form, "SaveAreaTime_Click");
+            Get<ComboBox>(form, "areaTimeComboBox").SelectedIndex = 1;
+            Click(form, "EditAreaTime_Click");
+            Get<ComboBox>(form, "sundayComboBox").SelectedIndex = 0;
+            Click(form, "SaveAreaTime_Click");
+            string zones = string.Join(" ", AttService.GetAllAreaTime().Where(a => a.DN == dn && a.ID > 0 && a.ID < 31)
+                .Select(a => a.ID + a.ItemName + "=" + string.Join(".", a.GroupTimes.Select(g => g.ID)))) + "," + Messages();
+            clear();
+            form.Dispose();
+            // Saving a zone leaves the terminal as it was: it can still be deleted.
+            device.Delete();
+            return groups + ";" + zones + ";" + AttService.GetAllDevice().Count(d => d.DN == dn);
         }
 
         /// <summary>
@@ -590,7 +679,8 @@ namespace LORVIRO.Tests
 
         /// <summary>
         /// The terminal-user workbench: connect a terminal and list its users, upload a system
-        /// user, download terminal users into the system, delete users on the terminal.
+        /// user, download terminal users into the system, delete users on the terminal, and a
+        /// user who leaves office.
         /// </summary>
         public string Workbench()
         {
@@ -637,9 +727,15 @@ namespace LORVIRO.Tests
             operate.Users = new List<User> { User.GetUserByDIN(6) };
             Click(form, "deleteDeviceUserButton_Click");
             string deleted = string.Join(" ", TerminalFile(path).Descendants("User").Select(u => (string)u.Attribute("DIN"))) + "," + Messages();
+
+            // Leave office: Ann is locked out and, on OK, taken off the terminal.
+            operate.Users = new List<User> { User.GetUserByDIN(9) };
+            Click(form, "deleteSysUserButton_Click");
+            string left = AttService.GetAllUser().Single(u => u.DIN == 9).IsLockedOut + ","
+                + string.Join(" ", TerminalFile(path).Descendants("User").Select(u => (string)u.Attribute("DIN"))) + "," + Messages();
             form.Dispose();
             device.Delete();
-            return listed + ";" + up + ";" + moved + ";" + down + ";" + deleted;
+            return listed + ";" + up + ";" + moved + ";" + down + ";" + deleted + ";" + left;
         }
 
         private static void NewPassword(ulong din, string password)
@@ -776,6 +872,18 @@ namespace LORVIRO.Tests
         }
 
         [Fact]
+        public void TimeGroupsAndZonesAreAddedAndEditedLocally()
+        {
+            Assert.Equal("1Shift=1.31.31.31.31.31.31.31.31.31;1Week=0.1.31.31.31.31.31,;0", _scenario.GroupsAndZones());
+        }
+
+        [Fact]
+        public void BatchConnectOfAPlaceConnectsAndChecksItsOfflineTerminals()
+        {
+            Assert.Equal("True False False,0 1", _scenario.BatchConnectPlace());
+        }
+
+        [Fact]
         public void UserAccessRightsReachTheTerminalAndTheDatabase()
         {
             Assert.Equal("3,true,31;3,True,31,20270630", _scenario.UserAccess());
@@ -794,9 +902,9 @@ namespace LORVIRO.Tests
         }
 
         [Fact]
-        public void WorkbenchListsUploadsDownloadsAndDeletesTerminalUsers()
+        public void WorkbenchListsUploadsDownloadsAndDeletesTerminalUsersAndLocksOutLeavers()
         {
-            Assert.Equal("True,5 6,9;5 6 9,Upload the users and their enrollments to device #1?;9 5/6,9 5 6/;5Eva 6Tom 9Ann,0 1 10 11;5 9,Selected users: delete the enrollments?", _scenario.Workbench());
+            Assert.Equal("True,5 6,9;5 6 9,Upload the users and their enrollments to device #1?;9 5/6,9 5 6/;5Eva 6Tom 9Ann,0 1 10 11;5 9,Selected users: delete the enrollments?;True,5,Delete Enroll", _scenario.Workbench());
         }
 
         [Fact]
