@@ -1035,7 +1035,9 @@ namespace LORVIRO
 
         void ShowHideMainGuider()
         {
-            if (WindowState == FormWindowState.Minimized)
+            // A hidden window is shown too: under Mono without a window manager a minimize is
+            // never confirmed, so the hidden window still reads Normal.
+            if (WindowState == FormWindowState.Minimized || !Visible)
             {
                 ShowMainGuider();
             }

@@ -242,6 +242,62 @@ namespace LORVIRO.Tests
             return saved + ";" + photo + ";" + pin + ";" + din;
         }
 
+        public string EditUser()
+        {
+            return Run(EditUserJob);
+        }
+
+        /// <summary>
+        /// The user form on the first of two users: Next and Previous move between them; Edit and
+        /// Save store a new name; a photo taken with the camera is stored as the photo enrolment
+        /// on the next Save.
+        /// </summary>
+        private string EditUserJob()
+        {
+            NewUser(61, "P61", "Ann Lee");
+            NewUser(62, "P62", "Bo Chen");
+            LORVIRO.UserForms.UserForm form = new LORVIRO.UserForms.UserForm();
+            form.CurrentUser = User.GetUserByDIN(61);
+            Open(form);
+            TextBox name = Get<TextBox>(form, "usernameTextBox");
+            form.cmdToolStrip.NextCmd.PerformClick();
+            string moved = name.Text;
+            form.cmdToolStrip.PreviousCmd.PerformClick();
+            moved += "," + name.Text;
+            form.cmdToolStrip.EditCmd.PerformClick();
+            // Typed only once Edit lets one type.
+            if (name.Enabled) name.Text = "Ann Berg";
+            Answering(() => form.cmdToolStrip.SaveCmd.PerformClick());
+            string edited = string.Join(" ", AttService.GetAllUser().Where(u => u.DIN == 61 || u.DIN == 62).Select(u => u.UserName)) + Messages();
+
+            // The camera window: capture a frame once the camera delivers one, then OK.
+            form.cmdToolStrip.EditCmd.PerformClick();
+            _onForm = f =>
+            {
+                Button ok = Get<Button>(f, "okButton");
+                for (DateTime end = DateTime.Now.AddSeconds(10); !ok.Enabled && DateTime.Now < end; System.Threading.Thread.Sleep(50))
+                    Click(f, "captureButton_Click");
+                Click(f, "okButton_Click");
+                if (f.DialogResult != DialogResult.OK) f.Close();
+            };
+            Answering(() => Click(form, "captureImageButton_Click"));
+            Answering(() => form.cmdToolStrip.SaveCmd.PerformClick());
+            Enroll photo = AttService.GetAllEnroll().SingleOrDefault(e => e.DIN == 61 && e.BackupNumber == 13);
+            string taken = "no photo";
+            if (photo != null)
+            {
+                byte[] slot = Utils.GetByteOffPhoto_2(photo.Fingerprint);
+                using (Image image = Image.FromStream(new MemoryStream(slot, 0, BitConverter.ToUInt16(slot, slot.Length - 2))))
+                    taken = new ImageFormatConverter().ConvertToString(image.RawFormat) + " " + image.Width + "x" + image.Height;
+            }
+            taken += Messages();
+            form.Dispose();
+            User.GetUserByDIN(61).Delete();
+            User.GetUserByDIN(62).Delete();
+            foreach (Enroll e in AttService.GetAllEnroll()) AttService.DelEnroll(e);
+            return moved + ";" + edited + ";" + taken;
+        }
+
 
         public string UserViews()
         {
@@ -899,6 +955,50 @@ namespace LORVIRO.Tests
             return backedUp + ";" + rule + ";" + restored + ";" + deleted + ";" + migrated + ";" + imported;
         }
 
+        public string CompactAndDeleteBackup()
+        {
+            return Run(CompactAndDeleteBackupJob);
+        }
+
+        /// <summary>
+        /// Compacting from the maintenance page after a large photo is deleted: the file shrinks
+        /// and the rows stay. Then a backup file deleted from the backup window's list.
+        /// </summary>
+        private string CompactAndDeleteBackupJob()
+        {
+            User lou = NewUser(960, "960", "Lou");
+            Punch(960, new DateTime(2024, 5, 6, 8, 0, 0));
+            ImageBin big = ImageBin.GetImage(lou.UID.ToString());
+            big.Data = new byte[500000];
+            big.Length = big.Data.Length;
+            big.Save();
+            big.Delete();
+            Func<string> rows = () => AttService.GetAllUser().Count(u => u.DIN == 960) + "/"
+                + AttService.GetAttRecords(new List<User> { lou }, new DateTime(2024, 1, 1), new DateTime(2025, 1, 1)).Count;
+            string database = Path.Combine(Folder("Database"), "LORVIRO.mdb");
+            long size = new FileInfo(database).Length;
+            string before = rows();
+            // The compacted copy is made in TEMP: this program copy's own.
+            string temp = Environment.GetEnvironmentVariable("TEMP");
+            Environment.SetEnvironmentVariable("TEMP", Folder("Temp"));
+            Answering(() => Click(new LORVIRO.Controls.DbMaintenance(), "compactButton_Click"));
+            Environment.SetEnvironmentVariable("TEMP", temp);
+            string compacted = before + "," + rows() + "," + (new FileInfo(database).Length < size - 400000) + "," + Messages();
+
+            string file = Path.Combine(Folder("Backups"), "old.rdb");
+            Utils.BackupDatabase(file);
+            LORVIRO.SysForms.BackupDatabaseForm window = Open(new LORVIRO.SysForms.BackupDatabaseForm());
+            ListView list = Get<ListView>(Get<LORVIRO.Controls.LogVeiw>(window, "deleteLogVeiw"), "listView");
+            list.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == file).Checked = true;
+            Answering(() => Click(window, "deleteButton_Click"));
+            string deleted = File.Exists(file) + "," + string.Join(" ", AttService.GetAllLog().Where(l => l.Contents.Contains(file))
+                .Select(l => l.TypeId + "=" + l.Contents.Replace(file, "F") + "/" + l.OperateResult)) + Messages();
+            window.Dispose();
+            lou.Delete();
+            AttService.DelAttRecords(new DateTime(2030, 1, 1));
+            return compacted + ";" + deleted;
+        }
+
         /// <summary>
         /// A database of the other attendance program, in the stand-in's file format: one
         /// department, a user with card and photo, a user who has left, two punches (one before the
@@ -983,6 +1083,44 @@ namespace LORVIRO.Tests
             return language + ";" + about + ";" + closing;
         }
 
+        public string TrayStatusAndManual()
+        {
+            return Run(TrayStatusAndManualJob);
+        }
+
+        /// <summary>
+        /// The status bar shows the operator who logged in and, at its clock's tick, the time; the
+        /// tray icon's left click and its open/hide item hide and show the main window; the help
+        /// icon tells that the manual is missing.
+        /// </summary>
+        private string TrayStatusAndManualJob()
+        {
+            User rosa = NewUser(970, "970", "Rosa");
+            Guider guider = new Guider();
+            Guider.IsValid = true;
+            // Rosa has logged in.
+            Guider.Operator = rosa;
+            guider.ShowMainGuider();
+            Guider.Operator = User.Administrator;
+            ToolStripStatusLabel clock = Get<ToolStripStatusLabel>(guider, "dateTimeToolStripStatusLabel");
+            clock.Text = string.Empty;
+            Click(guider, "guiderDateTimeTimer_Tick");
+            DateTime shown;
+            string status = Get<ToolStripStatusLabel>(guider, "operatorToolStripStatusLabel").Text + ","
+                + (DateTime.TryParse(clock.Text, out shown) && Math.Abs((DateTime.Now - shown).TotalSeconds) < 5);
+
+            Func<Action, string> visible = click => { click(); Application.DoEvents(); return "," + guider.Visible; };
+            Action tray = () => Call(guider, "GuiderNotifyIcon_MouseClick", guider.GuiderNotifyIcon, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            ToolStripMenuItem item = Get<ToolStripMenuItem>(guider, "showMainToolStripMenuItem");
+            string window = guider.Visible + visible(tray) + visible(tray) + visible(item.PerformClick) + visible(item.PerformClick);
+
+            Answering(() => Click(guider, "helpPictureBox_Click"));
+            string manual = Messages();
+            guider.Dispose();
+            rosa.Delete();
+            return status + ";" + window + ";" + manual;
+        }
+
         #endregion
     }
 
@@ -1061,6 +1199,24 @@ namespace LORVIRO.Tests
         public void LanguageAboutAndCloseBoxWork()
         {
             Same("en,TrueFalse,True;AboutRIMS;False,False,True,2,True,False,0", _scenario.MainWindow());
+        }
+
+        [Fact]
+        public void AUserIsBrowsedEditedAndGivenAPhotoFromTheCamera()
+        {
+            Same("Bo Chen,Ann Lee;Ann Berg Bo Chen;Jpeg 640x480", _scenario.EditUser());
+        }
+
+        [Fact]
+        public void CompactingKeepsTheRowsAndABackupFileIsDeletedFromItsList()
+        {
+            Same("1/1,1/1,True,Database maintenance: are you sure you want to perform this operation?|Operate Success;False,LD04=F@@Delete/True LD02=Delete@@F@@Delete/True", _scenario.CompactAndDeleteBackup());
+        }
+
+        [Fact]
+        public void StatusBarTrayAndHelpIconShowOperatorTimeWindowAndMissingManual()
+        {
+            Same("Rosa,True;True,False,True,False,True;Cannot find the specified file", _scenario.TrayStatusAndManual());
         }
 
         [Fact]

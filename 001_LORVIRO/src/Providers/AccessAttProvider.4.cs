@@ -814,7 +814,7 @@ namespace LORVIRO.Providers
         {
             string tempFile;
             string connStr = ConnectionString;
-            string sourceFile = Application.StartupPath + "\\Database\\LORVIRO.mdb";
+            string sourceFile = LORVIRO.DAL.Utils.DatabaseFile;
             object[] Parameters;
             object objJRO = new JRO.JetEngine();
             //获取临时文件夹路径
