@@ -7,8 +7,10 @@ using System.Windows.Forms;
 using LORVIRO.Att;
 using LORVIRO.Entity;
 using LORVIRO.Providers;
+using LORVIRO.ReportForms;
 using LORVIRO.Reports;
 using Xunit;
+using static LORVIRO.Tests.Reflect;
 
 namespace LORVIRO.Tests
 {
@@ -17,12 +19,18 @@ namespace LORVIRO.Tests
     /// started at every tenth percent, done at 100), then the stored daily results and the
     /// monthly summary as Rep10004 shows it. Day shift 09-18 less 60 minutes (8 h), night
     /// segment 22-06, weekend Saturday and Sunday, a holiday on the first Wednesday, a rule that
-    /// lets 5 minutes of lateness pass and counts rest-day work as overtime.
+    /// lets 5 minutes of lateness pass and counts rest-day work as overtime. The reports
+    /// window's daily results (Rep10003) as its buttons run them: query, day detail, print,
+    /// column settings; the dialogs they open are answered by a timer.
     /// </summary>
     public class AttProcessScenario : ProgramScenario
     {
         private static readonly DateTime Mon = new DateTime(2026, 3, 2);
         private string shiftId, nightId, weekendId, ruleId;
+        private readonly Queue<Action<Form>> dialogs = new Queue<Action<Form>>();
+        private readonly List<Form> answered = new List<Form>();
+        private string fileAnswer;
+        private Exception dialogError;
 
         private void SetUp()
         {
@@ -289,6 +297,246 @@ namespace LORVIRO.Tests
             Process(new List<User> { bob }, mon, mon.AddDays(2));
             return Days(bob, mon, mon.AddDays(2));
         }
+
+        #region The daily results report
+
+        /// <summary>
+        /// Runs a job with a timer answering what it opens: a window of the program shown as a
+        /// dialog takes the next of the queued dialog jobs (one that fails closes it and fails
+        /// the job), a message box OK, a file dialog fileAnswer. The timer does not tick while
+        /// a dialog job runs: one that opens a dialog itself answers it with its own.
+        /// </summary>
+        private void Answering(Action job)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 200;
+            timer.Tick += AnswerTick;
+            timer.Start();
+            try
+            {
+                job();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            if (dialogError != null)
+                throw new InvalidOperationException("a dialog job failed", dialogError);
+        }
+
+        private void AnswerTick(object sender, EventArgs e)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                System.Reflection.FieldInfo owner = f.GetType().GetField("owner", All);
+                if (f.GetType().Name == "MessageBoxForm")
+                {
+                    f.DialogResult = DialogResult.OK;
+                }
+                else if (owner != null && owner.GetValue(f) is FileDialog)
+                {
+                    f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileAnswer;
+                    f.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                }
+                else if (f.Modal && f.GetType().Assembly == typeof(Guider).Assembly && !answered.Contains(f) && dialogs.Count > 0)
+                {
+                    answered.Add(f);
+                    try
+                    {
+                        dialogs.Dequeue()(f);
+                    }
+                    catch (Exception ex)
+                    {
+                        dialogError = ex;
+                        f.Close();
+                    }
+                }
+            }
+        }
+
+        private static void Click(object o, string handler)
+        {
+            Call(o, handler, null, EventArgs.Empty);
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Pumps this thread's messages until done, a minute at most.
+        /// </summary>
+        private static void Until(Func<bool> done)
+        {
+            DateTime deadline = DateTime.Now.AddMinutes(1);
+            while (!done() && DateTime.Now < deadline)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
+        /// The reports window for u, its daily results from..to queried by the report's query
+        /// button.
+        /// </summary>
+        private static AttStatementsForm Reports(User u, DateTime from, DateTime to)
+        {
+            AttStatementsForm view = new AttStatementsForm();
+            view.Show();
+            Application.DoEvents();
+            Get<Controls.UserSelector>(view, "userSelector").AddUsers(new List<User> { u });
+            Rep10003 report = Get<Rep10003>(view, "rep10003");
+            report.FromDate = from;
+            report.ToDate = to;
+            Click(report, "queryToolStripButton_Click");
+            return view;
+        }
+
+        /// <summary>
+        /// "Tag=text" of the cells of a row that are neither empty nor 0.
+        /// </summary>
+        private static string Cells(DataGridViewRow row)
+        {
+            return string.Join(" ", row.Cells.Cast<DataGridViewCell>().Where(c => Convert.ToString(c.Value) != string.Empty && Convert.ToString(c.Value) != "0")
+                .Select(c => c.OwningColumn.Tag + "=" + c.Value).ToArray());
+        }
+
+        public string DailyReport()
+        {
+            return Run(DailyReportJob);
+        }
+
+        /// <summary>
+        /// Two calculated days, one late, as the daily results report lists them after its
+        /// query.
+        /// </summary>
+        private string DailyReportJob()
+        {
+            SetUp();
+            User fay = NewUser(6, "Fay", shiftId);
+            DateTime day = Mon.AddDays(21);
+            Punch(fay, day, "08:57", "18:02");
+            Punch(fay, day.AddDays(1), "09:30", "18:00");
+            Process(new List<User> { fay }, day, day.AddDays(1));
+            using (AttStatementsForm view = Reports(fay, day, day.AddDays(1)))
+            {
+                return string.Join("\n", Get<Rep10003>(view, "rep10003").ReportView.Rows.Cast<DataGridViewRow>().Select(Cells).ToArray());
+            }
+        }
+
+        public string DayDetail()
+        {
+            return Run(DayDetailJob);
+        }
+
+        /// <summary>
+        /// A late day opened from the report by a double-click: a missed earlier punch added in
+        /// the punch window recalculates the day in the detail window, and the report shows the
+        /// new result once the window is closed.
+        /// </summary>
+        private string DayDetailJob()
+        {
+            SetUp();
+            User gil = NewUser(7, "Gil", shiftId);
+            DateTime day = Mon.AddDays(21);
+            Punch(gil, day, "09:40", "18:02");
+            Process(new List<User> { gil }, day, day);
+            using (AttStatementsForm view = Reports(gil, day, day))
+            {
+                DataGridView grid = Get<Rep10003>(view, "rep10003").ReportView;
+                string before = Cells(grid.Rows[0]);
+                string detail = null;
+                dialogs.Enqueue(f =>
+                {
+                    Answering(() => Click(f, "addRecordButton_Click"));
+                    Until(() => !Get<bool>(f, "processing"));
+                    detail = string.Join(" ", Get<DataGridView>(f, "recordsDataGridView").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray()) + " "
+                        + string.Join(" ", Get<DataGridView>(f, "resultDataGridView").Rows.Cast<DataGridViewRow>()
+                        .Where(r => Convert.ToString(r.Cells[1].Value) != "0").Select(r => r.Cells[0].Value + "=" + r.Cells[1].Value).ToArray());
+                    Click(f, "returnButton_Click");
+                });
+                dialogs.Enqueue(f =>
+                {
+                    Get<DateTimePicker>(f, "attTimePicker").Value = day.AddHours(8).AddMinutes(50);
+                    Click(f, "button1_Click");
+                });
+                Answering(() => Call(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(5, 0)));
+                return before + "\n" + detail + "\n" + Cells(grid.Rows[0]);
+            }
+        }
+
+        public string Print()
+        {
+            return Run(PrintJob);
+        }
+
+        /// <summary>
+        /// The daily results of two days printed from the reports window's print button: without
+        /// a printer the pages go to the PNG file chosen, the next ones beside it. Returns the
+        /// page's size, the rows of the table drawn on it (the borders down its left edge, less
+        /// the last) and the PNG files written.
+        /// </summary>
+        private string PrintJob()
+        {
+            SetUp();
+            User hal = NewUser(8, "Hal", shiftId);
+            DateTime day = Mon.AddDays(21);
+            Punch(hal, day, "08:58", "18:01");
+            Punch(hal, day.AddDays(1), "08:59", "18:03");
+            Process(new List<User> { hal }, day, day.AddDays(1));
+            fileAnswer = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "daily.png");
+            using (AttStatementsForm view = Reports(hal, day, day.AddDays(1)))
+            {
+                Answering(() =>
+                {
+                    Click(view, "printToolStripButton_Click");
+                    Until(() => File.Exists(fileAnswer));
+                });
+            }
+            using (System.Drawing.Bitmap page = new System.Drawing.Bitmap(fileAnswer))
+            {
+                // Inside the one-inch margins, where the table starts at the top left.
+                int borders = 0;
+                for (int y = 100; y < page.Height - 100; y++)
+                {
+                    if (page.GetPixel(101, y).R < 200 && page.GetPixel(101, y - 1).R >= 200) borders++;
+                }
+                return page.Width + "x" + page.Height + " " + (borders - 1) + " " + Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "daily*.png").Length;
+            }
+        }
+
+        public string Columns()
+        {
+            return Run(ColumnsJob);
+        }
+
+        /// <summary>
+        /// The operator's columns of the daily results set in the column settings opened from the
+        /// reports window: the department and PIN unticked and applied. Returns the hidden
+        /// columns the report shows at once, after its next query and as stored for the
+        /// operator.
+        /// </summary>
+        private string ColumnsJob()
+        {
+            SetUp();
+            User ivy = NewUser(9, "Ivy", shiftId);
+            using (AttStatementsForm view = Reports(ivy, Mon, Mon))
+            {
+                Rep10003 report = Get<Rep10003>(view, "rep10003");
+                dialogs.Enqueue(f =>
+                {
+                    CheckedListBox list = Get<CheckedListBox>(f, "columnsCheckedListBox");
+                    list.SetItemChecked(0, false);
+                    list.SetItemChecked(1, false);
+                    Click(f, "applyButton_Click");
+                });
+                Answering(() => Click(view, "columnsToolStripButton_Click"));
+                Func<string> hidden = () => string.Join(" ", report.ReportView.Columns.Cast<DataGridViewColumn>().Where(c => !c.Visible).Select(c => c.Tag).ToArray());
+                string applied = hidden();
+                Click(report, "queryToolStripButton_Click");
+                return applied + ";" + hidden() + ";" + string.Join(" ", AttService.GetUserReportColumn(Guider.Operator.UID, "REP10003").Where(c => !c.Visible).Select(c => c.ColumnName).ToArray());
+            }
+        }
+
+        #endregion
     }
 
     /// <summary>
@@ -371,6 +619,35 @@ namespace LORVIRO.Tests
                 "10 E002 22:30;06:00;1;0 A01=7.5 G01=30",
                 "11 E002 ,12:00;,13:00;0;0 G03=1" }),
                 _scenario.CrossDay());
+        }
+
+        [Fact]
+        public void TheDailyResultReportListsACalculatedRowADay()
+        {
+            Assert.Equal("Dept=Company PIN=6 UserName=Fay DIN=6 Date=23 In1=08:57 Out1=18:02 AttCounts=2 A01=8 A01Days=1\n"
+                + "Dept=Company PIN=6 UserName=Fay DIN=6 Date=24 In1=09:30 Out1=18:00 AttCounts=2 A01=7.5 A01Days=0.9 G01=30 G01Times=1", _scenario.DailyReport());
+        }
+
+        [Fact]
+        public void AddingAMissedPunchInTheDayDetailRecalculatesTheDayAndTheReportRow()
+        {
+            Assert.Equal(string.Join("\n", new string[] {
+                "Dept=Company PIN=7 UserName=Gil DIN=7 Date=23 In1=09:40 Out1=18:02 AttCounts=2 A01=7.5 A01Days=0.9 G01=40 G01Times=1",
+                "08:50:00 09:40:00 18:02:00 Normal attendance=8",
+                "Dept=Company PIN=7 UserName=Gil DIN=7 Date=23 In1=08:50 Out1=18:02 AttCounts=3 A01=8 A01Days=1" }),
+                _scenario.DayDetail());
+        }
+
+        [Fact]
+        public void PrintingWithoutAPrinterWritesThePagesToPngFiles()
+        {
+            Assert.Equal("1169x827 3 1", _scenario.Print());
+        }
+
+        [Fact]
+        public void TheOperatorsColumnSettingsHideTheUntickedColumnsOfTheReport()
+        {
+            Assert.Equal("Dept PIN;Dept PIN;Dept PIN", _scenario.Columns());
         }
     }
 }

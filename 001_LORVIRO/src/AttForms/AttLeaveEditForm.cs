@@ -140,6 +140,13 @@ namespace LORVIRO.AttForms
         /// </summary>
         private void AllClose()
         {
+            // A dialog ends through its DialogResult, as in BaseForm.Return, and its caller
+            // disposes it: Mono's dialog loop never ends for a form disposed in it.
+            if (this.Modal)
+            {
+                if (this.DialogResult == DialogResult.None) this.DialogResult = DialogResult.Cancel;
+                return;
+            }
             this.Hide();
             this.Dispose();
             this.Close();
