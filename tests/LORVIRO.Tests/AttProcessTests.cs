@@ -354,12 +354,6 @@ namespace LORVIRO.Tests
             }
         }
 
-        private static void Click(object o, string handler)
-        {
-            Call(o, handler, null, EventArgs.Empty);
-            Application.DoEvents();
-        }
-
         /// <summary>
         /// Pumps this thread's messages until done, a minute at most.
         /// </summary>

@@ -42,12 +42,6 @@ namespace LORVIRO.Tests
 
         #region Helpers
 
-        private static void Click(object o, string handler)
-        {
-            Call(o, handler, null, EventArgs.Empty);
-            Application.DoEvents();
-        }
-
         private static T Open<T>(T form) where T : Form
         {
             form.Show();

@@ -30,6 +30,13 @@ namespace LORVIRO.Tests
             Field(o.GetType(), name).SetValue(o, value);
         }
 
+        /// <summary>Runs a handler of o as a click does, then lets the form handle what it posted.</summary>
+        internal static void Click(object o, string handler)
+        {
+            Call(o, handler, null, EventArgs.Empty);
+            System.Windows.Forms.Application.DoEvents();
+        }
+
         /// <summary>
         /// Calls a method of o (or a static one of o when o is a Type) with as many arguments as
         /// given; an exception it throws comes out as itself.
