@@ -234,21 +234,22 @@ namespace LORVIRO.Att
             string FirstWord = query.Substring(0, 1);
             if (FirstWord == "@")
             {
+                query = query.Substring(1, query.Length - 1);
                 // Department queries handle only one or two wildcards; any other count adds
                 // nothing.
                 switch (WildCards.Count)
                 {
                     case 1:
                         {
-                            WildcardQueryDeptUser(WildCards[0], query);
+                            WildcardQueryDeptUser(WildCards[0] - 1, query);
                             break;
                         }
                     case 2:
                         {
-                            FullPinYing = FullQuery(WildCards[0], query);
+                            FullPinYing = FullQuery(WildCards[0] - 1, query);
                             foreach (string str in this.FullPinYing)
                             {
-                                WildcardQueryDeptUser(WildCards[1], str);
+                                WildcardQueryDeptUser(WildCards[1] - 1, str);
                             }
                             break;
                         }
