@@ -114,7 +114,7 @@ namespace LORVIRO.AttForms
             // still holds the old clock time while the photos are moved to the new time dt.
             if (imageContrast.Visible)
             {
-                DateTime dt = System.Convert.ToDateTime(string.Format("{0} {1}", attDateTimePicker.Value.ToShortDateString(), attTimePicker.Value.ToShortTimeString()));
+                DateTime dt = System.Convert.ToDateTime(string.Format("{0} {1}", attDateTimePicker.Value.ToShortDateString(), attTimePicker.Value.ToLongTimeString()));
                 imageContrast.ChangeImageName(att, dt);
             }
 
@@ -139,7 +139,7 @@ namespace LORVIRO.AttForms
             CurrentAttRecord.AttTypeId = attTypecomboBox.SelectedValue.ToString();
             // This is the same date-plus-time join used for the photo rename, so the record and
             // its photos get one moment.
-            CurrentAttRecord.Clock = System.Convert.ToDateTime(string.Format("{0} {1}", attDateTimePicker.Value.ToShortDateString(), attTimePicker.Value.ToShortTimeString()));
+            CurrentAttRecord.Clock = System.Convert.ToDateTime(string.Format("{0} {1}", attDateTimePicker.Value.ToShortDateString(), attTimePicker.Value.ToLongTimeString()));
             CurrentAttRecord.Remark = remarkTextBox.Text;
             CurrentAttRecord.CollectDate = LORVIRO.Att.Date.MinDateValue;
         }
