@@ -235,11 +235,15 @@ namespace LORVIRO.AttForms {
                                 sr.DutyDay = cellDate;
                                 sr.LastUpdatedDate = DateTime.Now;
                                 if (ShiftRecord.ShiftRecords != null) {
+                                    bool isOld = false;
                                     foreach (ShiftRecord OldSR in ShiftRecord.ShiftRecords) {
-                                        if (sr.UID != OldSR.UID && sr.DutyDay != OldSR.DutyDay) {
-                                            sr.IsNew = true;
-                                            sr.CreateDate = DateTime.Now;
+                                        if (sr.UID == OldSR.UID && sr.DutyDay == OldSR.DutyDay) {
+                                            isOld = true;
                                         }
+                                    }
+                                    if (!isOld) {
+                                        sr.IsNew = true;
+                                        sr.CreateDate = DateTime.Now;
                                     }
                                 }
                                 else {
@@ -286,11 +290,12 @@ namespace LORVIRO.AttForms {
             // The grid is rebuilt with six empty rows before the new month's dates are laid out.
             shiftRecordDataGridView.Rows.Clear();
             shiftRecordDataGridView.Rows.Add(6);
+            cellInfoList.Clear();
             initDataGridView();
             foreach (CellInfo ci in cellInfoList) {
                 if (shiftRecordDataGridView.CurrentCell == ci.cell) {
                     shiftRecordDataGridView.CurrentCell.Value = ci.initValue;
-                    ci.ShiftRecords = null;
+                    ci.ShiftRecords = new List<ShiftRecord>();
                 }
             }
         }
@@ -382,9 +387,9 @@ namespace LORVIRO.AttForms {
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                Utils.ShowMessage(ex.Message, MessageBoxIcon.Error);
+                throw;
             }
         }
 
@@ -398,7 +403,12 @@ namespace LORVIRO.AttForms {
         }
 
         private void saveScheduleBackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e) {
-            shiftRecordToolStripStatusLabel.Text = Messages.OperateCompleted;
+            if (e.Error != null) {
+                Utils.ShowMessage(e.Error.Message, MessageBoxIcon.Error);
+            }
+            else {
+                shiftRecordToolStripStatusLabel.Text = Messages.OperateCompleted;
+            }
             shiftRecordToolStripProgressBar.Visible = false;
         }
 
