@@ -386,7 +386,7 @@ namespace LORVIRO.AttForms
                                         __attLegleave.FromDate = Convert.ToDateTime(
                                             string.Format("{0} {1}", __date, __startTime));
                                         __attLegleave.ToDate = Convert.ToDateTime(
-                                            string.Format("{0} {1}", __date, __endTime));
+                                            string.Format("{0} {1}", __date, __endTime)).AddDays(segment.CrossDays ? 1 : 0);
                                         __attLegleave.IsNew = true;
                                         __attLegleave.Save();
                                     }
@@ -394,7 +394,7 @@ namespace LORVIRO.AttForms
                                     __attLegleave.FromDate = Convert.ToDateTime(
                                         string.Format("{0} {1}", __date, __startTime));
                                     __attLegleave.ToDate = Convert.ToDateTime(
-                                        string.Format("{0} {1}", __date, __endTime));
+                                        string.Format("{0} {1}", __date, __endTime)).AddDays(__endTime == "00:00" ? 1 : 0);
                                     __attLegleave.IsNew = true;
 
                                     __attLegleave.Save();
@@ -412,8 +412,11 @@ namespace LORVIRO.AttForms
             }
             catch (Exception err)
             {
-                cmdToolStrip.SetCommandState(CmdToolStrip.CmdState.Add);
-                Utils.ShowMessage(err.Message, MessageBoxIcon.Error);
+                this.Invoke((MethodInvoker)delegate
+                {
+                    cmdToolStrip.SetCommandState(CmdToolStrip.CmdState.Add);
+                    Utils.ShowMessage(err.Message, MessageBoxIcon.Error);
+                });
             }
             EnableEditItems(false);
         }
@@ -468,6 +471,7 @@ namespace LORVIRO.AttForms
         private void AttSpecialattendance_FormClosing(object sender, FormClosingEventArgs e)
         {
             returnButton_Click(sender, e);
+            e.Cancel = !this.IsDisposed;
         }
 
         #region 状态改变
