@@ -16,6 +16,12 @@ namespace LORVIRO.AttForms
         List<User> _users;
         AttRecord record;
         bool _saved;
+        List<User> _saveUsers;
+        DateTime _saveDate;
+        DateTime _saveTime;
+        List<Segment> _saveSegments;
+        object _saveTypeValue;
+        string _saveRemark;
         #region Component
 
         private Panel contextPanel;
@@ -123,6 +129,17 @@ namespace LORVIRO.AttForms
             }
 
             this.AttProcessStart();
+            _saveUsers = Users;
+            _saveDate = attDatePicker.Value;
+            _saveTime = attTimePicker.Value;
+            _saveSegments = null;
+            if (byShiftRadioButton.Checked || bySegmentRadioButton.Checked || byGroupRadioButton.Checked)
+            {
+                _saveSegments = new List<Segment>();
+                foreach (int index in leaveShift.listBox.CheckedIndices) _saveSegments.Add(leaveShift.Segments[index]);
+            }
+            _saveTypeValue = attTypeComboBox.SelectedValue;
+            _saveRemark = attRemarktextBox.Text;
             attendanceBackgroundWorker.RunWorkerAsync();
             // This is set as soon as the worker starts, not when it finishes. Closing the form
             // afterwards then returns DialogResult.OK.
@@ -161,10 +178,10 @@ namespace LORVIRO.AttForms
         {
             record = new AttRecord();
             record.ClearErr();
-            record.AttTypeId = attTypeComboBox.SelectedValue.ToString();
+            record.AttTypeId = _saveTypeValue.ToString();
             record.Clock = clock;
             record.Action = 8;
-            record.Remark = attRemarktextBox.Text;
+            record.Remark = _saveRemark;
             record.IsNew = true;
         }
         #endregion
@@ -203,6 +220,18 @@ namespace LORVIRO.AttForms
                         //按开始上班时间和结束上班时间查询
                         DateTime begin = Convert.ToDateTime(string.Format("{0} {1}", attDatePicker.Value.ToString("yyyy-MM-dd"), startWorkTime.ToString("HH:mm")));
                         DateTime end = Convert.ToDateTime(string.Format("{0} {1}", attDatePicker.Value.ToString("yyyy-MM-dd"), endWorkTime.ToString("HH:mm")));
+                        if (shift.CrossDays)
+                        {
+                            if (shift.BeginAttTime < shift.StartWorkTime && shift.OffWorkTime < shift.StartWorkTime && shift.OffWorkTime < shift.EndAttTime)
+                            {
+                                end = end.AddDays(1);
+                            }
+                            else if (shift.StartWorkTime < shift.BeginAttTime && shift.StartWorkTime < shift.OffWorkTime && shift.OffWorkTime < shift.EndAttTime)
+                            {
+                                begin = begin.AddDays(1);
+                                end = end.AddDays(1);
+                            }
+                        }
                         AttRecord beginAtt = AttRecord.GetAttRecordClock(user.DIN, begin);
                         AttRecord endAtt = AttRecord.GetAttRecordClock(user.DIN, end);                        
                         if (beginAtt != null)
@@ -233,27 +262,26 @@ namespace LORVIRO.AttForms
         #region 处理补签
         private void attendanceBackgroundWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            int count = UserCount;
+            int count = _saveUsers.Count;
             try
             {
                 for (int i = 0; i < count; i++)
                 {
-                    User user = Users[i];
+                    User user = _saveUsers[i];
                     if (user != null)
                     {
                         // The trailing space in the date format is what separates the date from
                         // the time in the concatenations below. The seconds are dropped, so every
                         // clock falls on a whole minute.
-                        string newdate = attDatePicker.Value.ToString("yyyy-MM-dd ");
+                        string newdate = _saveDate.ToString("yyyy-MM-dd ");
                         string format = "HH:mm";
-                        DateTime clock = Convert.ToDateTime(string.Format("{0}{1}", newdate, attTimePicker.Value.ToString(format)));//如果需要签到时间带上时分秒使用：HH:mm:ss
-                        if (byShiftRadioButton.Checked || bySegmentRadioButton.Checked || byGroupRadioButton.Checked)
+                        DateTime clock = Convert.ToDateTime(string.Format("{0}{1}", newdate, _saveTime.ToString(format)));//如果需要签到时间带上时分秒使用：HH:mm:ss
+                        if (_saveSegments != null)
                         {
-                            CheckedListBox.CheckedIndexCollection indexes = leaveShift.listBox.CheckedIndices;
-                            int count2 = leaveShift.listBox.CheckedIndices.Count;
+                            int count2 = _saveSegments.Count;
                             for (int ii = 0; ii < count2; ii++)
                             {
-                                Segment shift = leaveShift.Segments[indexes[ii]];
+                                Segment shift = _saveSegments[ii];
                                 DateTime startAttTime = Convert.ToDateTime(string.Format("{0}{1}", newdate, shift.StartWorkTime.ToString(format)));
                                 DateTime endAttTime = Convert.ToDateTime(string.Format("{0}{1}", newdate, shift.OffWorkTime.ToString(format)));
                                 // An overnight segment is placed by how its own times compare. If
@@ -314,7 +342,7 @@ namespace LORVIRO.AttForms
                         // inside the loop, and the bar is hidden on completion instead. The count
                         // here is always above zero, because the loop only runs when it is.
                         int taskPercent = (int)(((float)i / (float)count) * 100);
-                        string processing = string.Format(Messages.AttendanceInProcess, Users[i].UserName);
+                        string processing = string.Format(Messages.AttendanceInProcess, user.UserName);
                         this.attendanceBackgroundWorker.ReportProgress(taskPercent, processing);
                     }
                 }
@@ -322,8 +350,11 @@ namespace LORVIRO.AttForms
             }
             catch (Exception err)
             {
-                this.cmdToolStrip.SetCommandState(LORVIRO.Controls.CmdToolStrip.CmdState.Add);
-                Utils.ShowMessage(err.Message, MessageBoxIcon.Error);
+                this.Invoke((MethodInvoker)delegate
+                {
+                    this.cmdToolStrip.SetCommandState(LORVIRO.Controls.CmdToolStrip.CmdState.Add);
+                    Utils.ShowMessage(err.Message, MessageBoxIcon.Error);
+                });
             }
         }
 
@@ -508,7 +539,7 @@ namespace LORVIRO.AttForms
         private void Attendance_FormClosing(object sender, FormClosingEventArgs e)
         {
             returnButton_Click(sender, e);
-          
+            e.Cancel = !this.IsDisposed;
         }
         /// <summary>
         /// In the shift, segment and group modes the type combo box is disabled, because the types
