@@ -408,11 +408,12 @@ namespace LORVIRO.AttForms
                             cell.Style.BackColor = Color.YellowGreen;
                         }
                     }
-                    // No checked item means clearing the day. Its Tag is kept, so it still counts
-                    // as set on apply and return.
+                    // No checked item means clearing the day. Its Tag is cleared too, so it no
+                    // longer counts as set on apply and return.
                     if (this.shiftCheckedListBox.CheckedItems.Count == 0)
                     {
                         cell.Value = null;
+                        cell.Tag = null;
                         cell.Style.BackColor = gridView.BackgroundColor;
                     }
                 }
