@@ -92,7 +92,7 @@ namespace LORVIRO.AttForms
                     if (userColumn.ColumnName == column.Tag.ToString())
                     {
                         objectList.AddRange((IEnumerable<object>)new object[2] { (object)column.HeaderText, (object)column.Width });
-                        this.columnDataGridView.Rows.Add(objectList.ToArray());
+                        this.columnDataGridView.Rows[this.columnDataGridView.Rows.Add(objectList.ToArray())].Tag = column;
                     }
                 }
             }
@@ -164,18 +164,28 @@ namespace LORVIRO.AttForms
                 this.columnDataGridView.UpdateCellValue(0, 0);
                 this.columnDataGridView.EndEdit();
 
-                // Grid row i, list item i and Columns[i] are matched by position. A width that is
+                // List item i and Columns[i] are matched by position. The width comes from the first
+                // grid row tagged with that column, else the column's current width. A width that is
                 // not numeric throws FormatException before anything is saved.
-                for (int index = 0; index < this.columnDataGridView.Rows.Count; ++index)
+                for (int index = 0; index < this.columnsCheckedListBox.Items.Count; ++index)
                 {
                     bool itemChecked = this.columnsCheckedListBox.GetItemChecked(index);
+                    int width = this.Columns[index].Width;
+                    foreach (DataGridViewRow row in this.columnDataGridView.Rows)
+                    {
+                        if (row.Tag == (object)this.Columns[index])
+                        {
+                            width = Convert.ToInt32(row.Cells[1].Value.ToString());
+                            break;
+                        }
+                    }
                     userColumnList.Add(new UserColumn()
                     {
                         UID = uid,
                         Visible = itemChecked,
                         ReportId = this.ReportId,
                         ColumnName = this.Columns[index].Tag.ToString(),
-                        Width = Convert.ToInt32(this.columnDataGridView.Rows[index].Cells[1].Value.ToString())
+                        Width = width
                     });
                 }
             }
@@ -219,7 +229,7 @@ namespace LORVIRO.AttForms
                         // The widths shown are the live column widths. The saved entries only
                         // decide which rows appear.
                         objectList.AddRange((IEnumerable<object>)new object[2] { (object)column.HeaderText, (object)column.Width });
-                        this.columnDataGridView.Rows.Add(objectList.ToArray());
+                        this.columnDataGridView.Rows[this.columnDataGridView.Rows.Add(objectList.ToArray())].Tag = column;
                     }
                 }
             }
