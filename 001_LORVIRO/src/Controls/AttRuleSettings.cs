@@ -65,6 +65,12 @@ namespace LORVIRO.Controls
                     {
                         UpDownBase upDown = control as UpDownBase; ;
                         upDown.ReadOnly = !enable;
+                        upDown.InterceptArrowKeys = enable;
+                        foreach (Control part in upDown.Controls)
+                        {
+                            if (!(part is TextBoxBase))
+                                part.Enabled = enable;
+                        }
                     }
                     else
                     if (control is TextBoxBase)
