@@ -201,7 +201,7 @@ namespace LORVIRO.Controls
                     case 1:
                         unitComboBox.SelectedIndex = 0;
                         break;
-                    case 6:
+                    case 5:
                         unitComboBox.SelectedIndex = 1;
                         break;
                     default:
