@@ -109,7 +109,7 @@ namespace LORVIRO.Controls
                 if (!bfind)
                 {
                     int iout = 0;
-                    if (Num == "0" || !int.TryParse(Num, out iout))
+                    if (Num == "0" || !int.TryParse(Num, out iout) || iout < 0)
                     {
                         Belong.Tag = 0;
                         Belong.Text = Labels.Everyone;
