@@ -102,6 +102,8 @@ namespace LORVIRO.Controls
 
 		private global::System.ComponentModel.IContainer components = null;
 
+		private bool loadingSettings;
+
 		public NormalSettings()
 		{
 			this.InitializeComponent();
@@ -145,9 +147,11 @@ namespace LORVIRO.Controls
 
 		private void NormalSettings_Load(object sender, global::System.EventArgs e)
 		{
+			this.loadingSettings = true;
 			this.reportRecordNumericUpDown.Value = (decimal)LORVIRO.Entity.UserSettings.Instance.RepotsRecordCount;
 			this.userNumericUpDown.Value = (decimal)LORVIRO.Entity.UserSettings.Instance.UserPerPageCount;
 			this.saveDateCheckBox.Checked = (LORVIRO.Entity.UserSettings.Instance.FromDay != LORVIRO.Att.Date.MinDateValue);
+			this.loadingSettings = false;
 		}
 
 		public void BindNormalSettings()
@@ -285,7 +289,14 @@ namespace LORVIRO.Controls
 
 		private void UserSetting_Changed(object sender, global::System.EventArgs e)
 		{
-			this.USetting.UserCardPerPage = (int)this.userCardPerPageNumericUpDown.Value;
+			if (this.loadingSettings)
+			{
+				return;
+			}
+			if (!this.autoUserCardPerPageCheckBox.Checked)
+			{
+				this.USetting.UserCardPerPage = (int)this.userCardPerPageNumericUpDown.Value;
+			}
 			this.USetting.UserPerPageCount = (int)this.userNumericUpDown.Value;
 			this.USetting.RepotsRecordCount = (int)this.reportRecordNumericUpDown.Value;
 			this.USetting.MaxUserPictureSize = (int)(1024m * this.userImageFileMaxSizeNumericUpDown.Value);
