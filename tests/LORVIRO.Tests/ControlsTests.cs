@@ -56,7 +56,7 @@ namespace LORVIRO.Tests
                 bar.SetCommandState(CmdToolStrip.CmdState.EditAndDelete);
                 seen.Add(Buttons(bar));
                 Assert.Equal(new[] { "A---- Normal", "host sees Add", "---SC Add", "A---- Normal", "AED-- Select", "---SC Edit", "A---- Normal",
-                    "A---- Normal", "-E--- EditAndDelete", "-ED-- EditAndDelete" }, seen);
+                    "A---- Normal", "-E--- EditOnly", "-ED-- EditAndDelete" }, seen);
             }
         }
 

@@ -274,7 +274,7 @@ namespace LORVIRO.Controls
                     DelToolStripButton.Enabled = false;
                     SaveToolStripButton.Enabled = false;
                     CancelToolStripButton.Enabled = false;
-                    _state = CmdState.EditAndDelete;
+                    _state = CmdState.EditOnly;
                     break;
                 // Every value without its own case lands here, leaving only Add enabled.
                 case CmdState.Normal:
