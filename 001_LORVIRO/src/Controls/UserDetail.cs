@@ -288,15 +288,18 @@ namespace LORVIRO.Controls
 
             bool r = LORVIRO.Att.Utils.SetShiftSegmentSelectedValue(attTypeValueComboBox, user.AttId);
             // When the stored shift or segment can't be selected, both boxes fall back to their
-            // first entries and the cleared AttId is saved. So this read-only panel can write to
-            // storage.
+            // first entries and, for a user already in storage, the cleared AttId is saved. So
+            // this read-only panel can write to storage.
             if (!r)
             {
                 attTypeComboBox.SelectedIndex = 0;
                 attTypeValueComboBox.SelectedIndex = 0;
                 user.AttId = string.Empty;
-                user.IsNew = false;//持久缓存里有此用户
-                user.Save();
+                if (!user.IsNew)
+                {
+                    user.IsNew = false;//持久缓存里有此用户
+                    user.Save();
+                }
             }
 
             LORVIRO.Att.Utils.SetWeekendSelectedValue(this.weekendComboBox, user.WeekendId);//公休选择
