@@ -287,7 +287,13 @@ namespace LORVIRO.DAL
                     cmd.Parameters.Clear();
 
                     string str = string.Empty;
-                    if (!deptIsExists)
+                    if (!deptIsExists && deptIdStringList.Count == 0)
+                    {
+                        // With no destination roots to count up from, the source root id is kept.
+                        lastRootDeptIdString = deptId;
+                        deptIdStringList.Add(lastRootDeptIdString);
+                    }
+                    else if (!deptIsExists)
                     {
                         // A new root id is the last root id in the destination plus one, treating
                         // the two characters as letters: the second character steps up by one and
@@ -673,8 +679,8 @@ namespace LORVIRO.DAL
                     case 1:
                         // Department ids are always looked up in the map built by
                         // CreateDeptIdSortedList; unlike the uid case there is no catch here, so a
-                        // DeptId absent from the map throws out of this method and out of the row
-                        // loop's try.
+                        // DeptId absent from the map throws out of this method to the row loop's
+                        // catch, which counts the row as failed.
                         cmd.Parameters[i].Value = DeptIdSortedList.GetByIndex(DeptIdSortedList.IndexOfKey(row.ItemArray[i]));
                         break;
                     case 2:
@@ -806,10 +812,9 @@ namespace LORVIRO.DAL
                 for (int i = 0; i < dataSet.Tables[0].Rows.Count; i++)
                 {
 
-                    SetCmdPraramterValue(ref cmd, dataSet.Tables[0].Rows[i]);
-
                     try
                     {
+                        SetCmdPraramterValue(ref cmd, dataSet.Tables[0].Rows[i]);
                         cmd.CommandText = selectString;
                         bool isExistRow = false;
                         // The existence check uses the remapped key values, so it tests for the
@@ -1125,7 +1130,7 @@ namespace LORVIRO.DAL
         {
             DbMigrationMessage result = new DbMigrationMessage();
             string tableName = "lorviro_Enroll";
-            int pkeyNum = 1;
+            int pkeyNum = 2;
             string queryValue = "[DIN], [BackupNumber], [Privilege], [Password], [Fingerprint], [Enable], [AccessTimeZone], [ValidDate], [InvalidDate], [UnlockGroup] ";
             result = TransitionTable(tableName, pkeyNum, queryValue, update);
             return result;
