@@ -118,7 +118,7 @@ namespace LORVIRO
 
             if (place != null) placeName = "(" + place.Name + ")";
             // Device labels may carry NUL padding, which is stripped before display.
-            currentDeviceToolStripStatusLabel.Text = string.Format("#{0} {1} {2}", device.DN, placeName, device.Label.Replace("\0",string.Empty) ?? string.Empty);
+            currentDeviceToolStripStatusLabel.Text = string.Format("#{0} {1} {2}", device.DN, placeName, (device.Label ?? string.Empty).Replace("\0",string.Empty));
             // Above five devices the status text is mirrored into the search-button info control;
             // DeviceDelete hides that control again when the count drops back to five.
             if (Device.Devices.Count > 5)
@@ -824,6 +824,12 @@ namespace LORVIRO
             {
                 ClearLogView();
                 getEnrollWorker.RunWorkerAsync();
+            }
+            else
+            {
+                deviceToolStripStatusLabel.Text = LORVIRO.Res.Messages.OperateCompleted;
+                deviceToolStripProgressBar.Visible = false;
+                Att.Utils.ResumeMonitor(MainGuider);
             }
         }
         #endregion MenuClick
