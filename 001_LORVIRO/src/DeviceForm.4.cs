@@ -167,7 +167,7 @@ namespace LORVIRO
                                     records.Add(att);
                                     // The flush on n == allCount only fires if the device yields
                                     // exactly allCount records. If reading stops early, the rows
-                                    // still buffered are never saved.
+                                    // still buffered are saved after the loop.
                                     if (records.Count == 50 || n == allCount)
                                     {
                                         AttRecord.SaveBatch(records);
@@ -196,6 +196,12 @@ namespace LORVIRO
 
                                 getNewAttWorker.ReportProgress(progress, message);
                             }
+                        }
+
+                        if (records.Count > 0)
+                        {
+                            AttRecord.SaveBatch(records);
+                            records.Clear();
                         }
 
                         // The newly-attendance counter is reset once the read loop ends, however
