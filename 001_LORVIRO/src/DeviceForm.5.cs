@@ -1033,6 +1033,12 @@ namespace LORVIRO
             // Rebuilds the pass time list from the sorted pass times, so the check box order
             // matches the order GroupTimeInfo indexes into.
             SetCurrentPassTimes();
+            List<string> checkedNames = new List<string>();
+            foreach (object checkedItem in passTimeListBox.CheckedItems)
+            {
+                checkedNames.Add(checkedItem.ToString());
+            }
+            passTimeListBox.Items.Clear();
             string currentItemName = CurrentGroupTime.ItemName;
             string itemName = "";
             string startTime = "";
@@ -1049,14 +1055,10 @@ namespace LORVIRO
                 bool addFlag = true;
                 // Entries are matched by their display text, "name(start-end)", so two pass times
                 // with the same name and times look the same here.
-                for (int i = 0; i < passTimeListBox.CheckedItems.Count; i++)
+                if (checkedNames.Remove(itemName + "(" + startTime + "-" + endTime + ")"))
                 {
-                    if (passTimeListBox.Items[i].Equals(itemName + "(" + startTime + "-" + endTime + ")"))
-                    {
-                        passTimeListBox.Items.Remove(itemName + "(" + startTime + "-" + endTime + ")");
-                        passTimeListBox.Items.Add(itemName + "(" + startTime + "-" + endTime + ")", true);
-                        addFlag = false;
-                    }
+                    passTimeListBox.Items.Add(itemName + "(" + startTime + "-" + endTime + ")", true);
+                    addFlag = false;
                 }
                 if (addFlag)
                 {
