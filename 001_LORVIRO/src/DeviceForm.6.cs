@@ -131,9 +131,8 @@ namespace LORVIRO
                         timeItemName = currentPassTime.ItemName;
                         if (timeItemName != "NoEntry")
                         {
-                            passTimeListBox.Items.Add(timeItemName + "(" + startTime + "-" + endTime + ")");
-                            passTimeListBox.SetItemChecked(siteId, true);
-                            passTimeListBox.SetItemChecked(siteId, false);
+                            passTimeListBox.Items.Add(timeItemName + "(" + CurrentGroupTime.PassTimes[j].StartTime.ToString(Res.Att.ShortTimeFormat) + "-" + CurrentGroupTime.PassTimes[j].EndTime.ToString(Res.Att.ShortTimeFormat) + ")");
+                            passTimeListBox.SetItemChecked(passTimeListBox.Items.Count - 1, false);
                         }
                     }
                     break;
@@ -144,7 +143,7 @@ namespace LORVIRO
                 {
                     passTimeListBox.Items.Clear();
                     passTimeListBox.Items.Add(timeDesc + "(" + startTime + "-" + endTime + ")");
-                    passTimeListBox.SetItemChecked(siteId, true);
+                    passTimeListBox.SetItemChecked(0, true);
                     break;
                 }
                 // "NoEntry" slots after the first are left out, so the counter i moves only for
