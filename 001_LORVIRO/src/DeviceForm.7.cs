@@ -282,6 +282,7 @@ namespace LORVIRO
                                 getAllAttRecordWorker.ReportProgress(progress, logInfo);
                             }
                         }
+                        if (recordList.Count > 0) AttRecord.SaveBatch(recordList);
                     }
                     else if (newRecordCount == -1)
                     {
