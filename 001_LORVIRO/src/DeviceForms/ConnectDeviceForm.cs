@@ -301,7 +301,7 @@ namespace LORVIRO.DeviceForms
             searchButton.Text = Labels.Search;
             BaseFormToolTip.SetToolTip(searchButton, Labels.Search);
 
-            if (Convert.ToBoolean(e.Result))
+            if (e.Error == null && Convert.ToBoolean(e.Result))
             {
                 // DeviceSaved is true here only if Return was pressed while the search ran. The
                 // saved device is then found by the creation date captured in
