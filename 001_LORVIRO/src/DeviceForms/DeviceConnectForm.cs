@@ -211,7 +211,7 @@ namespace LORVIRO.DeviceForms
 
             this.baudrateComboBox.SelectedItem = currentDevice.Baudrate.ToString();
             this.comPortComboBox.SelectedItem = "COM" + currentDevice.ComPort;
-            this.ipAddressTextBox.Text = currentDevice.IpAddress;
+            if (currentDevice.Communication != 3) this.ipAddressTextBox.Text = currentDevice.IpAddress;
             this.ipPortNumericUpDown.Value = currentDevice.IpPort;
             this.passwordNumericUpDown.Value = currentDevice.Password;
             Utils.SetPlaceSelectedValue(placeIdComboBox, currentDevice.PlaceId);
