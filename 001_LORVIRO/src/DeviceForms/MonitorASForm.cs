@@ -621,7 +621,7 @@ namespace LORVIRO.DeviceForms
             if (File.Exists(imagePath))
             {
                 FileStream fileStream = new FileStream(imagePath, FileMode.Open, FileAccess.Read); 
-                Image backgoudImg = Image.FromStream(fileStream); //把 Stream 轉換成 Image 
+                Image backgoudImg = new Bitmap(Image.FromStream(fileStream)); //把 Stream 轉換成 Image 
                 fileStream.Close();
 
                 int newWidth = backgoudImg.Width;
@@ -775,6 +775,12 @@ namespace LORVIRO.DeviceForms
                 if (this.ScreenSaver == null)
                     ScreenSaver = new ScreenSaverForm(this.screenSaverInfoTextBox.Text);
 
+                if (this.StartScreenSaver != null)
+                {
+                    this.StartScreenSaver.Stop();
+                    this.StartScreenSaver.Dispose();
+                }
+
                 this.StartScreenSaver = new Timer();
                 // Minutes become milliseconds for the interval. For example, 15 gives 900000, and
                 // the maximum of 200 gives 12000000, which fits in an int.
@@ -816,11 +822,15 @@ namespace LORVIRO.DeviceForms
                         Directory.CreateDirectory(Parameter.MornitorBackgroundImageDirectory);
                     }
 
-                    File.Copy(this.backgroundImageTextBox.Text, Parameter.MonitorBackgroundImage, true);
+                    if (!string.Equals(Path.GetFullPath(this.backgroundImageTextBox.Text), Path.GetFullPath(Parameter.MonitorBackgroundImage), StringComparison.OrdinalIgnoreCase))
+                        File.Copy(this.backgroundImageTextBox.Text, Parameter.MonitorBackgroundImage, true);
                 }
 
-                File.Copy(Parameter.MonitorBackgroundImage, Parameter.MonitorBackgroundImageTemp, true);
-                SetFormBackgroundImage(Parameter.MonitorBackgroundImageTemp, this);
+                if (File.Exists(Parameter.MonitorBackgroundImage))
+                {
+                    File.Copy(Parameter.MonitorBackgroundImage, Parameter.MonitorBackgroundImageTemp, true);
+                    SetFormBackgroundImage(Parameter.MonitorBackgroundImageTemp, this);
+                }
             }
 
             // Zero is stored when the keep box is unchecked, and 0 means no limit.
@@ -1012,9 +1022,8 @@ namespace LORVIRO.DeviceForms
 
         private void RefreshDateTimeStatus()
         {
-            // The "U" specifier formats the universal full date and time, which converts the value
-            // to UTC.
-            this.datetimeLabel.Text = DateTime.Now.ToString("U");
+            // The "F" specifier formats the full date and time in local time.
+            this.datetimeLabel.Text = DateTime.Now.ToString("F");
         }
 
         private void MonitorASForm_Enter(object sender, EventArgs e)
