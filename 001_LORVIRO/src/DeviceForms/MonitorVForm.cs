@@ -337,6 +337,8 @@ namespace LORVIRO.DeviceForms
             if (videoSourcePlayer.VideoSource != null)
             {
                 ResultImage = videoSourcePlayer.GetCurrentVideoFrame();
+                if (ResultImage == null)
+                    return;
                 if (capturePanel.BackgroundImage == null)
                     capturePanel.BackgroundImage = Res.Images.capture_bg;
                 capturePictureBox.BackgroundImage = ResultImage;
