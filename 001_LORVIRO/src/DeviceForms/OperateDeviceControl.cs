@@ -11,6 +11,8 @@ namespace LORVIRO.DeviceForms
         /// </summary>
         public List<Entity.Device> SelectedDevices = new List<Entity.Device>();
 
+        private List<Entity.Device> loadedDevices = new List<Entity.Device>();
+
         public OperateDeviceControl()
         {
             InitializeComponent();
@@ -29,7 +31,7 @@ namespace LORVIRO.DeviceForms
 
         private void OperateDeviceControl_Load(object sender, EventArgs e)
         {
-            List<Entity.Device> devices = Entity.Device.GetOnLineDevices();
+            List<Entity.Device> devices = this.loadedDevices = Entity.Device.GetOnLineDevices();
             foreach (Entity.Device device in devices)
             {
                 // A device whose PlaceId matches no place keeps an empty name, so its row shows
@@ -51,9 +53,8 @@ namespace LORVIRO.DeviceForms
 
         private void applyToolStripButton_Click(object sender, EventArgs e)
         {
-            // Row i is mapped to devices[i], so this second fetch must return the same devices in
-            // the same order as the list Load built the rows from.
-            List<Entity.Device> devices = Entity.Device.GetOnLineDevices();
+            // Row i is mapped to devices[i], the same list Load built the rows from.
+            List<Entity.Device> devices = this.loadedDevices;
             for (int i = 0; i < this.devicesCheckedListBox.Items.Count; i++)
             {
                 Boolean checkFlag = this.devicesCheckedListBox.GetItemChecked(i);
