@@ -23,6 +23,8 @@ namespace LORVIRO.Entity
 
         private static List<AttLeaveRecord> _attLeaveRecord;
 
+        private static DateTime _attLeaveRecordDate;
+
         private static object _SyncRoot = new object();
 
         #endregion
@@ -110,21 +112,23 @@ namespace LORVIRO.Entity
         }
 
         /// <summary>
-        /// The cache is filled once, with the records for the date of its first access, and then
-        /// kept. The double check inside the lock stops two threads from both loading it.
+        /// The cache is filled with the records for the current date, and filled again when the
+        /// date changes. The double check inside the lock stops two threads from both loading it.
         /// </summary>
         public static List<AttLeaveRecord> AttLeaveRecords
         {
             get
             {
-                if (_attLeaveRecord == null)
+                if (_attLeaveRecord == null || _attLeaveRecordDate != System.DateTime.Now.Date)
                 {
                     lock (_SyncRoot)
                     {
-                        if (_attLeaveRecord == null)
+                        if (_attLeaveRecord == null || _attLeaveRecordDate != System.DateTime.Now.Date)
                         {
-                            _attLeaveRecord = Providers.AttService.GetAttLeaveRecords(System.DateTime.Now);
+                            DateTime now = System.DateTime.Now;
+                            _attLeaveRecord = Providers.AttService.GetAttLeaveRecords(now);
                             _attLeaveRecord.TrimExcess();
+                            _attLeaveRecordDate = now.Date;
                         }
                     }
                 }
