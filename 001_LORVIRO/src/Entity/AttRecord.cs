@@ -37,6 +37,7 @@ namespace LORVIRO.Entity {
         /// null.
         /// </summary>
         private static List<AttRecord> _attRecords;
+        private static DateTime _attRecordsDate;
         private static DateTime invalidClock;
 
         /// <summary>
@@ -147,14 +148,15 @@ namespace LORVIRO.Entity {
         /// </summary>
         public static List<AttRecord> AttRecords {
             get {
-                if (_attRecords == null) {
+                if (_attRecords == null || _attRecordsDate != DateTime.Now.Date) {
                     lock (_SyncRoot) {
-                        if (_attRecords == null) {
-                            // The cache is loaded once with the date at first access and is never
-                            // refreshed. If the process runs past midnight, it keeps returning
-                            // that first day's records.
-                            _attRecords = AttService.GetAttRecords(DateTime.Now);
+                        if (_attRecords == null || _attRecordsDate != DateTime.Now.Date) {
+                            // The cache is loaded with the date at access and is reloaded when
+                            // the current date changes.
+                            DateTime now = DateTime.Now;
+                            _attRecords = AttService.GetAttRecords(now);
                             _attRecords.TrimExcess();
+                            _attRecordsDate = now.Date;
                         }
                     }
                 }
