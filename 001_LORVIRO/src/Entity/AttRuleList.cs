@@ -314,8 +314,15 @@ namespace LORVIRO.Entity {
         }
 
         private static AttRuleList CreateDefaultRule() {
-            AttRuleList rule = new AttRuleList();
             string id = "R" + "001";
+            // A stored R001 is made the default as it stands, so its settings are kept.
+            AttRuleList rule = GetRuleList(id);
+            if (rule != null) {
+                rule.IsDefault = true;
+                rule.Save();
+                return rule;
+            }
+            rule = new AttRuleList();
             rule.ID = id;
             rule.Name = Labels.DefaultAttRule;
             rule.IsDefault = true;
@@ -401,9 +408,8 @@ namespace LORVIRO.Entity {
         /// <returns></returns>
         public static AttRuleList GetDefaultRuleList() {
             if (RuleLists.Count > 0) {
-                // This searches the list twice, and if no set is marked default it creates and
-                // saves another set with ID R001. When an R001 already exists, UpdateData replaces
-                // it by ID.
+                // This searches the list twice, and if no set is marked default it makes R001 the
+                // default, creating and saving it when it is missing.
                 if (RuleLists.Find(FindDefaultRuleList) != null) {
                     return RuleLists.Find(FindDefaultRuleList);
                 }
@@ -441,12 +447,14 @@ namespace LORVIRO.Entity {
         /// </summary>
         /// <returns></returns>
         public static string GetNewID() {
-            // This finds the first gap in a sequence numbered from 1. It assumes ruleLists is
-            // sorted by ID and that every ID is one letter followed by digits. For example, R001,
+            // This finds the first gap in a sequence numbered from 1. It walks a copy of ruleLists
+            // sorted by ID and assumes that every ID is one letter followed by digits. For example, R001,
             // R002, R004 gives R003, and R001, R002 gives R003. It reads the field directly, so it
             // throws if RuleLists has never been accessed.
             int newID = 1;
-            foreach (AttRuleList ruleList in ruleLists) {
+            List<AttRuleList> sorted = new List<AttRuleList>(ruleLists);
+            sorted.Sort();
+            foreach (AttRuleList ruleList in sorted) {
                 int curr = int.Parse(ruleList.ID.Substring(1));
                 if (newID < curr) {
                     break;
