@@ -154,9 +154,8 @@ namespace LORVIRO.Entity
                 // An existing ID is kept. Only an empty ID receives a new number.
                 ID = GetNewID(this._id);
 
-                // Reads the field, not Holidays, so the list must already be loaded. GetNewID has
-                // just loaded it through Holidays.
-                foreach (Holiday i in holidays)
+                // Reads through Holidays, so the list is loaded here if it was not loaded yet.
+                foreach (Holiday i in Holidays)
                 {
                     if (i.CreateDate == this.CreateDate) continue;
 
