@@ -30,10 +30,10 @@ namespace LORVIRO.Entity
 
         public Log(string type, string content, bool result, int uid)
         {
-            _typeId = string.Empty;
-            _contents = string.Empty;
-            _operateResult = true;
-            _uid = 0;
+            _typeId = type;
+            _contents = content;
+            _operateResult = result;
+            _uid = uid;
         }
         #endregion
 
