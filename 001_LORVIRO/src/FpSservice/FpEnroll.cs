@@ -437,6 +437,8 @@ namespace LORVIRO.FpSservice
                         UserImage.ID = CurrentUser.UID.ToString();
                         UserImage.CreateDate = DateTime.Now;
                         UserImage.Save();
+                        UserImage = null;
+                        pictureButton.Image = Images.NoPicture;
                     }
                     // Only the reader slot with this DIN and the selected backup number is stored
                     // as an Enroll row. If none matches, the method returns false after saving the
@@ -599,7 +601,7 @@ namespace LORVIRO.FpSservice
         /// </summary>
         void enrollTimer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
-            StopCapture = ReaderDevic.Capture() < 0;
+            if (ReaderDevic.Capture() < 0) StopCapture = true;
             int area = ReaderDevic.IsFinger();
 
             if (area > 0)
@@ -622,8 +624,9 @@ namespace LORVIRO.FpSservice
         /// </summary>
         private bool CaptureFinger()
         {
-            enrollTimer.Enabled = true;
             StopCapture = CaptureSuccess = false;
+            MaxCapArea = 0;
+            enrollTimer.Enabled = true;
             while (!StopCapture && !CaptureSuccess)
             {              
                 System.Threading.Thread.Sleep(100);
