@@ -1396,8 +1396,9 @@ namespace LORVIRO
 
         private void getAllEnrollsWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            DeviceOperateResult dor = e.Result as DeviceOperateResult;
-            Device.OperateDevice.IsOnline = dor.IsOnline;
+            DeviceOperateResult dor = e.Error == null ? e.Result as DeviceOperateResult : null;
+            if (dor != null)
+                Device.OperateDevice.IsOnline = dor.IsOnline;
             DeviceOperateCompleted();
         }
 
@@ -2869,6 +2870,8 @@ namespace LORVIRO
                                             // device reported. For example, record 5 of 20 gives
                                             // 20 + 5/20*80 = 40.
                                             int perc = 20 + (int)((float)common_count / att * 80);
+                                            if (perc > 100)
+                                                perc = 100;
                                             msg = Messages.SavedRecord;
                                             // The device number is prefixed, e.g. "#3, ", because
                                             // several devices report through the same status label
@@ -2960,6 +2963,8 @@ namespace LORVIRO
                                                 total++;
 
                                                 int perc = 20 + (int)((float)common_count / att * 80);
+                                                if (perc > 100)
+                                                    perc = 100;
                                                 msg = Messages.SavedRecord;
                                                 msg = string.Format("#" + device.DN + ", ") + string.Format(msg, record.DIN, Res.Att.ResourceManager.GetString(record.AttTypeId), record.Clock);
                                                 logSchedulerWorker.ReportProgress(perc, msg);
@@ -3093,6 +3098,11 @@ namespace LORVIRO
         /// </summary>
         private void userSyncToolStripButton_Click(object sender, EventArgs e)
         {
+            if ((User.Administrator != Operator) && (!OperableResources.Contains(Resource.DmDeviceManage)))
+            {
+                Utils.ShowInsufficientPermissionsMessage();
+                return;
+            }
             //判断机器是否已经连接
             int devicesCount = Device.Devices.Count;
             // This records whether the database held users before anything is downloaded.
@@ -3118,7 +3128,10 @@ namespace LORVIRO
                 // A device still carrying DateTime.MinValue as LastUpdatedDate came back from the
                 // dialog unset, so no sync starts.
                 if (currentDevice.LastUpdatedDate == DateTime.MinValue)
+                {
+                    Att.Utils.ResumeMonitor(this);
                     return;
+                }
                 DeviceOperateStart(currentDevice.DN);
                 bgw_UserSync.RunWorkerAsync();
             }
@@ -3292,7 +3305,8 @@ namespace LORVIRO
         private void bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             DeviceOperateResult result = e.Result as DeviceOperateResult;
-            Device.OperateDevice.IsOnline = result.IsOnline;
+            if (result != null)
+                Device.OperateDevice.IsOnline = result.IsOnline;
             DeviceOperateCompleted();
             ShowUmsForm();
         }
