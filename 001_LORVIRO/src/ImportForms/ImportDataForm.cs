@@ -120,6 +120,8 @@ namespace LORVIRO.ImportForms
                 }
                 catch (Exception)
                 {
+                    containerPanel.ResumeLayout();
+                    InitStep();
                     Utils.ShowMessage(Res.Messages.OpenFileFailed, MessageBoxIcon.Error);
                 }
             }
