@@ -164,14 +164,15 @@ namespace LORVIRO.ImportForms
                 if (ALR.UID == alr.UID && ALR.FromDate.Equals(alr.FromDate))
                 {
                     var old = ALR; //备份新记录
-                    ALR.Delete(); //删除旧记录
+                    alr.Delete(); //删除旧记录
                     ALR = old; //还原新记录
 
                     flag = true;
+                    break;
                 }
                 else
                 {
-                    flag = true;
+                    flag = false;
                 }
             }
             return flag;
