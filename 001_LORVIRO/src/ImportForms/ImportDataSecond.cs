@@ -24,6 +24,22 @@ namespace LORVIRO.ImportForms
         public ImportDataSecond()
         {
             InitializeComponent();
+            deptLabel.Tag = deptComboBox.Tag;
+            usernameLabel.Tag = usernameComboBox.Tag;
+            userPinLabel.Tag = userPinComboBox.Tag;
+            userDinLabel.Tag = userDinComboBox.Tag;
+            cardNoLabel.Tag = cardNoComboBox.Tag;
+            ruleLabel.Tag = ruleComboBox.Tag;
+            attIdLabel.Tag = attIdComboBox.Tag;
+            weekendLabel.Tag = weekendComboBox.Tag;
+            sexLabel.Tag = sexComboBox.Tag;
+            registerLabel.Tag = registerComboBox.Tag;
+            userTitleLabel.Tag = titleComboBox.Tag;
+            birthdayLabel.Tag = birthdayComboBox.Tag;
+            idNoLabel.Tag = idNoComboBox.Tag;
+            phoneLabel.Tag = phoneComboBox.Tag;
+            addressLabel.Tag = addressComboBox.Tag;
+            emailLabel.Tag = emailComboBox.Tag;
             // Runs after InitializeComponent so the resource strings replace the designer's
             // default Chinese texts.
             Translate();
