@@ -180,7 +180,7 @@ namespace LORVIRO.Providers
                         symbol = WriteLanguage ? "哺" : "B";
                         commandTxt = " UPDATE lorviro_AttTypeItem SET  [ItemName]='" + itemName
                             + "',[Symbol]='" + symbol
-                            + "' WHERE  ItemId   =   'D06'";
+                            + "' WHERE  ItemId   =   'D07'";
                         command.CommandText = commandTxt;
                         command.ExecuteNonQuery();
 
