@@ -546,9 +546,9 @@ namespace LORVIRO.Providers
                     cmm.ExecuteNonQuery();
 
                     // The INSERT leaves RoleId to the database, so the new key is read back by
-                    // name. This relies on RoleName matching one row; if several match,
-                    // ExecuteScalar returns only the first.
-                    strSql = "Select roleId from lorviro_Roles Where RoleName=@RoleName";
+                    // name. If several rows share the name, the highest key is the one just
+                    // inserted.
+                    strSql = "Select Max(roleId) from lorviro_Roles Where RoleName=@RoleName";
                     cmm.CommandText = strSql;
                     cmm.Parameters.Clear();
                     cmm.Parameters.Add(paramRoleName);
