@@ -973,7 +973,7 @@ namespace LORVIRO.Providers
             if (!strUIDs.Contains(","))
             {
                 if (strUIDs == string.Empty)
-                    strUIDs = "*";
+                    strUIDs = "-1";
                 else
                     strUIDs += ",-1";
             }
