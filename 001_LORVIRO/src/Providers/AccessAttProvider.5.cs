@@ -349,7 +349,7 @@ namespace LORVIRO.Providers
             if (!uids.Contains(","))
             {
                 if (uids == string.Empty)
-                    uids = "*";
+                    uids = "-1";
                 else
                     uids += ",-1";
             }
