@@ -231,6 +231,7 @@ namespace LORVIRO.Providers
                             attRecord.Action = action;
 
                             attRecord.CollectDate = collectDate;
+                            attRecord.AttTypeId = attTypeId;
                             attRecord.JobCode = jobCode;
                             attRecord.AntiPassback = antiPassback;
                             attRecord.LastUpdatedUID = lastUpdatedUID;
