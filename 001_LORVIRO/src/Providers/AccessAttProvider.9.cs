@@ -534,9 +534,9 @@ namespace LORVIRO.Providers
                     int calcLeaveEarly = segment.CalcLeaveEarly ? -1 : 0;
                     int calcAbsence = segment.CalcAbsence ? -1 : 0;
                     int calcStayAway = segment.CalcStayAway ? -1 : 0;
-                    decimal resultHours = Convert.ToDecimal(segment.ResultHours == decimal.Zero ? null : segment.ResultHours.ToString(InvariantCulture));
-                    decimal resultDays = Convert.ToDecimal(segment.ResultDays == decimal.Zero ? null : segment.ResultDays.ToString(InvariantCulture));
-                    decimal deductMinutes = Convert.ToDecimal(segment.DeductMinutes == decimal.Zero ? null : segment.DeductMinutes.ToString(InvariantCulture));
+                    decimal resultHours = Convert.ToDecimal(segment.ResultHours == decimal.Zero ? null : segment.ResultHours.ToString(InvariantCulture), CultureInfo.InvariantCulture);
+                    decimal resultDays = Convert.ToDecimal(segment.ResultDays == decimal.Zero ? null : segment.ResultDays.ToString(InvariantCulture), CultureInfo.InvariantCulture);
+                    decimal deductMinutes = Convert.ToDecimal(segment.DeductMinutes == decimal.Zero ? null : segment.DeductMinutes.ToString(InvariantCulture), CultureInfo.InvariantCulture);
                     string color = segment.Color;
                     string remark = segment.Remark == string.Empty ? null : segment.Remark;
                     int crossDays = segment.CrossDays ? -1 : 0;
@@ -547,8 +547,8 @@ namespace LORVIRO.Providers
                         "VALUES (@SegmentId, @SegmentName, @TypeId, @BeginAttTime, @EndAttTime, " +
                         "@StartWorkTime, @OffWorkTime," +
                         toPunchIn.ToString() + "," + toPunchOut.ToString() + "," + calcBeLate.ToString() + "," + calcLeaveEarly.ToString() + "," +
-                        calcAbsence.ToString() + "," + calcStayAway.ToString() + "," + resultHours.ToString() + "," + resultDays.ToString() + "," +
-                        deductMinutes.ToString() + ", @Color, @Remark," + crossDays.ToString() + ")";
+                        calcAbsence.ToString() + "," + calcStayAway.ToString() + "," + resultHours.ToString(CultureInfo.InvariantCulture) + "," + resultDays.ToString(CultureInfo.InvariantCulture) + "," +
+                        deductMinutes.ToString(CultureInfo.InvariantCulture) + ", @Color, @Remark," + crossDays.ToString() + ")";
 
                     dbCmd.CommandText = cmdText;
                     dbCmd.Parameters.Clear();
