@@ -721,7 +721,7 @@ namespace LORVIRO.Providers
                             int action = reader.IsDBNull(4) ? 0 : Convert.ToInt32(reader.GetValue(4));
                             string attTypeId = reader.GetString(5);
                             DateTime collectDate = reader.GetDateTime(6);
-                            int jobCode = reader.GetInt32(7);
+                            int jobCode = reader.IsDBNull(7) ? 0 : reader.GetInt32(7);
                             bool antiPassback = reader.GetBoolean(8);
                             int lastUpdatedUID = reader.GetInt32(9);
                             DateTime lastUpdatedDate = reader.GetDateTime(10);
