@@ -127,6 +127,7 @@ namespace LORVIRO.Providers
                     }
                     catch (Exception)
                     {
+                        throw;
                     }
                 }
             }
@@ -315,8 +316,10 @@ namespace LORVIRO.Providers
             {
                 pConnection.ConnectionString = ConnectionString;
                 pConnection.Open();
+                using (DbTransaction tran = pConnection.BeginTransaction())
                 using (DbCommand procCmd = pConnection.CreateCommand())
                 {
+                    procCmd.Transaction = tran;
                     procCmd.CommandType = System.Data.CommandType.Text;
                     foreach (AttResultRecord record in records)
                     {
@@ -385,6 +388,7 @@ namespace LORVIRO.Providers
                             throw ex;
                         }
                     }
+                    tran.Commit();
                 }
             }
         }
@@ -569,7 +573,8 @@ namespace LORVIRO.Providers
                     procCmd.CommandText = sql;
                     try
                     {
-                        result = procCmd.ExecuteNonQuery();
+                        procCmd.ExecuteNonQuery();
+                        result = 1;
                     }
                     catch (Exception)
                     {
