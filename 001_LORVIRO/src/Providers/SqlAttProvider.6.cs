@@ -188,7 +188,7 @@ namespace LORVIRO.Providers
       string s = string.Empty;
       List<string> kinds = new List<string>();
       // Each comma-separated part becomes its own numbered parameter. For "A,B" the fragment is
-      // "[LogTypeId]= @Kind0 OR [LogTypeId]= @Kind1 And ", which the date condition then
+      // "([LogTypeId]= @Kind0 OR [LogTypeId]= @Kind1) And ", which the date condition then
       // completes. Parts are not trimmed, so "A, B" looks for " B" with its leading space.
       if (kind.Contains(","))
       {
@@ -197,7 +197,7 @@ namespace LORVIRO.Providers
         {
           // Parts are joined with OR, and the last one ends in AND so the date range can follow
           // directly. The parameter names here must match the "@Kind" + i names added below.
-          s += "[LogTypeId]= @Kind" + i + (i == ss.Length - 1 ? " And " : " OR ");
+          s += (i == 0 ? "(" : "") + "[LogTypeId]= @Kind" + i + (i == ss.Length - 1 ? ") And " : " OR ");
           kinds.Add(ss[i]);
         }
       }
