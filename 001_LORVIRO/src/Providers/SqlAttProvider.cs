@@ -524,7 +524,7 @@ namespace LORVIRO.Providers
                     cmd.Parameters.Add(parm);
                     parm = Provider.CreateParameter();
                     parm.ParameterName = parmPrefix + "FromDate";
-                    parm.Value = attLeaveRecord.FromDate.ToString();
+                    parm.Value = attLeaveRecord.FromDate.ToString(DateTimeFormat);
                     cmd.Parameters.Add(parm);
                     #endregion
                     cmd.ExecuteNonQuery();
