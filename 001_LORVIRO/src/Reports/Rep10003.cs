@@ -112,7 +112,7 @@ namespace LORVIRO.Reports
                 DayCensusDetailedReport dayReport = new DayCensusDetailedReport();
                 dayReport.UserAttResultRecord = attResultRecord;
                 // Double-clicking the column tagged "Remark" opens the dialog with comments shown.
-                if (ReportView.Columns[e.ColumnIndex].Tag.ToString() == "Remark") dayReport.ShowComments(true);
+                if (e.ColumnIndex >= 0 && ReportView.Columns[e.ColumnIndex].Tag.ToString() == "Remark") dayReport.ShowComments(true);
                 dayReport.FormClosing += dayReport_FormClosing;
                 dayReport.ShowDialog();
             }
@@ -534,7 +534,7 @@ namespace LORVIRO.Reports
             foreach (AttResultRecord attResultRecord in attResultRecords)
             {
                 if (hasAttCount && !string.IsNullOrEmpty(condition))
-                    total += AttRecord.GetKindCount(users, attResultRecord.AttDate, attResultRecord.AttDate.AddHours(23.999), string.Empty);
+                    total += AttRecord.GetKindCount(new List<User>(new User[] { attResultRecord.User }), attResultRecord.AttDate, attResultRecord.AttDate.AddHours(23.999), string.Empty);
 
                 int validValueCount = 0;
                 ArrayList rowInfo = GetRecordDecimalValue(attResultRecord, ref validValueCount);
