@@ -652,7 +652,7 @@ namespace LORVIRO.Reports
                                     {
                                         if (ends[i] != string.Empty)
                                         {
-                                            decimal ot = (decimal)(DateTime.Parse(starts[i]) - DateTime.Parse(ends[i])).TotalHours - Convert.ToDecimal(rule.DeductBreakfast.Value, CultureInfo.InvariantCulture) / 60;
+                                            decimal ot = (decimal)(DateTime.Parse(ends[i]) - DateTime.Parse(starts[i])).TotalHours - Convert.ToDecimal(rule.DeductBreakfast.Value, CultureInfo.InvariantCulture) / 60;
                                             if (ot > 0M)
                                             {
                                                 if (rule.ValidOvertime.IsValid && ot > Convert.ToDecimal(rule.ValidOvertime.Value, CultureInfo.InvariantCulture) / 60)
@@ -666,7 +666,7 @@ namespace LORVIRO.Reports
                                     {
                                         if (ends[i] != string.Empty)
                                         {
-                                            decimal ot = (decimal)(DateTime.Parse(starts[i]) - DateTime.Parse(ends[i])).TotalHours - Convert.ToDecimal(rule.DeductSupper.Value, CultureInfo.InvariantCulture) / 60;
+                                            decimal ot = (decimal)(DateTime.Parse(ends[i]) - DateTime.Parse(starts[i])).TotalHours - Convert.ToDecimal(rule.DeductSupper.Value, CultureInfo.InvariantCulture) / 60;
                                             if (ot > 0M)
                                             {
                                                 if (rule.ValidOvertime.IsValid && ot > Convert.ToDecimal(rule.ValidOvertime.Value, CultureInfo.InvariantCulture) / 60)
@@ -735,8 +735,8 @@ namespace LORVIRO.Reports
                         List<AttResultRecord> resultRecordPerUser = new List<AttResultRecord>();
                         resultRecordPerUser = records.FindAll(delegate(AttResultRecord record3) { return record3.User == user; });
                         var leaveRecordPerUser = AttLeaveRecord.GetAttLeaveRecords(user, FromDate, ToDate);
-                        // A user is skipped only when there are neither result nor leave records.
-                        if (resultRecordPerUser.Count == 0 && leaveRecordPerUser.Count == 0)
+                        // A user is skipped when there are no result records.
+                        if (resultRecordPerUser.Count == 0)
                             continue;
 
                         int validValueCount = 0;//用于区分无效数据 即数据列都等于0
@@ -827,7 +827,10 @@ namespace LORVIRO.Reports
                             int percent = (int)((float)process / max * 100);
 
                             if (i + 1 == max && Personality.Rep10004ShowSumLine)
-                                i--;
+                            {
+                                exportBackgroundWorker.ReportProgress(percent, string.Format(Res.Messages.AttInProcess, Res.Labels.CurrentPage, process.ToString()));
+                                continue;
+                            }
 
                             record = resultRecordPerUser[0];
                             string msg = string.Format(Res.Messages.AttInProcess, copyUsers[i].UserName, record.AttDate.ToString("yyyy-MM-dd HH:mm:ss"));
@@ -871,11 +874,12 @@ namespace LORVIRO.Reports
 
                 List<AttResultRecord> resultRecordPerUser = new List<AttResultRecord>();
                 resultRecordPerUser = records.FindAll(record => record.User == user);
-                if (resultRecordPerUser.Count == 0 && leaveRecords.Count == 0)
+                List<AttLeaveRecord> leaveRecordPerUser = leaveRecords.FindAll(leave => leave.User == user);
+                if (resultRecordPerUser.Count == 0)
                     continue;
 
                 int validValueCount = 0;//用于区分无效数据 即数据列都等于0
-                decimalValues = GetAttTypeItemValue(resultRecordPerUser, shiftRecords, leaveRecords, ref validValueCount);
+                decimalValues = GetAttTypeItemValue(resultRecordPerUser, shiftRecords, leaveRecordPerUser, ref validValueCount);
 
                 ArrayList values = new ArrayList();
                 // Only visible columns are printed, in grid column order.
