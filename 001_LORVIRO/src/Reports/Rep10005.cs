@@ -289,7 +289,7 @@ namespace LORVIRO.Reports
                         dayClockInRecord.din = attRecord.DIN;
                         dayClockInRecord.date = date;
                         dayClockInRecord.time = String.Format("{0},", attRecord.Clock.ToString(timeFormat));//,分隔开
-                        string enrollImagepath = attRecord.User.UID.ToString() + "\\UserEnrollImage";
+                        string enrollImagepath = user != null ? user.UID.ToString() + "\\UserEnrollImage" : noAttImage;
                         dayClockInRecord.ImagePath = enrollImagepath+",@";
                         string attImagePath = attimage.ImagePathAndName(attRecord);
                         if (attImagePath == string.Empty)
