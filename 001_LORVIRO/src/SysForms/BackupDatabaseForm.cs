@@ -193,6 +193,8 @@ namespace LORVIRO.SysForms
                     {
                         succeed = Utils.RestoreDatabase(filePath);
                     }
+                    else
+                        Utils.ShowMessage(Messages.DatabaseBackupFailed, MessageBoxIcon.Error);
                   
                 }
                 catch (Exception ex)
