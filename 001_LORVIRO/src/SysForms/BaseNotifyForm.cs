@@ -35,8 +35,11 @@ namespace LORVIRO.SysForms
             set
             {
                 changeTime = value;
-                fadeInTimer.Interval = value / 20;//change mutiple values at the same time;
-                fadeOutTimer.Interval = value / 20;
+                if (value != 0)
+                {
+                    fadeInTimer.Interval = value / 20;//change mutiple values at the same time;
+                    fadeOutTimer.Interval = value / 20;
+                }
                 if (value == 0)
                 {
                     this.Opacity = 1;
