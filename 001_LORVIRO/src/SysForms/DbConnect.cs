@@ -411,9 +411,10 @@ namespace LORVIRO.SysForms {
                     }
                     // The trailing '@' is trimmed only when there are two or more names. A single
                     // name keeps its '@', so it still reaches the list branch instead of being
-                    // read as a server list. With no databases the message is empty and adds
-                    // nothing.
+                    // read as a server list. With no databases the message is a lone '@', which
+                    // adds no name.
                     if (databases.Count > 1) backMsg = backMsg.Remove(backMsg.Length - 1);
+                    if (databases.Count == 0) backMsg = "@";
                     break;
                 case 4:
                     bool flag = false;
@@ -455,7 +456,7 @@ namespace LORVIRO.SysForms {
                 string[] databaseNames = backMsg.Split('@');
                 for (int i = 0; i < databaseNames.Length; i++) {
                     // master is never offered as a choice.
-                    if(databaseNames[i]!="master") databaseComboBox.Items.Add(databaseNames[i]);
+                    if(databaseNames[i]!="master" && databaseNames[i] != string.Empty) databaseComboBox.Items.Add(databaseNames[i]);
                 }
 
                 // Guided basic mode (tab 0, not the fp service) picks the default database or
@@ -594,9 +595,14 @@ namespace LORVIRO.SysForms {
 
                     break;
                 case 2:            
-                    NextButton.Enabled = false;
-                    deployInfoMsg = Messages.DatabaseSetting  + Messages.OperateSuccess;
-                    deployInfoListBox.Items.Add(deployInfoMsg);
+                    if (ConnectTest()) {
+                        NextButton.Enabled = false;
+                        deployInfoMsg = Messages.DatabaseSetting  + Messages.OperateSuccess;
+                        deployInfoListBox.Items.Add(deployInfoMsg);
+                    }
+                    else {
+                        Utils.ShowMessage(Messages.DatabaseSetting + Labels.FailedNum, MessageBoxIcon.Information);
+                    }
                     break;
             }
            
