@@ -48,10 +48,10 @@ namespace LORVIRO.SysForms
         private void SetNotifyFormLocation()
         {
             Rectangle rect = SystemInformation.VirtualScreen;
-            int maxWidth = rect.Width;
-            int maxHeight = rect.Height;
+            int maxWidth = rect.Right;
+            int maxHeight = rect.Bottom;
 
-            // Uses the total size of the virtual screen. For a 1920x1080 screen and a 240x169 form
+            // Uses the right and bottom edges of the virtual screen. For a 1920x1080 screen and a 240x169 form
             // this gives (1675, 875).
             this.Location = new Point(maxWidth - this.Width - 5, maxHeight - this.Height - 36);
         }
