@@ -20,8 +20,8 @@ namespace LORVIRO.TypeConverter
         /// <returns>转换后的值</returns>
         public static string GetString(object obj)
         {
-            // A null reference is not DBNull and fails at ToString.
-            if (DBNull.Value == obj)
+            // A null reference is handled the same as DBNull.
+            if (DBNull.Value == obj || obj == null)
             {
                 return string.Empty;
             }
