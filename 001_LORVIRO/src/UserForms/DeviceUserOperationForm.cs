@@ -1088,8 +1088,8 @@ namespace LORVIRO.UserForms
         }
 
         /// <summary>
-        /// Runs on a worker thread. Without batch mode it walks Device.Devices and writes only to
-        /// devices marked online; in batch mode every checked device is tried. Each device is
+        /// Runs on a worker thread. Without batch mode it writes only to CurrentDevice, when it is
+        /// marked online; in batch mode every checked device is tried. Each device is
         /// opened, written user by user, has its status read, and is closed.
         /// </summary>
         private void uploadWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -1101,7 +1101,7 @@ namespace LORVIRO.UserForms
             int operateIndex = 1;
             int count = 0;
             bool skip = (bool)e.Argument;
-            List<Device> devices = Device.Devices;
+            List<Device> devices = new List<Device> { CurrentDevice };
             if (BatchDeviceOperate)
                 devices = OperateDevices;
             foreach (Device device in devices)
@@ -1469,7 +1469,7 @@ namespace LORVIRO.UserForms
 
         /// <summary>
         /// Deletes every enroll of each operate-list DIN from each device. Without batch mode this
-        /// covers every online device in the DN range; with it, every checked device, online or
+        /// covers CurrentDevice when online and in the DN range; with it, every checked device, online or
         /// not.
         /// </summary>
         private void DeleteDeviceEnrollBackgroundWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -1478,7 +1478,7 @@ namespace LORVIRO.UserForms
             int standByDevice = Device.StandByDeviceCount;
             string info = string.Empty;
             int operateIndex = 0;
-            List<Device> devices = Device.Devices;
+            List<Device> devices = new List<Device> { CurrentDevice };
             if (BatchDeviceOperate)
                 devices = OperateDevices;
             foreach (Device device in devices)
