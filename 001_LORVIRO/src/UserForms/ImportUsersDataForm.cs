@@ -178,6 +178,10 @@ namespace LORVIRO.UserForms
                 DialogResult dr = Utils.ShowMessage(Messages.ImportDataNotComplete, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dr == DialogResult.Yes)
                 {
+                    if (fourthStep.importDataWorker.IsBusy)
+                    {
+                        fourthStep.importDataWorker.CancelAsync();
+                    }
                     this.Dispose();
                 }
                 else
