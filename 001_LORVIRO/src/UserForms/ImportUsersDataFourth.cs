@@ -13,7 +13,7 @@ namespace LORVIRO.UserForms
     public partial class ImportUsersDataFourth : ImportUsersDataBase
     {
         /// <summary>
-        /// One instance is shared by all rows and passed with every progress report. The counters
+        /// One instance is shared by all rows and a copy is passed with every progress report. The counters
         /// are running totals, while Message holds only the latest row's text, which the progress
         /// handler appends.
         /// </summary>
@@ -204,7 +204,7 @@ namespace LORVIRO.UserForms
                     percentage = 0;
                 else if (percentage > 100)
                     percentage = 100;
-                importDataWorker.ReportProgress(percentage, result);
+                importDataWorker.ReportProgress(percentage, new ProcessResult { ProcessRecord = result.ProcessRecord, SuccessRecord = result.SuccessRecord, FailedRecord = result.FailedRecord, Message = result.Message });
             }
         }
 
