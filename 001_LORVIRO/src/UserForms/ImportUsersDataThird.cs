@@ -436,7 +436,7 @@ namespace LORVIRO.UserForms
                 string keyName = importDataGridView.Columns[e.ColumnIndex].Name;       //当前栏
                 if (string.IsNullOrEmpty(keyName))
                     return;
-                string keySelectedStr = this.importDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                object keySelectedStr = this.importDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
                 if (this.TableColumName.ContainsKey(keyName))
                 {
                     int colIndex = (int)TableColumName.GetByIndex(TableColumName.IndexOfKey(keyName));
