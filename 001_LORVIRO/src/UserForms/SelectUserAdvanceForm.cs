@@ -240,8 +240,8 @@ namespace LORVIRO.UserForms
         }
         private void allDeptButton_Click(object sender, EventArgs e)
         {
-            ContainDepts = OperateDepts;
-            SelectedDepts = OperateDepts;
+            ContainDepts = new List<Dept>(OperateDepts);
+            SelectedDepts = new List<Dept>(OperateDepts);
             List<Dept> queryDepts = new List<Dept>();
             foreach (Dept item in ContainDepts)
             {
