@@ -105,7 +105,7 @@ namespace LORVIRO.UserForms
             // The item order is relied on by GetUserPrivilege and BindUserPrivilege.
             authorityComboBox.Items.Clear();
             authorityComboBox.Items.AddRange(new string[] { Lang.Labels.User, 
-                Lang.Labels.EnrollUser, Lang.Labels.ViewUser, Lang.Labels.Administrator});
+                Lang.Labels.EnrollUser, Lang.Labels.ViewUser, Lang.Labels.Administrator, Lang.Labels.Customer});
             authorityComboBox.SelectedIndex = 0;
 
             BaseFormToolTip.SetToolTip(pictureButton, Res.Labels.UserPictureTip);
@@ -346,7 +346,7 @@ namespace LORVIRO.UserForms
             else
                 userCount = User.AllUsers.Count;
 
-            if (index <= userCount)
+            if (index < userCount)
             {
                 index++;
                 cmdToolStrip.PreviousCmd.Enabled = true;
@@ -1013,6 +1013,7 @@ namespace LORVIRO.UserForms
 
             passwordTextBox.Text = String.Empty;
             cardNoTextBox.Text = String.Empty;
+            authorityComboBox.SelectedIndex = 0;
 
             List<Enroll> enrolls = user.Enrolls;
             if (IsFromFile)
@@ -1182,7 +1183,7 @@ namespace LORVIRO.UserForms
                     authorityComboBox.SelectedIndex = 3;
                     break;
                 case 16:
-                    authorityComboBox.SelectedIndex = 5;
+                    authorityComboBox.SelectedIndex = 4;
                     break;
                 default:
                     authorityComboBox.SelectedIndex = 0;
