@@ -499,6 +499,10 @@ namespace LORVIRO
             {
                 // A null Users means reload. The department's users are filtered by resigned state
                 // and sorted by PIN.
+                if (CurrentDept == null)
+                {
+                    return;
+                }
                 if (Users == null)
                 {
                     AllUsers = CurrentDept.AllUsers;
@@ -1033,7 +1037,7 @@ namespace LORVIRO
                 List<Device> ds = Guider.GetOperableDevices();
                 // A terminal that became operable is added. One that is no longer operable is
                 // removed by matching CreateDate.
-                if (ds.Contains(device) && deviceToolStripSplitButton.DropDownItems.Count < ds.Count)
+                if (ds.Contains(device) && deviceToolStripSplitButton.DropDownItems.Count - 2 < ds.Count)
                 {
                     deviceToolStripSplitButton.DropDownItems.Add(CreateDeviceButton(device));
                 }
@@ -2780,11 +2784,9 @@ namespace LORVIRO
                 return users;
             }
 
-            // The picker's Value carries a time of day, and the current hour is taken off it. If
-            // the picker reads day D at 14:25 and it is now 14:xx, the window is D 00:25 to D
-            // 23:24:56.
-            DateTime begin = beginDateTimePicker.Value.AddHours(-DateTime.Now.Hour);
-            DateTime end = beginDateTimePicker.Value.AddHours(22.999 - DateTime.Now.Hour);
+            // The window runs from the start of the From day to the last second of the To day.
+            DateTime begin = beginDateTimePicker.Value.Date;
+            DateTime end = endDateTimePicker.Value.Date.AddDays(1).AddSeconds(-1);
             List<AttRecord> attRecords = AttRecord.GetAttRecords(User.Users, begin, end);
 
             List<int> Dns = new List<int>();
