@@ -31,7 +31,9 @@ namespace LORVIRO
                     // ReadWrite sharing lets the logo open even while another process has the file
                     // open for writing.
                     var logo = File.Open(logoPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                    this.LogoPictureBox.Image = Image.FromStream(logo);
+                    var loaded = Image.FromStream(logo);
+                    this.LogoPictureBox.Image = new Bitmap(loaded);
+                    loaded.Dispose();
                     logo.Dispose();
                 }
                 catch
