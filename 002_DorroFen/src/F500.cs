@@ -850,14 +850,14 @@ namespace DorroFen
                 if (falg)
                 {
                     // Output uses 8 bytes per slot: [0] and [1] from the second and third blocks,
-                    // [2] zero, [3] the shared repeat count.
+                    // [2] zero, [3] the shared repeat count, or zero for a disabled slot.
                     bytes = new byte[MAX_BELLCOUNT_DAY * 8];
                     for (int i = 0; i < MAX_BELLCOUNT_DAY; i++)
                     {
                         bytes[i * 8] = bellData[MAX_BELLCOUNT_DAY + i];
                         bytes[i * 8 + 1] = bellData[MAX_BELLCOUNT_DAY + MAX_BELLCOUNT_DAY + i];
                         bytes[i * 8 + 2] = 0;
-                        bytes[i * 8 + 3] = (byte)bellRepeatTime;
+                        bytes[i * 8 + 3] = bellData[i] == 0 ? (byte)0 : (byte)bellRepeatTime;
                     }
                 }
                 gCHandle.Free();
