@@ -568,9 +568,9 @@ namespace DorroFen
 						enrollList.Add(enroll);
 					}
 				}
+				CloseDevice();
 			}
-			// The success path never calls CloseDevice here, so the connection opened by
-			// OpenDevice stays open after this method returns.
+			// The connection opened by OpenDevice is closed before this method returns.
 			return isOpened;
 		}
 
@@ -999,6 +999,7 @@ namespace DorroFen
 		public override bool CloseDevice()
 		{
 			bool result = false;
+			this.IsOpened = false;
 			if (this.deviceConnection != null)
 			{
 				// AutoLink is switched off only for non-USB links, which mirrors OpenDevice
@@ -1976,6 +1977,7 @@ namespace DorroFen
 
 		public override void CloseCommunication()
 		{
+			this.IsOpened = false;
 			if (this.deviceConnection != null)
 			{
 				this.deviceConnection.Close();
