@@ -66,6 +66,12 @@ namespace LORVIRO
                 ClearLogView();
                 getNewAttWorker.RunWorkerAsync();
             }
+            else
+            {
+                deviceToolStripStatusLabel.Text = Messages.OperateCompleted;
+                deviceToolStripProgressBar.Visible = false;
+                Att.Utils.ResumeMonitor(MainGuider);
+            }
         }
 
         private void getNewAttWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -629,6 +635,12 @@ namespace LORVIRO
                 {
                     ClearLogView();
                     uploadWorker.RunWorkerAsync();
+                }
+                else
+                {
+                    deviceToolStripStatusLabel.Text = Messages.OperateCompleted;
+                    deviceToolStripProgressBar.Visible = false;
+                    Att.Utils.ResumeMonitor(MainGuider);
                 }
             }
         }

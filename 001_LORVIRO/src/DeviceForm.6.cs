@@ -851,6 +851,12 @@ namespace LORVIRO
                 ClearLogView();
                 getAllAttRecordWorker.RunWorkerAsync(_dataDateTimeValues);
             }
+            else
+            {
+                deviceToolStripStatusLabel.Text = Messages.OperateCompleted;
+                deviceToolStripProgressBar.Visible = false;
+                Att.Utils.ResumeMonitor(MainGuider);
+            }
         }
 
         #endregion
