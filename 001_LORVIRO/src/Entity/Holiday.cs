@@ -116,6 +116,7 @@ namespace LORVIRO.Entity
                         if (holidays == null)
                         {
                             holidays = Providers.AttService.GetAllHoliday();
+                            holidays.Sort();
 
                             holidays.TrimExcess();
                         }
