@@ -194,6 +194,8 @@ namespace LORVIRO
                                 // count step. For example, record 150 of 600 gives 20 + 0.25 * 80
                                 // = 40.
                                 int progress = 20 + (int)((float)n / (float)allCount * 80);
+                                if (progress > 100)
+                                    progress = 100;
                                 message = Messages.SavedRecord;
                                 if (savePhoto)
                                     message = string.Format(message, att.DIN, Res.Att.ResourceManager.GetString(att.AttTypeId), att.Clock) + Messages.SavePhoto;

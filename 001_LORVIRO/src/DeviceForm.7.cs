@@ -276,6 +276,8 @@ namespace LORVIRO
                                 // division, which would keep the value at 20 until the last
                                 // record.
                                 int progress = 20 + (int)((float)k / newRecordCount * 80);
+                                if (progress > 100)
+                                    progress = 100;
                                 logInfo = Res.Messages.SavedRecord;
                                 if (photoSaved) logInfo = string.Format(logInfo, rd.DIN, Res.Att.ResourceManager.GetString(rd.AttTypeId), rd.Clock) + Res.Messages.SavePhoto;
                                 else logInfo = string.Format(logInfo, rd.DIN, Res.Att.ResourceManager.GetString(rd.AttTypeId), rd.Clock);

@@ -1464,6 +1464,8 @@ namespace LORVIRO
                             // Progress runs from 20 to 100 across the reported total. For example,
                             // record 50 of 200 gives 20 + 50/200*80 = 40.
                             int perc = 20 + (int)((float)count / att * 80);
+                            if (perc > 100)
+                                perc = 100;
 
                             msg = Messages.SavedRecord;
                             msg = string.Format(msg, ar.DIN, Res.Att.ResourceManager.GetString(ar.AttTypeId), ar.Clock);
@@ -1515,7 +1517,7 @@ namespace LORVIRO
 
         private void getAllRecordsWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (e.Result != null)
+            if (e.Error == null && e.Result != null)
             {
                 DeviceOperateResult dor = e.Result as DeviceOperateResult;
                 Device.OperateDevice.IsOnline = dor.IsOnline;
@@ -1612,7 +1614,7 @@ namespace LORVIRO
         private void getNewlyRecordsWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
 
-            if (e.Result != null)
+            if (e.Error == null && e.Result != null)
             {
                 DeviceOperateResult dor = e.Result as DeviceOperateResult;
                 Device.OperateDevice.IsOnline = dor.IsOnline;
@@ -3255,7 +3257,7 @@ namespace LORVIRO
         }
         private void bgw_UserSync_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            DeviceOperateResult dor = e.Result as DeviceOperateResult;
+            DeviceOperateResult dor = e.Error == null ? e.Result as DeviceOperateResult : null;
             if (dor != null)
             {
                 Device.OperateDevice.IsOnline = dor.IsOnline;
