@@ -382,7 +382,8 @@ namespace LORVIRO.Providers
                     comm.CommandText = sql;
                     try
                     {
-                        ret = comm.ExecuteNonQuery();
+                        comm.ExecuteNonQuery();
+                        ret = 1;
                     }
                     catch (Exception)
                     { }

@@ -528,7 +528,7 @@ namespace LORVIRO.Providers
             {
 
                 if (uidList == string.Empty)
-                    uidList = "*";
+                    uidList = "-1";
                 else
                     uidList += ",-1";
             }

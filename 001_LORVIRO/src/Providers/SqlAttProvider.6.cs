@@ -910,10 +910,10 @@ namespace LORVIRO.Providers
 
           cmd.ExecuteNonQuery();
 
-          // The new id is found again by name, because the insert returns nothing. ExecuteScalar
-          // gives the first matching row, so a duplicate RoleName may return another role's id.
-          // With no match it returns null, and Convert.ToInt32 turns that into 0.
-          strSql = @"Select roleId from lorviro_Roles Where RoleName=@RoleName";
+          // The new id is found again by name, because the insert returns nothing. If several
+          // rows share the name, the highest key is the one just inserted. With no match it
+          // returns null, and Convert.ToInt32 turns that into 0.
+          strSql = @"Select Max(roleId) from lorviro_Roles Where RoleName=@RoleName";
           cmd.CommandText = strSql;
           cmd.Parameters.Clear();
           cmd.Parameters.Add(paraRoleName);

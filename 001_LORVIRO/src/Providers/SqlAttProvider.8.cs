@@ -472,6 +472,7 @@ namespace LORVIRO.Providers
                 }
                 catch (System.Exception)
                 {
+                    throw;
                 }
                 finally
                 {

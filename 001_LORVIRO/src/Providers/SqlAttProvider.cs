@@ -470,7 +470,7 @@ namespace LORVIRO.Providers
                     cmd.Parameters.Add(parm);
                     parm = Provider.CreateParameter();
                     parm.ParameterName = parmPrefix + "LastUpdatedDate";
-                    parm.Value = attLeaveRecord.LastUpdatedDate.ToString();
+                    parm.Value = attLeaveRecord.LastUpdatedDate.ToString(DateTimeFormat);
                     cmd.Parameters.Add(parm);
                     parm = Provider.CreateParameter();
                     parm.ParameterName = parmPrefix + "Remark";
@@ -704,7 +704,7 @@ namespace LORVIRO.Providers
                             int action = dr.IsDBNull(4) ? 0 : Convert.ToInt32(dr.GetValue(4));
                             string attTypeID = dr.GetString(5);
                             DateTime collectDate = dr.GetDateTime(6);
-                            int jobCode = dr.GetInt32(7);
+                            int jobCode = dr.IsDBNull(7) ? 0 : dr.GetInt32(7);
                             bool isChecked = dr.GetBoolean(8);
                             int lastUpdatedUID = dr.GetInt32(9);
                             DateTime lastUpdatedDate = dr.GetDateTime(10);
