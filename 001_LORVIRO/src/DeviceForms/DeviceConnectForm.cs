@@ -395,7 +395,7 @@ namespace LORVIRO.DeviceForms
             this.searchButton.Image = Res.Images.Search;
             searchButton.Text = LORVIRO.Res.Labels.Search;
             BaseFormToolTip.SetToolTip(searchButton, LORVIRO.Res.Labels.Search);
-            if ((Boolean)e.Result)
+            if (e.Error == null && (Boolean)e.Result)
             {
                 if (this.DeviceSaved)
                 {

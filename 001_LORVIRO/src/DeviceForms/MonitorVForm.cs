@@ -495,7 +495,7 @@ namespace LORVIRO.DeviceForms
             if (File.Exists(imagePath))
                 using (FileStream fs = new FileStream(imagePath, FileMode.Open, FileAccess.Read))
                 {
-                    Image img = Image.FromStream(fs);
+                    Image img = new Bitmap(Image.FromStream(fs));
                     fs.Close();
                     form.BackgroundImage = img;
                 }
@@ -585,6 +585,8 @@ namespace LORVIRO.DeviceForms
             {
                 if (ScreenSaver == null)
                     ScreenSaver = new ScreenSaverForm(screenSaverInfoTextBox.Text);
+                if (StartScreenSaver != null)
+                    StartScreenSaver.Dispose();
                 StartScreenSaver = new System.Windows.Forms.Timer();
                 StartScreenSaver.Interval = (int)waitNumericUpDown.Value * 1000 * 60;
                 StartScreenSaver.Tick += new EventHandler(StartScreenSaver_Tick);
@@ -621,9 +623,11 @@ namespace LORVIRO.DeviceForms
                     File.Copy(backgroundImageTextBox.Text, Parameter.MonitorBackgroundImage, true);
                 }
 
-                File.Copy(Parameter.MonitorBackgroundImage, Parameter.MonitorBackgroundImageTemp, true);
-
-                SetFormBackgroundImage(Parameter.MonitorBackgroundImageTemp, this);
+                if (File.Exists(Parameter.MonitorBackgroundImage))
+                {
+                    File.Copy(Parameter.MonitorBackgroundImage, Parameter.MonitorBackgroundImageTemp, true);
+                    SetFormBackgroundImage(Parameter.MonitorBackgroundImageTemp, this);
+                }
             }
             us.MonitorKeepRecordsCount = (int)recordsCountNumericUpDown.Value;
             settingPanel.Visible = false;

@@ -322,6 +322,10 @@ namespace LORVIRO.ImportForms
                 //询问用户是否退出系统。
                 if (dr == DialogResult.Yes)
                 {
+                    if (fourthStep.importDataWorker.IsBusy)
+                    {
+                        fourthStep.importDataWorker.CancelAsync();
+                    }
                     this.Dispose();
                 }
                 else

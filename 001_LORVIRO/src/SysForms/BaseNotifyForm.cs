@@ -78,8 +78,8 @@ namespace LORVIRO.SysForms
         protected void SetBaseNotifyFormLocation()
         {
             Rectangle workingRectangle = SystemInformation.VirtualScreen;
-            int w = workingRectangle.Width;
-            int h = workingRectangle.Height;
+            int w = workingRectangle.Right;
+            int h = workingRectangle.Bottom;
             this.Location = new Point(w - this.Width -5, h - this.Height - 36);
         }
 

@@ -1081,16 +1081,15 @@ namespace LORVIRO.UserForms
                 else if (user.AttId.Contains("G"))
                     attTypeComboBox.SelectedIndex = 2;
             bool isSelectedAttData = Att.Utils.SetShiftSegmentSelectedValue(attTypeValueComboBox, user.AttId);
-            // A stored AttId that matches no entry is cleared and saved right away, even though
-            // the form is only displaying the user. IsNew is cleared before Save, as EditCmd_Click
-            // does for a stored user.
+            // A stored AttId that matches no entry is cleared and, for a user already in storage,
+            // saved right away, even though the form is only displaying the user.
             if (!isSelectedAttData)
             {
                 attTypeComboBox.SelectedIndex = 0;
                 attTypeValueComboBox.SelectedIndex = 0;
                 user.AttId = String.Empty;
-                user.IsNew = false;
-                user.Save();
+                if (!user.IsNew)
+                    user.Save();
             }
             Att.Utils.SetWeekendSelectedValue(weekendComboBox, user.WeekendId);
             Att.Utils.SetAttRuleListId(attRulecListCmboBox, user.RuleId);
