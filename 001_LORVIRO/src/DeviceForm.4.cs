@@ -66,6 +66,12 @@ namespace LORVIRO
                 ClearLogView();
                 getNewAttWorker.RunWorkerAsync();
             }
+            else
+            {
+                deviceToolStripStatusLabel.Text = Messages.OperateCompleted;
+                deviceToolStripProgressBar.Visible = false;
+                Att.Utils.ResumeMonitor(MainGuider);
+            }
         }
 
         private void getNewAttWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -167,7 +173,7 @@ namespace LORVIRO
                                     records.Add(att);
                                     // The flush on n == allCount only fires if the device yields
                                     // exactly allCount records. If reading stops early, the rows
-                                    // still buffered are never saved.
+                                    // still buffered are saved after the loop.
                                     if (records.Count == 50 || n == allCount)
                                     {
                                         AttRecord.SaveBatch(records);
@@ -188,6 +194,8 @@ namespace LORVIRO
                                 // count step. For example, record 150 of 600 gives 20 + 0.25 * 80
                                 // = 40.
                                 int progress = 20 + (int)((float)n / (float)allCount * 80);
+                                if (progress > 100)
+                                    progress = 100;
                                 message = Messages.SavedRecord;
                                 if (savePhoto)
                                     message = string.Format(message, att.DIN, Res.Att.ResourceManager.GetString(att.AttTypeId), att.Clock) + Messages.SavePhoto;
@@ -196,6 +204,12 @@ namespace LORVIRO
 
                                 getNewAttWorker.ReportProgress(progress, message);
                             }
+                        }
+
+                        if (records.Count > 0)
+                        {
+                            AttRecord.SaveBatch(records);
+                            records.Clear();
                         }
 
                         // The newly-attendance counter is reset once the read loop ends, however
@@ -623,6 +637,12 @@ namespace LORVIRO
                 {
                     ClearLogView();
                     uploadWorker.RunWorkerAsync();
+                }
+                else
+                {
+                    deviceToolStripStatusLabel.Text = Messages.OperateCompleted;
+                    deviceToolStripProgressBar.Visible = false;
+                    Att.Utils.ResumeMonitor(MainGuider);
                 }
             }
         }

@@ -211,7 +211,7 @@ namespace LORVIRO.DeviceForms
 
             this.baudrateComboBox.SelectedItem = currentDevice.Baudrate.ToString();
             this.comPortComboBox.SelectedItem = "COM" + currentDevice.ComPort;
-            this.ipAddressTextBox.Text = currentDevice.IpAddress;
+            if (currentDevice.Communication != 3) this.ipAddressTextBox.Text = currentDevice.IpAddress;
             this.ipPortNumericUpDown.Value = currentDevice.IpPort;
             this.passwordNumericUpDown.Value = currentDevice.Password;
             Utils.SetPlaceSelectedValue(placeIdComboBox, currentDevice.PlaceId);
@@ -395,7 +395,7 @@ namespace LORVIRO.DeviceForms
             this.searchButton.Image = Res.Images.Search;
             searchButton.Text = LORVIRO.Res.Labels.Search;
             BaseFormToolTip.SetToolTip(searchButton, LORVIRO.Res.Labels.Search);
-            if ((Boolean)e.Result)
+            if (e.Error == null && (Boolean)e.Result)
             {
                 if (this.DeviceSaved)
                 {

@@ -120,6 +120,8 @@ namespace LORVIRO.ImportForms
                 }
                 catch (Exception)
                 {
+                    containerPanel.ResumeLayout();
+                    InitStep();
                     Utils.ShowMessage(Res.Messages.OpenFileFailed, MessageBoxIcon.Error);
                 }
             }
@@ -320,6 +322,10 @@ namespace LORVIRO.ImportForms
                 //询问用户是否退出系统。
                 if (dr == DialogResult.Yes)
                 {
+                    if (fourthStep.importDataWorker.IsBusy)
+                    {
+                        fourthStep.importDataWorker.CancelAsync();
+                    }
                     this.Dispose();
                 }
                 else

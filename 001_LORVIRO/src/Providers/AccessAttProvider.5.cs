@@ -349,7 +349,7 @@ namespace LORVIRO.Providers
             if (!uids.Contains(","))
             {
                 if (uids == string.Empty)
-                    uids = "*";
+                    uids = "-1";
                 else
                     uids += ",-1";
             }
@@ -382,7 +382,8 @@ namespace LORVIRO.Providers
                     comm.CommandText = sql;
                     try
                     {
-                        ret = comm.ExecuteNonQuery();
+                        comm.ExecuteNonQuery();
+                        ret = 1;
                     }
                     catch (Exception)
                     { }

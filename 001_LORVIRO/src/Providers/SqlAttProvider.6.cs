@@ -188,7 +188,7 @@ namespace LORVIRO.Providers
       string s = string.Empty;
       List<string> kinds = new List<string>();
       // Each comma-separated part becomes its own numbered parameter. For "A,B" the fragment is
-      // "[LogTypeId]= @Kind0 OR [LogTypeId]= @Kind1 And ", which the date condition then
+      // "([LogTypeId]= @Kind0 OR [LogTypeId]= @Kind1) And ", which the date condition then
       // completes. Parts are not trimmed, so "A, B" looks for " B" with its leading space.
       if (kind.Contains(","))
       {
@@ -197,7 +197,7 @@ namespace LORVIRO.Providers
         {
           // Parts are joined with OR, and the last one ends in AND so the date range can follow
           // directly. The parameter names here must match the "@Kind" + i names added below.
-          s += "[LogTypeId]= @Kind" + i + (i == ss.Length - 1 ? " And " : " OR ");
+          s += (i == 0 ? "(" : "") + "[LogTypeId]= @Kind" + i + (i == ss.Length - 1 ? ") And " : " OR ");
           kinds.Add(ss[i]);
         }
       }
@@ -910,10 +910,10 @@ namespace LORVIRO.Providers
 
           cmd.ExecuteNonQuery();
 
-          // The new id is found again by name, because the insert returns nothing. ExecuteScalar
-          // gives the first matching row, so a duplicate RoleName may return another role's id.
-          // With no match it returns null, and Convert.ToInt32 turns that into 0.
-          strSql = @"Select roleId from lorviro_Roles Where RoleName=@RoleName";
+          // The new id is found again by name, because the insert returns nothing. If several
+          // rows share the name, the highest key is the one just inserted. With no match it
+          // returns null, and Convert.ToInt32 turns that into 0.
+          strSql = @"Select Max(roleId) from lorviro_Roles Where RoleName=@RoleName";
           cmd.CommandText = strSql;
           cmd.Parameters.Clear();
           cmd.Parameters.Add(paraRoleName);

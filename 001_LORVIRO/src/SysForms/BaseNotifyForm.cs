@@ -35,8 +35,11 @@ namespace LORVIRO.SysForms
             set
             {
                 changeTime = value;
-                fadeInTimer.Interval = value / 20;//change mutiple values at the same time;
-                fadeOutTimer.Interval = value / 20;
+                if (value != 0)
+                {
+                    fadeInTimer.Interval = value / 20;//change mutiple values at the same time;
+                    fadeOutTimer.Interval = value / 20;
+                }
                 if (value == 0)
                 {
                     this.Opacity = 1;
@@ -75,8 +78,8 @@ namespace LORVIRO.SysForms
         protected void SetBaseNotifyFormLocation()
         {
             Rectangle workingRectangle = SystemInformation.VirtualScreen;
-            int w = workingRectangle.Width;
-            int h = workingRectangle.Height;
+            int w = workingRectangle.Right;
+            int h = workingRectangle.Bottom;
             this.Location = new Point(w - this.Width -5, h - this.Height - 36);
         }
 

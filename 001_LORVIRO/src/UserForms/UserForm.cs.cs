@@ -105,7 +105,7 @@ namespace LORVIRO.UserForms
             // The item order is relied on by GetUserPrivilege and BindUserPrivilege.
             authorityComboBox.Items.Clear();
             authorityComboBox.Items.AddRange(new string[] { Lang.Labels.User, 
-                Lang.Labels.EnrollUser, Lang.Labels.ViewUser, Lang.Labels.Administrator});
+                Lang.Labels.EnrollUser, Lang.Labels.ViewUser, Lang.Labels.Administrator, Lang.Labels.Customer});
             authorityComboBox.SelectedIndex = 0;
 
             BaseFormToolTip.SetToolTip(pictureButton, Res.Labels.UserPictureTip);
@@ -346,7 +346,7 @@ namespace LORVIRO.UserForms
             else
                 userCount = User.AllUsers.Count;
 
-            if (index <= userCount)
+            if (index < userCount)
             {
                 index++;
                 cmdToolStrip.PreviousCmd.Enabled = true;
@@ -1013,6 +1013,7 @@ namespace LORVIRO.UserForms
 
             passwordTextBox.Text = String.Empty;
             cardNoTextBox.Text = String.Empty;
+            authorityComboBox.SelectedIndex = 0;
 
             List<Enroll> enrolls = user.Enrolls;
             if (IsFromFile)
@@ -1080,16 +1081,15 @@ namespace LORVIRO.UserForms
                 else if (user.AttId.Contains("G"))
                     attTypeComboBox.SelectedIndex = 2;
             bool isSelectedAttData = Att.Utils.SetShiftSegmentSelectedValue(attTypeValueComboBox, user.AttId);
-            // A stored AttId that matches no entry is cleared and saved right away, even though
-            // the form is only displaying the user. IsNew is cleared before Save, as EditCmd_Click
-            // does for a stored user.
+            // A stored AttId that matches no entry is cleared and, for a user already in storage,
+            // saved right away, even though the form is only displaying the user.
             if (!isSelectedAttData)
             {
                 attTypeComboBox.SelectedIndex = 0;
                 attTypeValueComboBox.SelectedIndex = 0;
                 user.AttId = String.Empty;
-                user.IsNew = false;
-                user.Save();
+                if (!user.IsNew)
+                    user.Save();
             }
             Att.Utils.SetWeekendSelectedValue(weekendComboBox, user.WeekendId);
             Att.Utils.SetAttRuleListId(attRulecListCmboBox, user.RuleId);
@@ -1182,7 +1182,7 @@ namespace LORVIRO.UserForms
                     authorityComboBox.SelectedIndex = 3;
                     break;
                 case 16:
-                    authorityComboBox.SelectedIndex = 5;
+                    authorityComboBox.SelectedIndex = 4;
                     break;
                 default:
                     authorityComboBox.SelectedIndex = 0;
