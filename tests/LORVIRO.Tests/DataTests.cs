@@ -29,9 +29,9 @@ namespace LORVIRO.Tests
             Directory.CreateDirectory(Path.Combine(_folder, "Database"));
             foreach (string file in Directory.GetFiles(output, "*.dll").Concat(Directory.GetFiles(output, "*.exe")))
                 File.Copy(file, Path.Combine(_folder, Path.GetFileName(file)));
-            File.Copy(Find(output, "LORVIRO.sql", Path.Combine("001_LORVIRO", "src", "Database")), Path.Combine(_folder, "Database", "LORVIRO.sql"));
+            File.Copy(Find(output, "LORVIRO.sql", Path.Combine("LORVIRO", "src", "Database")), Path.Combine(_folder, "Database", "LORVIRO.sql"));
             string config = Path.Combine(_folder, "LORVIRO.Tests.dll.config");
-            File.Copy(Find(output, "LORVIRO.exe.config", "001_LORVIRO", "App.config"), config);
+            File.Copy(Find(output, "LORVIRO.exe.config", "LORVIRO", "App.config"), config);
 
             AppDomainSetup setup = new AppDomainSetup();
             setup.ApplicationBase = _folder;

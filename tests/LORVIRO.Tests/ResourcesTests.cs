@@ -163,7 +163,7 @@ namespace LORVIRO.Tests
             }
             var wrong = new List<string>();
             int sites = 0;
-            foreach (string file in Directory.GetFiles(Path.Combine(dir, "001_LORVIRO", "src"), "*.cs", SearchOption.AllDirectories))
+            foreach (string file in Directory.GetFiles(Path.Combine(dir, "LORVIRO", "src"), "*.cs", SearchOption.AllDirectories))
             {
                 string code = File.ReadAllText(file);
                 foreach (Match m in Regex.Matches(code, @"Format\((?:LORVIRO\.)?(?:Res\.)?(Messages|Labels)\.(\w+)(?:\s*\+[^,]*)?,"))

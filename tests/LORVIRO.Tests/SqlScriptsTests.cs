@@ -145,7 +145,7 @@ namespace LORVIRO.Tests
                 dir = Path.GetDirectoryName(dir);
             }
             Assert.NotNull(dir);
-            return Path.Combine(dir, "001_LORVIRO", "src", "Providers");
+            return Path.Combine(dir, "LORVIRO", "src", "Providers");
         }
     }
 }
