@@ -19,7 +19,7 @@ namespace LORVIRO.Tests
         [Fact]
         public void ScriptsAreEmbeddedUnderTheNamesTheProviderRuns()
         {
-            string source = File.ReadAllText(Path.Combine(ProvidersFolder(), "SqlAttProvider.4.cs"));
+            string source = File.ReadAllText(Path.Combine(ProvidersFolder(), "SqlAttProvider.RulesAndDepts.cs"));
             List<string> names = Regex.Matches(source, "\"(Database\\.Script\\.\\w+\\.sql)\"")
                 .Cast<Match>().Select(m => m.Groups[1].Value).Distinct().ToList();
             Assert.Equal(4, names.Count);

@@ -1,7 +1,7 @@
 -- Schema of the program's Access database LORVIRO.mdb, in SQLite form: the OLE DB stand-in
 -- (stubs/OleDb) serves the .mdb path as a SQLite file and makes it from this script where it
 -- is missing. These are the 24 tables the program assumes, in the shape of the database it
--- shipped before its own upgrades: DatabaseUpdateProcess (Providers/AccessAttProvider.2.cs)
+-- shipped before its own upgrades: DatabaseUpdateProcess (Providers/AccessAttProvider.SchemaUpdate.cs)
 -- adds the later columns, creates the 13 other tables and seeds resources, roles, log types and
 -- the later attendance type items once per database (Att.Utils.AutoUpdateDatabase).
 -- Types follow Access: Long/int read as Int32, YesNo as Boolean, DateTime kept as text

@@ -1,5 +1,5 @@
 -- SQL Server mode: the schema of the program's database and the stored procedures SqlAttProvider
--- calls. DatabaseUpdateProcess (Providers/SqlAttProvider.4.cs) runs this script at every start
+-- calls. DatabaseUpdateProcess (Providers/SqlAttProvider.RulesAndDepts.cs) runs this script at every start
 -- through SQLUtils.ExecuteFileSql, which creates the database when it is missing, switches to it
 -- and runs the script batch by batch (batches end at lines holding only GO).
 -- Every step may run again: tables are created only where missing, procedures are dropped and

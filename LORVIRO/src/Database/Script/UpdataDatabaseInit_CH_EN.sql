@@ -1,5 +1,5 @@
 -- SQL Server mode: the initial rows that are the same in every language. DatabaseUpdateProcess
--- (Providers/SqlAttProvider.4.cs) runs this script last, after UpdataDatabase.sql and the
+-- (Providers/SqlAttProvider.RulesAndDepts.cs) runs this script last, after UpdataDatabase.sql and the
 -- language's UpdateInitialValue script. A row is added only where its key is missing.
 
 -- CheckDatabase accepts a database whose systemname is RAMS.

@@ -1,5 +1,5 @@
 -- SQL Server mode: the initial rows whose texts are shown to the user, in English.
--- DatabaseUpdateProcess (Providers/SqlAttProvider.4.cs) runs this script after
+-- DatabaseUpdateProcess (Providers/SqlAttProvider.RulesAndDepts.cs) runs this script after
 -- UpdataDatabase.sql when the program runs in any language other than Chinese; the other language's script
 -- holds the same rows. A row is added only where its key is missing, so texts the user
 -- changed stay as they are. Seed rows carry the stamp 2009-05-26 14:25:40 and updater
