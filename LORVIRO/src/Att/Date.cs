@@ -36,7 +36,11 @@ namespace LORVIRO.Att
         /// 设备监控时间间距 单位：秒
         /// </summary>
         public const double MonitorInvalidSpanSecond = 60;
-        public const int SecondsOfMonth = 31 * 60 * 60;
+        /// <summary>
+        /// One month in the DeleteDateBefore setting, which counts in this unit rather than in
+        /// the seconds of a month.
+        /// </summary>
+        public const int DeleteDateBeforePerMonth = 31 * 60 * 60;
         /// <summary>
         /// The full date format
         /// </summary>

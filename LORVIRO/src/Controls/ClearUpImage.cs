@@ -85,8 +85,8 @@ namespace LORVIRO.Controls
             DateTime dt = default(DateTime);
             int dateBefore = instance.DeleteDateBefore;
             // Integer division: a DeleteDateBefore of 223200 gives 2 months, and anything below
-            // 111600 gives 0, so today stays selectable.
-            var month = dateBefore / 111600;
+            // one month gives 0, so today stays selectable.
+            var month = dateBefore / Date.DeleteDateBeforePerMonth;
             dt = DateTime.Now.AddMonths(-month);
             // Keeps photos newer than the protected number of months from being chosen.
             beforeDateTimePicker.MaxDate = dt.Date;

@@ -53,11 +53,11 @@ namespace LORVIRO.Controls
 
         /// <summary>
         /// The number of protected months: DeleteDateBefore is kept in units of
-        /// Date.SecondsOfMonth, so 334800 gives 3.
+        /// Date.DeleteDateBeforePerMonth, so 334800 gives 3.
         /// </summary>
         public static int ProtectedMonths
         {
-            get { return SysSettings.Instance.DeleteDateBefore / Date.SecondsOfMonth; }
+            get { return SysSettings.Instance.DeleteDateBefore / Date.DeleteDateBeforePerMonth; }
         }
 
         /// <summary>

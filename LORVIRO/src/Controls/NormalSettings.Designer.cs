@@ -183,7 +183,7 @@ namespace LORVIRO.Controls
 				this.userCardPerPageNumericUpDown.Enabled = true;
 				this.userCardPerPageNumericUpDown.Value = (decimal)this.USetting.UserCardPerPage;
 			}
-			this.allowDeleteMonthNumericUpDown.Value = (decimal)(this.SysSetting.DeleteDateBefore / 111600);
+			this.allowDeleteMonthNumericUpDown.Value = (decimal)(this.SysSetting.DeleteDateBefore / LORVIRO.Att.Date.DeleteDateBeforePerMonth);
 			this.sDreplaceSysCheckBox.Checked = this.SysSetting.SdReplaceSys;
 			this.sysReplaceSdCheckBox.Checked = this.SysSetting.SysReplaceSd;
 			this.replaceCheckBox.Checked = this.SysSetting.ImageCompleted;
@@ -256,7 +256,7 @@ namespace LORVIRO.Controls
 		private void allowDeleteMonthNumericUpDown_ValueChanged(object sender, global::System.EventArgs e)
 		{
 			int num = (int)this.allowDeleteMonthNumericUpDown.Value;
-			int num2 = num * 111600;
+			int num2 = num * LORVIRO.Att.Date.DeleteDateBeforePerMonth;
 			this.SysSetting.DeleteDateBefore = num2;
 			this.SysSetting.Save();
 		}
@@ -326,7 +326,7 @@ namespace LORVIRO.Controls
 
 		private void restoreAadvancedButton_Click(object sender, global::System.EventArgs e)
 		{
-			this.SysSetting.DeleteDateBefore = 334800;
+			this.SysSetting.DeleteDateBefore = 3 * LORVIRO.Att.Date.DeleteDateBeforePerMonth;
 			this.SysSetting.ImageCompleted = true;
 			this.SysSetting.SdReplaceSys = false;
 			this.SysSetting.SysReplaceSd = false;

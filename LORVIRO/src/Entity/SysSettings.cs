@@ -77,7 +77,7 @@ namespace LORVIRO.Entity
             fpServerIp = string.Empty;
             fpServerPort = 0;
             fpLocalPort = 0;
-            deleteDateBefore = 3 * Date.SecondsOfMonth;
+            deleteDateBefore = 3 * Date.DeleteDateBeforePerMonth;
             imageCompleted = true;
             sdReplaceSys = false;
             sysReplaceSd = false;
@@ -286,7 +286,7 @@ namespace LORVIRO.Entity
         }
 
         /// <summary>
-        /// 受保护不能删除的照片时间（秒，每月 Date.SecondsOfMonth）
+        /// 受保护不能删除的照片时间（秒，每月 Date.DeleteDateBeforePerMonth）
         /// </summary>
         public int DeleteDateBefore
         {
