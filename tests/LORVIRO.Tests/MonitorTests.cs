@@ -287,7 +287,7 @@ namespace LORVIRO.Tests
 
         private static List<AttRecord> Records(ulong din)
         {
-            return AttService.GetAllRecord().Where(r => (ulong)r.DIN == din).ToList();
+            return AttService.GetAllRecord().Where(r => r.DIN == din).ToList();
         }
 
         private static string NewTerminal(string name)

@@ -119,7 +119,7 @@ namespace LORVIRO.Tests
             Assert.Equal("Meeting 会议 at nine", back[3].Content);
             Assert.True(back[3].Valid);
             Assert.Equal(1, back[3].Type);
-            Assert.Equal(42ul, (ulong)back[3].Belong);
+            Assert.Equal(42ul, back[3].Belong);
             Assert.Equal(2, back[3].Sound);
             Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 9), back[3].StartTime);
             Assert.Equal(new DateTime(2024, 6, 1), back[3].EndTime);

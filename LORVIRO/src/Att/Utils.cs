@@ -1459,7 +1459,7 @@ namespace LORVIRO.Att
                 data[offset] = (byte)(message.Valid ? 1 : 0);
                 data[offset + 1] = (byte)message.Type;
                 data[offset + 2] = (byte)message.Sound;
-                Array.Copy(BitConverter.GetBytes((ulong)message.Belong), 0, data, offset + 4, 8);
+                Array.Copy(BitConverter.GetBytes(message.Belong), 0, data, offset + 4, 8);
                 WriteMessageDate(data, offset + 12, message.StartTime);
                 WriteMessageDate(data, offset + 18, message.EndTime);
                 string text = message.Content ?? string.Empty;
@@ -2225,7 +2225,7 @@ namespace LORVIRO.Att
                     {
                         object[] row = GetUserExportRow(user);
                         for (int i = 0; i < row.Length; i++)
-                            command.Parameters[i].Value = row[i] == null ? (object)string.Empty : System.Convert.ToString(row[i]);
+                            command.Parameters[i].Value = System.Convert.ToString(row[i]);
                         command.ExecuteNonQuery();
                     }
                 }

@@ -80,8 +80,7 @@ namespace LORVIRO.Controls
             resultRecordsCheckBox.Text = Labels.Result;
             applyButton.Text = Labels.Delete;
             returnLinkLabel.Text = Labels.Return;
-            string tip = string.Format(Messages.TimeLimitTip, ProtectedMonths);
-            dateToolTip.ToolTipTitle = tip;
+            dateToolTip.ToolTipTitle = string.Format(Messages.TimeLimitTip, ProtectedMonths);
             dateToolTip.SetToolTip(beforeDateTimePicker, Messages.TimeLimit);
             dateToolTip.SetToolTip(fromDateTimePicker, Messages.TimeLimit);
             dateToolTip.SetToolTip(toDateTimePicker, Messages.TimeLimit);
