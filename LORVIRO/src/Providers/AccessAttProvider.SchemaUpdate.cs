@@ -89,7 +89,6 @@ namespace LORVIRO.Providers
                     dt.Locale = CultureInfo.InvariantCulture;
                     sda.FillSchema(dt, SchemaType.Source);
                     dcc = dt.Columns;
-                    int xx = dcc.Count;
 
                     // The three enrollment columns are added in one ALTER. If any of them already
                     // exists, the whole ALTER is skipped, so a database holding only some of them
@@ -388,7 +387,6 @@ namespace LORVIRO.Providers
                     dt.Locale = CultureInfo.InstalledUICulture;
                     sda.FillSchema(dt, SchemaType.Source);
                     dcc = dt.Columns;
-                    xx = dcc.Count;
 
                     bool deviceColChild = true;
                     if (dcc.Contains("Label"))
@@ -740,7 +738,7 @@ namespace LORVIRO.Providers
                     }
 
                     //增加基本权限
-                    bool xxx = true;
+                    bool basicResourcesMissing = true;
                     commandTxt = "SELECT * FROM lorviro_Resources Where [TypeId]='RES10000'";
                     command.CommandText = commandTxt;
                     command.CommandType = CommandType.Text;
@@ -748,10 +746,10 @@ namespace LORVIRO.Providers
                     {
                         while (dr.Read())
                         {
-                            xxx = false;
+                            basicResourcesMissing = false;
                         }
                     }
-                    if (xxx)
+                    if (basicResourcesMissing)
                     {
                         // The three arrays are matched by position. Resource ids come from the
                         // identity column in insert order, and the operator role grants below
@@ -784,22 +782,22 @@ namespace LORVIRO.Providers
                     commandTxt = "SELECT * FROM lorviro_Roles Where [RoleId]=1";
                     command.CommandText = commandTxt;
                     command.CommandType = CommandType.Text;
-                    bool xxx1 = true;
+                    bool operatorRoleMissing = true;
                     using (DbDataReader dr = command.ExecuteReader())
                     {
                         while (dr.Read())
                         {
-                            xxx1 = false;
+                            operatorRoleMissing = false;
                         }
                     }
-                    if (xxx1)
+                    if (operatorRoleMissing)
                     {
                         Role objRole = new Role() { RoleName = "Operator1" };
                         objRole.Save();
                     }
 
                     //增加模块日志类型
-                    bool xxx2 = true;
+                    bool logTypesMissing = true;
                     commandTxt = "SELECT * FROM lorviro_LogType Where [TypeId]= 'LS03'";
                     // Parameters are cleared before this query, so none left over from earlier
                     // inserts are bound to it.
@@ -814,14 +812,14 @@ namespace LORVIRO.Providers
                         {
                             while (dr.Read())
                             {
-                                xxx2 = false;
+                                logTypesMissing = false;
                             }
                         }
                     }
                     catch(Exception ex) {Utils.ShowMessage(ex.Message.ToString(), 1); }
                     // LS03 stands for the whole log-type set. The type-id and type-name arrays are
                     // paired by index, and the loop length follows the type-id array.
-                    if (xxx2)
+                    if (logTypesMissing)
                     {
                         string[] TypeId2 = new string[]{
 						"LD01", "LD02", "LD03", "LD04", "LRO1", "LR02", "LU01", 
@@ -854,7 +852,7 @@ namespace LORVIRO.Providers
                     }
 
                     //增加RoleId=1的角色（就是操作员1）
-                    xxx1 = true;
+                    operatorRoleMissing = true;
                     // Row id 1 serves as the marker that the operator role's grants exist. When it
                     // is missing, role 1 is granted resources 2, 6 and 7 at operator level 5.
                     commandTxt = "SELECT * FROM lorviro_RoleResources Where [RoleResourceId]=1";
@@ -864,10 +862,10 @@ namespace LORVIRO.Providers
                     {
                         while (dr.Read())
                         {
-                            xxx1 = false;
+                            operatorRoleMissing = false;
                         }
                     }
-                    if (xxx1)
+                    if (operatorRoleMissing)
                     {
                         int[] ResourceId = new int[] { 2, 6, 7 };
 
@@ -991,7 +989,7 @@ namespace LORVIRO.Providers
                     {
                         command.ExecuteNonQuery();
                     }
-                    catch (Exception xxx4) { Utils.ExceptionManage(xxx4); }
+                    catch (Exception ex) { Utils.ExceptionManage(ex); }
 
                     try
                     {
@@ -1018,7 +1016,7 @@ namespace LORVIRO.Providers
                     }
 
                     //增加权限管理菜单
-                    bool xxx3 = true;
+                    bool rightsMenuMissing = true;
                     commandTxt = "SELECT * FROM lorviro_Resources Where [TypeId]='RES60000'";
                     command.CommandText = commandTxt;
                     command.CommandType = CommandType.Text;
@@ -1026,10 +1024,10 @@ namespace LORVIRO.Providers
                     {
                         while (dr.Read())
                         {
-                            xxx3 = false;
+                            rightsMenuMissing = false;
                         }
                     }
-                    if (xxx3)
+                    if (rightsMenuMissing)
                     {
                         Resource objResource = new Resource();
                         objResource.IsNew = true;

@@ -531,15 +531,15 @@ namespace LORVIRO.Reports
                         {
                             for (int j = 0; j < images.Length; j++)
                             {
-                                string[] sss = images[j].ToString().Split(new char[] { ',' });
-                                if (sss.Length < 2)
+                                string[] parts = images[j].ToString().Split(new char[] { ',' });
+                                if (parts.Length < 2)
                                 {
                                     break;
                                 }
-                                string path = sss[0];
+                                string path = parts[0];
                                 Image img = null;
                                 bool flag = true;
-                                string mes = sss[1];
+                                string mes = parts[1];
                                 ImageBin imgBin = new ImageBin();
                                 //如果是登记照片
                                 if (path.Contains("UserEnrollImage"))
@@ -646,15 +646,15 @@ namespace LORVIRO.Reports
                     {
                         for (int j = 0; j < images.Length; j++)
                         {
-                            string[] sss = images[j].ToString().Split(new char[] { ',' });
-                            if (sss.Length < 2)
+                            string[] parts = images[j].ToString().Split(new char[] { ',' });
+                            if (parts.Length < 2)
                             {
                                 break;
                             }
-                            string path = sss[0];
+                            string path = parts[0];
                             Image img=null;
                             bool flag = true;
-                            string mes = sss[1];
+                            string mes = parts[1];
                             ImageBin imgBin = new ImageBin();
                             //如果是登记照片
                             if (path.Contains("UserEnrollImage"))
