@@ -296,10 +296,7 @@ namespace LORVIRO.Controls
                 attTypeValueComboBox.SelectedIndex = 0;
                 user.AttId = string.Empty;
                 if (!user.IsNew)
-                {
-                    user.IsNew = false;//持久缓存里有此用户
                     user.Save();
-                }
             }
 
             LORVIRO.Att.Utils.SetWeekendSelectedValue(this.weekendComboBox, user.WeekendId);//公休选择
