@@ -250,9 +250,12 @@ namespace LORVIRO.Tests
         {
             NewUser(61, "P61", "Ann Lee");
             NewUser(62, "P62", "Bo Chen");
+            // Ann's password has the Customer role.
+            new Enroll { IsNew = true, DIN = 61, BackupNumber = 10, Password = "1234", Privilege = 16, Enable = true, Fingerprint = string.Empty }.Save();
             LORVIRO.UserForms.UserForm form = new LORVIRO.UserForms.UserForm();
             form.CurrentUser = User.GetUserByDIN(61);
             Open(form);
+            string role = Get<ComboBox>(form, "authorityComboBox").SelectedIndex.ToString();
             TextBox name = Get<TextBox>(form, "usernameTextBox");
             form.cmdToolStrip.NextCmd.PerformClick();
             string moved = name.Text;
@@ -263,6 +266,7 @@ namespace LORVIRO.Tests
             if (name.Enabled) name.Text = "Ann Berg";
             Answering(() => form.cmdToolStrip.SaveCmd.PerformClick());
             string edited = string.Join(" ", AttService.GetAllUser().Where(u => u.DIN == 61 || u.DIN == 62).Select(u => u.UserName)) + Messages();
+            role += "," + AttService.GetAllEnroll().Single(e => e.DIN == 61 && e.BackupNumber == 10).Privilege;
 
             // The camera window: capture a frame once the camera delivers one, then OK.
             form.cmdToolStrip.EditCmd.PerformClick();
@@ -289,7 +293,7 @@ namespace LORVIRO.Tests
             User.GetUserByDIN(61).Delete();
             User.GetUserByDIN(62).Delete();
             foreach (Enroll e in AttService.GetAllEnroll()) AttService.DelEnroll(e);
-            return moved + ";" + edited + ";" + taken;
+            return moved + ";" + edited + ";" + taken + ";" + role;
         }
 
 
@@ -610,6 +614,10 @@ namespace LORVIRO.Tests
             LORVIRO.AttForms.AttShiftRecordForm calendar = guider.AttScheduleForm;
             CheckedListBox calendarChoices = Get<CheckedListBox>(calendar, "shiftCheckedListBox");
             calendarChoices.SelectedIndex = index;
+            // A month forward and back lays the calendar out anew before the day is picked.
+            DateTimePicker monthPicker = Get<DateTimePicker>(calendar, "shiftRecordDateTimePicker");
+            monthPicker.Value = monthPicker.Value.AddMonths(1);
+            monthPicker.Value = monthPicker.Value.AddMonths(-1);
             DataGridView month = Get<DataGridView>(calendar, "shiftRecordDataGridView");
             DateTime first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
             DataGridViewCell cell = month.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())
@@ -694,6 +702,16 @@ namespace LORVIRO.Tests
             Get<DateTimePicker>(leave, "attEndTimePicker").Value = day.AddHours(8);
             Answering(() => Click(leave, "SaveCmd_Click"));
             registered += "," + Messages() + "," + AttService.GetAttLeaveRecords(users, day, day.AddDays(3)).Count;
+            // Day by day (not consecutive) until 00:00: each day's leave ends at the next midnight.
+            Get<CheckBox>(leave, "uninterruptedCheckBox").Checked = false;
+            Get<DateTimePicker>(leave, "attBegindateTimePicker").Value = day.AddDays(10);
+            Get<DateTimePicker>(leave, "attEnddateTimePicker").Value = day.AddDays(11);
+            Get<DateTimePicker>(leave, "attBeginTimePicker").Value = day.AddHours(9);
+            Get<DateTimePicker>(leave, "attEndTimePicker").Value = day;
+            Answering(() => { Click(leave, "SaveCmd_Click"); Finish(leave, "leaveBackgroundWorker"); });
+            List<AttLeaveRecord> nights = AttService.GetAttLeaveRecords(users, day.AddDays(10), day.AddDays(13));
+            string midnight = string.Join(" ", nights.Select(l => l.FromDate.ToString("dd HH:mm") + "-" + l.ToDate.ToString("dd HH:mm"))) + Messages();
+            foreach (AttLeaveRecord l in nights) AttService.DelAttLeaveRecord(l);
             leave.Dispose();
 
             LORVIRO.AttForms.AttRecordEditForm editPunch = Open(new LORVIRO.AttForms.AttRecordEditForm(punches[0]));
@@ -714,7 +732,7 @@ namespace LORVIRO.Tests
             foreach (AttRecord p in punches) AttService.DelAttRecord(p);
             foreach (AttLeaveRecord l in leaves) AttService.DelAttLeaveRecord(l);
             user.Delete();
-            return added + ";" + registered + ";" + corrected;
+            return added + ";" + registered + ";" + corrected + ";" + midnight;
         }
 
         #endregion
@@ -833,8 +851,20 @@ namespace LORVIRO.Tests
             Get<NumericUpDown>(normal, "allowDeleteMonthNumericUpDown").Value = 3;
             Get<RadioButton>(normal, "userCardViewRadioButton").Checked = true;
             Get<CheckBox>(normal, "autoUserCardPerPageCheckBox").Checked = true;
+            // Auto cards per page stays auto when another number changes; saved report dates stay
+            // ticked when the window is opened again.
+            Get<CheckBox>(normal, "saveDateCheckBox").Checked = true;
+            decimal reports = Get<NumericUpDown>(normal, "reportRecordNumericUpDown").Value;
+            Get<NumericUpDown>(normal, "reportRecordNumericUpDown").Value = 40;
+            string auto = UserSettings.Instance.UserCardPerPage.ToString();
             maintenance.Dispose();
-            return options + ";" + info;
+            maintenance = Open(new LORVIRO.SysForms.MaintenanceForm());
+            normal = Get<object>(maintenance, "normalSettings");
+            auto += "," + Get<CheckBox>(normal, "saveDateCheckBox").Checked + Get<NumericUpDown>(normal, "reportRecordNumericUpDown").Value;
+            Get<CheckBox>(normal, "saveDateCheckBox").Checked = false;
+            Get<NumericUpDown>(normal, "reportRecordNumericUpDown").Value = reports;
+            maintenance.Dispose();
+            return options + ";" + info + ";" + auto;
         }
 
 
@@ -862,6 +892,8 @@ namespace LORVIRO.Tests
         private string DatabaseJob()
         {
             User keep = NewUser(950, "950", "Kim");
+            new Enroll { IsNew = true, DIN = 950, BackupNumber = 10, Password = "4321", Privilege = 1, Enable = true, Fingerprint = string.Empty }.Save();
+            new Enroll { IsNew = true, DIN = 950, BackupNumber = 11, Password = "950011", Privilege = 1, Enable = true, Fingerprint = string.Empty }.Save();
             string backup = Path.Combine(Folder("Backups"), "before.rdb");
             LORVIRO.Controls.DbMaintenance page = new LORVIRO.Controls.DbMaintenance();
             Answering(DialogResult.OK, backup, () => Click(page, "backupButton_Click"));
@@ -917,12 +949,13 @@ namespace LORVIRO.Tests
             List<User> kim = new List<User> { User.GetUserByDIN(950) };
             string deleted = string.Join(" ", AttService.GetAttRecords(kim, new DateTime(2019, 1, 1), new DateTime(2025, 1, 1)).Select(r => r.Clock.Year)) + "," + Messages();
 
-            // Migration from the backup (which knows Kim) after Kim is gone here.
+            // Migration from the backup (which knows Kim and her password and card) after Kim is gone here.
             User.GetUserByDIN(950).Delete();
             LORVIRO.Controls.DbMigration migration = new LORVIRO.Controls.DbMigration();
             Get<TextBox>(migration, "sourceTextBox").Text = backup;
             Answering(() => { Click(migration, "startButton_Click"); Finish(migration, "migrationBackgroundWorker"); });
-            string migrated = AttService.GetAllUser().Count(u => u.DIN == 950) + "," + Messages();
+            string migrated = AttService.GetAllUser().Count(u => u.DIN == 950) + "," + string.Join(" ", AttService.GetAllEnroll().Where(e => e.DIN == 950)
+                .OrderBy(e => e.BackupNumber).Select(e => e.BackupNumber + "=" + e.Password)) + "," + Messages();
 
             // Another attendance database: departments, users with a card and a photo, punches,
             // leave.
@@ -1168,7 +1201,7 @@ namespace LORVIRO.Tests
         [Fact]
         public void PunchesAndLeaveAreAddedAndCorrected()
         {
-            Same("08:05/8/H01,Repeat Data,1;02 09:00-02 12:00/B02,True,Date Alarm,1;08:15/0/bus late,02 09:00-02 13:00", _scenario.Records());
+            Same("08:05/8/H01,Repeat Data,1;02 09:00-02 12:00/B02,True,Date Alarm,1;08:15/0/bus late,02 09:00-02 13:00;11 09:00-12 00:00 12 09:00-13 00:00", _scenario.Records());
         }
 
         [Fact]
@@ -1180,13 +1213,13 @@ namespace LORVIRO.Tests
         [Fact]
         public void GeneralOptionsAndCompanyInformationAreSaved()
         {
-            Same("True,669600,True12,6,TrueTrue6;Acme Works,Operate Success", _scenario.Settings());
+            Same("True,669600,True12,6,TrueTrue6;Acme Works,Operate Success;0,True40", _scenario.Settings());
         }
 
         [Fact]
         public void DatabaseIsBackedUpRestoredCleanedMigratedAndImported()
         {
-            Same("True,Database backup success,1;2,7,True,0,1,True,1,2,2;1,True;2023,Warning Do you want to Delete the Records？|Operate Success;1,Import: are you sure you want to perform this operation?|Operate Completed;Ivy,Depot,11=880011,True,1,1,0,Import: are you sure you want to perform this operation?|Operate Completed", _scenario.Database());
+            Same("True,Database backup success,1;2,7,True,0,1,True,1,2,2;1,True;2023,Warning Do you want to Delete the Records？|Operate Success;1,10=4321 11=950011,Import: are you sure you want to perform this operation?|Operate Completed;Ivy,Depot,11=880011,True,1,1,0,Import: are you sure you want to perform this operation?|Operate Completed", _scenario.Database());
         }
 
         [Fact]
@@ -1198,7 +1231,7 @@ namespace LORVIRO.Tests
         [Fact]
         public void AUserIsBrowsedEditedAndGivenAPhotoFromTheCamera()
         {
-            Same("Bo Chen,Ann Lee;Ann Berg Bo Chen;Jpeg 640x480", _scenario.EditUser());
+            Same("Bo Chen,Ann Lee;Ann Berg Bo Chen;Jpeg 640x480;4,16", _scenario.EditUser());
         }
 
         [Fact]
