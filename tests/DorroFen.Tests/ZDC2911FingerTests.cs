@@ -195,6 +195,13 @@ public class ZDC2911FingerTests : IDisposable
         string text = null;
         Assert.Equal(1, Terminal().GetRecords(ref text, Span(new DateTime(2024, 3, 1), new DateTime(2024, 3, 1, 23, 0, 0)), false, false));
         Assert.Equal("1,1,0,2024,3,1,8,0,0,", text);
+
+        // Read on a connection the caller opened and closed; a later download opens its own.
+        ZDC2911Finger finger = Terminal();
+        Assert.True(finger.OpenDevice());
+        Assert.Equal(1, finger.GetRecords(ref text, Span(new DateTime(2024, 3, 1), new DateTime(2024, 3, 1, 23, 0, 0)), false, true));
+        finger.CloseDevice();
+        Assert.Equal(2, finger.GetAllRecords(span).Count);
     }
 
     [Fact]

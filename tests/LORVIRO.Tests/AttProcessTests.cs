@@ -526,7 +526,33 @@ namespace LORVIRO.Tests
                 Func<string> hidden = () => string.Join(" ", report.ReportView.Columns.Cast<DataGridViewColumn>().Where(c => !c.Visible).Select(c => c.Tag).ToArray());
                 string applied = hidden();
                 Click(report, "queryToolStripButton_Click");
-                return applied + ";" + hidden() + ";" + string.Join(" ", AttService.GetUserReportColumn(Guider.Operator.UID, "REP10003").Where(c => !c.Visible).Select(c => c.ColumnName).ToArray());
+                Func<string> stored = () => string.Join(" ", AttService.GetUserReportColumn(Guider.Operator.UID, "REP10003").Where(c => !c.Visible).Select(c => c.ColumnName).ToArray());
+                string first = applied + ";" + hidden() + ";" + stored();
+
+                // A shift of more segments adds in and out columns the operator has no entry for;
+                // the last column is unticked in a reports window opened then.
+                Shift longer = new Shift();
+                longer.IsNew = true;
+                longer.Name = "Longer";
+                for (int i = 0, count = Shift.MaxTimeSegment() + 1; i < count; i++)
+                {
+                    Segment part = NewSegment("Part" + i, 8 + 5 * i, 12 + 5 * i, false);
+                    part.Save();
+                    longer.Segments.Add(part);
+                }
+                longer.Save();
+                using (AttStatementsForm again = Reports(ivy, Mon, Mon))
+                {
+                    dialogs.Enqueue(f =>
+                    {
+                        CheckedListBox list = Get<CheckedListBox>(f, "columnsCheckedListBox");
+                        list.SetItemChecked(list.Items.Count - 1, false);
+                        Click(f, "applyButton_Click");
+                    });
+                    Answering(() => Click(again, "columnsToolStripButton_Click"));
+                }
+                longer.Delete();
+                return first + ";" + stored();
             }
         }
 
@@ -641,7 +667,7 @@ namespace LORVIRO.Tests
         [Fact]
         public void TheOperatorsColumnSettingsHideTheUntickedColumnsOfTheReport()
         {
-            Assert.Equal("Dept PIN;Dept PIN;Dept PIN", _scenario.Columns());
+            Assert.Equal("Dept PIN;Dept PIN;Dept PIN;Dept PIN Remark", _scenario.Columns());
         }
     }
 }

@@ -177,6 +177,13 @@ namespace LORVIRO.Tests
             right.OperLevel = 5;
             RoleResource.SaveRoleResources(new List<RoleResource> { right });
             string roles = (role.RoleId > 0) + "," + AttService.GetAllRoleResources().Count(r => r.RoleId == role.RoleId && r.ResourceId == right.ResourceId);
+            // A role whose name differs only in case is a role of its own.
+            Role lower = new Role();
+            lower.IsNew = true;
+            lower.RoleName = "clerk";
+            lower.Save();
+            roles += "," + (lower.RoleId != role.RoleId);
+            lower.Delete();
             role.Delete();
             roles += "," + AttService.GetAllRoleResources().Count(r => r.RoleId == role.RoleId) + AttService.GetAllRoles().Count(r => r.RoleName == "Clerk");
             return rules + ";" + images + ";" + roles;
@@ -427,7 +434,7 @@ namespace LORVIRO.Tests
         [Fact]
         public void RuleListsImagesAndRoles()
         {
-            Assert.Equal("True,True,True;False,True,1 2 3 250;True,1,00", _scenario.RulesImagesRoles());
+            Assert.Equal("True,True,True;False,True,1 2 3 250;True,1,True,00", _scenario.RulesImagesRoles());
         }
 
         [Fact]

@@ -47,6 +47,12 @@ namespace LORVIRO.Tests
         }
 
         [Fact]
+        public void ApplyingTheMonitorSettingsKeepsTheStoredBackgroundImage()
+        {
+            Assert.Equal("MonitorASForm,True;False,True,True", _scenario.ApplyWithBackground());
+        }
+
+        [Fact]
         public void TheVideoMonitorPostsThePunchWithACameraPicture()
         {
             // The head image comes from the user-info address; the post carries the punch and a JPEG.
@@ -172,6 +178,43 @@ namespace LORVIRO.Tests
                     bool headSaved = ImageBin.GetImage(User.GetUserByDIN(7).UID.ToString()).IsNotEmpty;
                     lock (requests)
                         return shown + ";" + string.Join(",", requests) + ";" + posted + ";" + headSaved;
+                }
+            });
+        }
+
+        /// <summary>
+        /// A background image stored earlier: the full-screen monitor opens with it in the path
+        /// box; its settings are opened and applied unchanged.
+        /// </summary>
+        public string ApplyWithBackground()
+        {
+            return Run(delegate
+            {
+                UserSettings.Instance.AdvancedMonitor = true;
+                Settings("RealtimePushUrlImage", string.Empty);
+                // The image folder in the program copy, not beside the test host.
+                string images = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", "MonitorBackgroudImage");
+                LORVIRO.DAL.Parameter.MornitorBackgroundImageDirectory = images;
+                LORVIRO.DAL.Parameter.MonitorBackgroundImage = Path.Combine(images, "backGroundImage.jpg");
+                LORVIRO.DAL.Parameter.MonitorBackgroundImageTemp = Path.Combine(images, "backGroundImageTemp.jpg");
+                Directory.CreateDirectory(images);
+                File.WriteAllBytes(LORVIRO.DAL.Parameter.MonitorBackgroundImage, Picture(ImageFormat.Jpeg));
+                NewTerminal("127.0.0.1_5108.xml");
+                Guider guider = NewGuider();
+                try
+                {
+                    guider.StartMonitor();
+                    Form form = MonitorForm.Instance.Form;
+                    string opened = form.GetType().Name + "," + (Text(form, "backgroundImageTextBox") == LORVIRO.DAL.Parameter.MonitorBackgroundImage);
+                    Click(form, "settingToolStripButton_Click");
+                    Click(form, "applyButton_Click");
+                    return opened + ";" + Get<Panel>(form, "settingPanel").Visible + "," + (form.BackgroundImage != null) + ","
+                        + File.Exists(LORVIRO.DAL.Parameter.MonitorBackgroundImage);
+                }
+                finally
+                {
+                    guider.StopMonitor();
+                    CloseAll(guider);
                 }
             });
         }
