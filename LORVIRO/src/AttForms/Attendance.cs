@@ -197,6 +197,32 @@ namespace LORVIRO.AttForms
                 return count;
             }
         }
+        /// <summary>
+        /// An overnight segment is placed by how its own times compare. If the window opens before
+        /// the start and the off time is earlier than the start (start 22:00, off 06:00), only the
+        /// end moves to the next day. If the start is earlier than the window's opening and also
+        /// earlier than the off time (window opens 23:00, start 01:00, off 05:00), both ends move
+        /// to the next day. Otherwise both stay on the chosen date.
+        /// </summary>
+        private static void PlaceOvernight(Segment s, ref DateTime start, ref DateTime end)
+        {
+            if (s.CrossDays)
+            {
+                if (s.BeginAttTime < s.StartWorkTime && s.OffWorkTime < s.StartWorkTime && s.OffWorkTime < s.EndAttTime)
+                {
+                    end = end.AddDays(1);
+                }
+                else
+                {
+                    if (s.StartWorkTime < s.BeginAttTime && s.StartWorkTime < s.OffWorkTime && s.OffWorkTime < s.EndAttTime)
+                    {
+                        start = start.AddDays(1);
+                        end = end.AddDays(1);
+                    }
+                }
+            }
+        }
+
         #region 判断计算是否重复
         /// <summary>
         /// 判断计算是否重复
@@ -220,18 +246,7 @@ namespace LORVIRO.AttForms
                         //按开始上班时间和结束上班时间查询
                         DateTime begin = Convert.ToDateTime(string.Format("{0} {1}", attDatePicker.Value.ToString("yyyy-MM-dd"), startWorkTime.ToString("HH:mm")));
                         DateTime end = Convert.ToDateTime(string.Format("{0} {1}", attDatePicker.Value.ToString("yyyy-MM-dd"), endWorkTime.ToString("HH:mm")));
-                        if (shift.CrossDays)
-                        {
-                            if (shift.BeginAttTime < shift.StartWorkTime && shift.OffWorkTime < shift.StartWorkTime && shift.OffWorkTime < shift.EndAttTime)
-                            {
-                                end = end.AddDays(1);
-                            }
-                            else if (shift.StartWorkTime < shift.BeginAttTime && shift.StartWorkTime < shift.OffWorkTime && shift.OffWorkTime < shift.EndAttTime)
-                            {
-                                begin = begin.AddDays(1);
-                                end = end.AddDays(1);
-                            }
-                        }
+                        PlaceOvernight(shift, ref begin, ref end);
                         AttRecord beginAtt = AttRecord.GetAttRecordClock(user.DIN, begin);
                         AttRecord endAtt = AttRecord.GetAttRecordClock(user.DIN, end);                        
                         if (beginAtt != null)
@@ -284,29 +299,7 @@ namespace LORVIRO.AttForms
                                 Segment shift = _saveSegments[ii];
                                 DateTime startAttTime = Convert.ToDateTime(string.Format("{0}{1}", newdate, shift.StartWorkTime.ToString(format)));
                                 DateTime endAttTime = Convert.ToDateTime(string.Format("{0}{1}", newdate, shift.OffWorkTime.ToString(format)));
-                                // An overnight segment is placed by how its own times compare. If
-                                // the window opens before the start and the off time is earlier
-                                // than the start (start 22:00, off 06:00), only the end moves to
-                                // the next day. If the start is earlier than the window's opening
-                                // and also earlier than the off time (window opens 23:00, start
-                                // 01:00, off 05:00), both ends move to the next day. Otherwise
-                                // both stay on the chosen date.
-                                if (shift.CrossDays)
-                                {
-                                    Segment s = shift;
-                                    if (s.BeginAttTime < s.StartWorkTime && s.OffWorkTime < s.StartWorkTime && s.OffWorkTime < s.EndAttTime)
-                                    {
-                                        endAttTime = endAttTime.AddDays(1);
-                                    }
-                                    else
-                                    {
-                                        if (s.StartWorkTime < s.BeginAttTime && s.StartWorkTime < s.OffWorkTime && s.OffWorkTime < s.EndAttTime)
-                                        {
-                                            startAttTime = startAttTime.AddDays(1);
-                                            endAttTime = endAttTime.AddDays(1);
-                                        }
-                                    }
-                                }
+                                PlaceOvernight(shift, ref startAttTime, ref endAttTime);
                                 // Each checked segment yields two separate records, one at its
                                 // start and one at its end. The clock from the time picker is not
                                 // used in these modes.
