@@ -67,11 +67,7 @@ namespace LORVIRO
                 getNewAttWorker.RunWorkerAsync();
             }
             else
-            {
-                deviceToolStripStatusLabel.Text = Messages.OperateCompleted;
-                deviceToolStripProgressBar.Visible = false;
-                Att.Utils.ResumeMonitor(MainGuider);
-            }
+                NothingToOperate();
         }
 
         private void getNewAttWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -639,11 +635,7 @@ namespace LORVIRO
                     uploadWorker.RunWorkerAsync();
                 }
                 else
-                {
-                    deviceToolStripStatusLabel.Text = Messages.OperateCompleted;
-                    deviceToolStripProgressBar.Visible = false;
-                    Att.Utils.ResumeMonitor(MainGuider);
-                }
+                    NothingToOperate();
             }
         }
 

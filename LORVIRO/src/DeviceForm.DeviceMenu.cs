@@ -554,6 +554,17 @@ namespace LORVIRO
             Att.Utils.SuspendMonitor(MainGuider);
         }
 
+        /// <summary>
+        /// Ends an operation that found no terminal to work on: the status and progress bar are
+        /// reset and monitoring resumes, as OperateCompleted does without a terminal's tip.
+        /// </summary>
+        private void NothingToOperate()
+        {
+            deviceToolStripStatusLabel.Text = LORVIRO.Res.Messages.OperateCompleted;
+            deviceToolStripProgressBar.Visible = false;
+            Att.Utils.ResumeMonitor(MainGuider);
+        }
+
         private void OperateCompleted()
         {
             deviceToolStripStatusLabel.Text = LORVIRO.Res.Messages.OperateCompleted;
@@ -826,11 +837,7 @@ namespace LORVIRO
                 getEnrollWorker.RunWorkerAsync();
             }
             else
-            {
-                deviceToolStripStatusLabel.Text = LORVIRO.Res.Messages.OperateCompleted;
-                deviceToolStripProgressBar.Visible = false;
-                Att.Utils.ResumeMonitor(MainGuider);
-            }
+                NothingToOperate();
         }
         #endregion MenuClick
     }

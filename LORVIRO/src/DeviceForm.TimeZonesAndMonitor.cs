@@ -852,11 +852,7 @@ namespace LORVIRO
                 getAllAttRecordWorker.RunWorkerAsync(_dataDateTimeValues);
             }
             else
-            {
-                deviceToolStripStatusLabel.Text = Messages.OperateCompleted;
-                deviceToolStripProgressBar.Visible = false;
-                Att.Utils.ResumeMonitor(MainGuider);
-            }
+                NothingToOperate();
         }
 
         #endregion
