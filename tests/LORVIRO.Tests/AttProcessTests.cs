@@ -333,7 +333,7 @@ namespace LORVIRO.Tests
                 {
                     f.DialogResult = DialogResult.OK;
                 }
-                else if (owner != null && owner.GetValue(f) is FileDialog)
+                else if (owner != null && owner.GetValue(f) is FileDialog && ThumbnailsStopped(owner.GetValue(f)))
                 {
                     f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileAnswer;
                     f.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();

@@ -101,7 +101,7 @@ namespace LORVIRO.Tests
                     ((FolderBrowserDialog)dialog).SelectedPath = _fileAnswer;
                     f.DialogResult = DialogResult.OK;
                 }
-                else if (dialog is FileDialog)
+                else if (dialog is FileDialog && ThumbnailsStopped(dialog))
                 {
                     ComboBox name = f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
                     name.Text = _fileAnswer;

@@ -30,6 +30,19 @@ namespace LORVIRO.Tests
             Field(o.GetType(), name).SetValue(o, value);
         }
 
+        /// <summary>
+        /// Mono's file dialog makes image thumbnails on a thread that holds a lock while it waits
+        /// for the dialog's thread, and closing the dialog takes that lock, so a close during a
+        /// thumbnail hangs. Stops the thumbnails; true once they were stopped a tick before.
+        /// </summary>
+        internal static bool ThumbnailsStopped(object dialog)
+        {
+            object creator = Get<object>(Get<object>(dialog, "mwfFileView"), "thumbCreator");
+            if (creator == null || Get<bool>(creator, "stopped")) return true;
+            Set(creator, "stopped", true);
+            return false;
+        }
+
         /// <summary>Runs a handler of o as a click does, then lets the form handle what it posted.</summary>
         internal static void Click(object o, string handler)
         {
