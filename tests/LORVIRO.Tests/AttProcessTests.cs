@@ -333,10 +333,9 @@ namespace LORVIRO.Tests
                 {
                     f.DialogResult = DialogResult.OK;
                 }
-                else if (owner != null && owner.GetValue(f) is FileDialog && ThumbnailsStopped(owner.GetValue(f)))
+                else if (owner != null && owner.GetValue(f) is FileDialog)
                 {
-                    f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileAnswer;
-                    f.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                    AnswerFileDialog(owner.GetValue(f), fileAnswer);
                 }
                 else if (f.Modal && f.GetType().Assembly == typeof(Guider).Assembly && !answered.Contains(f) && dialogs.Count > 0)
                 {

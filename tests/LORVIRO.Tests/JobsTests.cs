@@ -101,11 +101,9 @@ namespace LORVIRO.Tests
                     ((FolderBrowserDialog)dialog).SelectedPath = _fileAnswer;
                     f.DialogResult = DialogResult.OK;
                 }
-                else if (dialog is FileDialog && ThumbnailsStopped(dialog))
+                else if (dialog is FileDialog)
                 {
-                    ComboBox name = f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
-                    name.Text = _fileAnswer;
-                    f.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                    AnswerFileDialog(dialog, _fileAnswer);
                 }
             }
         }

@@ -31,16 +31,22 @@ namespace LORVIRO.Tests
         }
 
         /// <summary>
-        /// Mono's file dialog makes image thumbnails on a thread that holds a lock while it waits
-        /// for the dialog's thread, and closing the dialog takes that lock, so a close during a
-        /// thumbnail hangs. Stops the thumbnails; true once they were stopped a tick before.
+        /// Types the name into a file dialog and presses its Open or Save. Mono's dialog makes
+        /// image thumbnails on a thread that holds a lock while it waits for the dialog's thread,
+        /// and closing the dialog takes that lock, so a close during a thumbnail hangs: the first
+        /// call stops the thumbnails and gives false, and a call a tick later answers.
         /// </summary>
-        internal static bool ThumbnailsStopped(object dialog)
+        internal static bool AnswerFileDialog(object dialog, string name)
         {
             object creator = Get<object>(Get<object>(dialog, "mwfFileView"), "thumbCreator");
-            if (creator == null || Get<bool>(creator, "stopped")) return true;
-            Set(creator, "stopped", true);
-            return false;
+            if (creator != null && !Get<bool>(creator, "stopped"))
+            {
+                Set(creator, "stopped", true);
+                return false;
+            }
+            Get<System.Windows.Forms.ComboBox>(dialog, "fileNameComboBox").Text = name;
+            Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
+            return true;
         }
 
         /// <summary>Runs a handler of o as a click does, then lets the form handle what it posted.</summary>

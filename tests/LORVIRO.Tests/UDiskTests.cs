@@ -120,10 +120,7 @@ namespace LORVIRO.Tests
             {
                 if (f.GetType().Name != "DialogForm") return false;
                 object dialog = Field(f, "owner");
-                if (!Reflect.ThumbnailsStopped(dialog)) return false;
-                ((ComboBox)Field(dialog, "fileNameComboBox")).Text = paths.Length == 1 ? paths[0] : string.Join(" ", paths.Select(p => "\"" + p + "\""));
-                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
-                return true;
+                return Reflect.AnswerFileDialog(dialog, paths.Length == 1 ? paths[0] : string.Join(" ", paths.Select(p => "\"" + p + "\"")));
             };
         }
 
