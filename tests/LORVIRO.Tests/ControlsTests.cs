@@ -58,6 +58,13 @@ namespace LORVIRO.Tests
                 Assert.Equal(new[] { "A---- Normal", "host sees Add", "---SC Add", "A---- Normal", "AED-- Select", "---SC Edit", "A---- Normal",
                     "A---- Normal", "-E--- EditOnly", "-ED-- EditAndDelete" }, seen);
             }
+            // The user window's bar locks all five buttons for Disable.
+            using (UserCmdToolStrip bar = new UserCmdToolStrip())
+            {
+                bar.SetCommandState(UserCmdToolStrip.CmdState.Disable);
+                ToolStripButton[] buttons = { bar.AddCmd, bar.EditCmd, bar.DelCmd, bar.SaveCmd, bar.CancelCmd };
+                Assert.Equal("False Disable", buttons.Any(b => b.Enabled) + " " + bar.State);
+            }
         }
 
         [Fact]

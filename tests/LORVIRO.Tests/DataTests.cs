@@ -86,12 +86,12 @@ namespace LORVIRO.Tests
         {
             // As the program starts: the update runs while the database records none, then
             // records it; a user without a UserEx row (as a terminal's upload leaves) outlives the
-            // next start.
+            // next start. The update also seeds the log types, each id with its own name.
             LORVIRO.Att.Utils.AutoUpdateDatabase();
             Execute("INSERT INTO lorviro_Users (UID, DIN, PIN) VALUES (990, 990, '990')");
             LORVIRO.Att.Utils.AutoUpdateDatabase();
             AttResultRecord.InitAttResultRecordColumns();
-            return Execute("DELETE FROM lorviro_Users WHERE UID = 990").ToString();
+            return Execute("DELETE FROM lorviro_Users WHERE UID = 990") + "," + LogType.LogTypes.Single(t => t.TypeId == "LS03").Name;
         }
 
         private static int Execute(string sql)
@@ -491,9 +491,9 @@ namespace LORVIRO.Tests
         }
 
         [Fact]
-        public void AUserWithoutAUserExRowOutlivesTheNextStart()
+        public void AUserWithoutAUserExRowOutlivesTheNextStartAndTheLogTypesAreSeeded()
         {
-            Assert.Equal("1", _fixture.StartUp);
+            Assert.Equal("1,连接配置", _fixture.StartUp);
         }
     }
 }

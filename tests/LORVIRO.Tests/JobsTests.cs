@@ -167,6 +167,21 @@ namespace LORVIRO.Tests
             string saved = plant.ParentId + "," + plant.Remark + "," + Messages();
             int count = AttService.GetAllDept().Count;
 
+            // Plant, with a parent and then a child, still takes a new terminal range.
+            TreeView tree = Get<TreeView>(form, "deptTreeView");
+            tree.SelectedNode = tree.Nodes.Find(plant.ID, true)[0];
+            Click(form, "AddCmd_Click");
+            Get<TextBox>(form, "deptNameTextBox").Text = "Line";
+            Answering(() => Click(form, "SaveCmd_Click"));
+            tree.SelectedNode = tree.Nodes.Find(plant.ID, true)[0];
+            Click(form, "EditCmd_Click");
+            Get<NumericUpDown>(form, "deviceRangeEndNumericUpDown").Value = 30;
+            Answering(() => Click(form, "SaveCmd_Click"));
+            saved += AttService.GetAllDept().Single(d => d.Name == "Plant").Remark;
+            tree.SelectedNode = tree.Nodes.Find(AttService.GetAllDept().Single(d => d.Name == "Line").ID, true)[0];
+            Answering(() => Click(form, "DelCmd_Click"));
+            saved += "," + Messages();
+
             // An empty name is refused.
             Click(form, "AddCmd_Click");
             Get<TextBox>(form, "deptNameTextBox").Text = " ";
@@ -177,7 +192,6 @@ namespace LORVIRO.Tests
             User user = NewUser(300, "300", "Dora");
             user.DeptId = plant.ID;
             user.Save();
-            TreeView tree = Get<TreeView>(form, "deptTreeView");
             tree.SelectedNode = tree.Nodes.Find(plant.ID, true)[0];
             Answering(() => Click(form, "DelCmd_Click"));
             string busy = Messages() + "," + AttService.GetAllDept().Count(d => d.Name == "Plant");
@@ -509,7 +523,10 @@ namespace LORVIRO.Tests
             Get<TextBox>(types, "symbolTextBox").Text = "J";
             Answering(() => Click(types, "SaveCmd_Click"));
             AttTypeItem jury = AttService.GetAllAttTypeItem().Single(t => t.Name == "Jury duty");
-            string items = jury.ID + "," + jury.TypeId + jury.Symbol + Messages();
+            string items = jury.ID + "," + jury.TypeId + jury.Symbol + Messages() + new AttResultRecord().Values.Contains(jury.ID);
+            // Deleting the unused item takes its result column away too.
+            AttTypeItem.GetAttTypeItem(jury.ID).Delete();
+            items += "," + new AttResultRecord().Values.Contains(jury.ID);
 
             tabs.SelectedIndex = 2;
             Application.DoEvents();
@@ -892,6 +909,9 @@ namespace LORVIRO.Tests
             User keep = NewUser(950, "950", "Kim");
             new Enroll { IsNew = true, DIN = 950, BackupNumber = 10, Password = "4321", Privilege = 1, Enable = true, Fingerprint = string.Empty }.Save();
             new Enroll { IsNew = true, DIN = 950, BackupNumber = 11, Password = "950011", Privilege = 1, Enable = true, Fingerprint = string.Empty }.Save();
+            // Two departments of one name, under different parents, go into the backup too.
+            NewDept("Stores", NewDept("Yard", Dept.Depts[0].ID).ID);
+            NewDept("Stores", Dept.Depts[0].ID);
             string backup = Path.Combine(Folder("Backups"), "before.rdb");
             LORVIRO.Controls.DbMaintenance page = new LORVIRO.Controls.DbMaintenance();
             Answering(DialogResult.OK, backup, () => Click(page, "backupButton_Click"));
@@ -985,6 +1005,31 @@ namespace LORVIRO.Tests
             return Run(CompactAndDeleteBackupJob);
         }
 
+        public string DeletePunchPhotos()
+        {
+            return Run(DeletePunchPhotosJob);
+        }
+
+        /// <summary>
+        /// Stored punch photos deleted by DIN: text that is no number picks none, and the DIN typed
+        /// last is the one deleted.
+        /// </summary>
+        private string DeletePunchPhotosJob()
+        {
+            string day = Path.Combine(AttImage.PhotoFolder, "2024", "05", "06");
+            Directory.CreateDirectory(day);
+            foreach (string din in new[] { "1", "77", "78" }) File.WriteAllBytes(Path.Combine(day, "240506-080000-" + din + ".jpg"), new byte[1]);
+            LORVIRO.Controls.ClearUpImage page = new LORVIRO.Controls.ClearUpImage();
+            Get<TextBox>(page, "dinTextBox").Text = "x";
+            Get<RadioButton>(page, "deleteDinRadioButton").Checked = true;
+            Click(page, "DeletePrametersChange");
+            Get<TextBox>(page, "dinTextBox").Text = "77";
+            Answering(() => { Click(page, "applyButton_Click"); Finish(page, "deleteImageBackgroundWorker"); });
+            string left = string.Join(" ", Directory.GetFiles(day).Select(Path.GetFileNameWithoutExtension).OrderBy(n => n));
+            Directory.Delete(AttImage.PhotoFolder, true);
+            return left + "," + Messages();
+        }
+
         /// <summary>
         /// Compacting from the maintenance page after a large photo is deleted: the file shrinks
         /// and the rows stay. Then a backup file deleted from the backup window's list.
@@ -1018,6 +1063,9 @@ namespace LORVIRO.Tests
             Answering(() => Click(window, "deleteButton_Click"));
             string deleted = File.Exists(file) + "," + string.Join(" ", AttService.GetAllLog().Where(l => l.Contents.Contains(file))
                 .Select(l => l.TypeId + "=" + l.Contents.Replace(file, "F") + "/" + l.OperateResult)) + Messages();
+            // A backup that fails (its folder would be the database file) is logged as failed.
+            string failed = Path.Combine(database, "x.rdb");
+            deleted += "," + Utils.BackupDatabase(failed) + AttService.GetAllLog().Single(l => l.Contents == failed).OperateResult;
             window.Dispose();
             lou.Delete();
             AttService.DelAttRecords(new DateTime(2030, 1, 1));
@@ -1169,7 +1217,7 @@ namespace LORVIRO.Tests
         [Fact]
         public void DepartmentsKeepTheirTerminalRangeAndRefuseEmptyNamesAndBusyDeletes()
         {
-            Same("01,5-20,;Item Name Cannot Be Empty,True;Department Alarm,1;0", _scenario.Departments());
+            Same("01,5-20,5-30,Delete Alarm?;Item Name Cannot Be Empty,True;Department Alarm,1;0", _scenario.Departments());
         }
 
         [Fact]
@@ -1187,7 +1235,7 @@ namespace LORVIRO.Tests
         [Fact]
         public void RulePagesSaveListsItemsHolidaysSegmentsShiftsAndGroups()
         {
-            Same("R002,True45,Attendance Rule In Used,Cannot Delete,1,0,Delete Alarm?;D11,DJ;0916-0918;,The name Morning is already used.,Time Conflict,Morning=E0010812 Afternoon=E0021317;S001,Morning Afternoon;G001,Day", _scenario.Rules());
+            Same("R002,True45,Attendance Rule In Used,Cannot Delete,1,0,Delete Alarm?;D11,DJTrue,False;0916-0918;,The name Morning is already used.,Time Conflict,Morning=E0010812 Afternoon=E0021317;S001,Morning Afternoon;G001,Day", _scenario.Rules());
         }
 
         [Fact]
@@ -1233,9 +1281,15 @@ namespace LORVIRO.Tests
         }
 
         [Fact]
+        public void StoredPunchPhotosAreDeletedByTheTypedDin()
+        {
+            Same("240506-080000-1 240506-080000-78,1 image file(s) deleted.", _scenario.DeletePunchPhotos());
+        }
+
+        [Fact]
         public void CompactingKeepsTheRowsAndABackupFileIsDeletedFromItsList()
         {
-            Same("1/1,1/1,True,Database maintenance: are you sure you want to perform this operation?|Operate Success;False,LD04=F@@Delete/True LD02=Delete@@F@@Delete/True", _scenario.CompactAndDeleteBackup());
+            Same("1/1,1/1,True,Database maintenance: are you sure you want to perform this operation?|Operate Success;False,LD04=F@@Delete/True LD02=Delete@@F@@Delete/True,FalseFalse", _scenario.CompactAndDeleteBackup());
         }
 
         [Fact]

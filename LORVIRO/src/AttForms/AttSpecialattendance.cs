@@ -418,7 +418,6 @@ namespace LORVIRO.AttForms
                     Utils.ShowMessage(err.Message, MessageBoxIcon.Error);
                 });
             }
-            EnableEditItems(false);
         }
 
         private void leaveBackgroundWorker_ProgressChanged(object sender, 
@@ -440,6 +439,7 @@ namespace LORVIRO.AttForms
             leaveToolStripProgressBar.Visible = true;
             leaveToolStripProgressBar.Value = 0;
             userSelector.Enabled = false;
+            EnableEditItems(false);
         }
 
         private void AttProcessCompleted()

@@ -118,14 +118,16 @@ namespace LORVIRO.Controls
             toDateTimePicker.ValueChanged += DeletePrametersChange;
             deleteDinRadioButton.Click += DeletePrametersChange;
             deleteFromRadioButton.Click += DeletePrametersChange;
+            dinTextBox.TextChanged += DeletePrametersChange;
         }
 
         /// <summary>
-        /// Din is only refreshed through these events, because dinTextBox has no handler of its
-        /// own.
+        /// Each change makes a new DeletePrameters, so a run already started keeps the one it was
+        /// given at Apply.
         /// </summary>
         private void DeletePrametersChange(object sender, EventArgs e)
         {
+            DeletePrametersValue = new DeletePrameters();
             DateTime dateTime = new DateTime(beforeDateTimePicker.Value.Year, beforeDateTimePicker.Value.Month, beforeDateTimePicker.Value.Day);
             DateTime d = new DateTime(fromDateTimePicker.Value.Year, fromDateTimePicker.Value.Month, fromDateTimePicker.Value.Day);
             // Moving to the next midnight makes the range cover the whole last day: a To value of
@@ -138,9 +140,8 @@ namespace LORVIRO.Controls
             DeletePrametersValue.deleteBeforeValue = deleteBeforeRadioButton.Checked;
             DeletePrametersValue.deleteFromValue = deleteFromRadioButton.Checked;
             DeletePrametersValue.deletedDinImageValue = deleteDinRadioButton.Checked;
-            // The fields above are already updated when this parse runs. Empty or non-numeric text
-            // throws here.
-            DeletePrametersValue.Din = Convert.ToInt32(dinTextBox.Text.ToString(), 10);
+            // Empty or non-numeric text leaves Din 0.
+            int.TryParse(dinTextBox.Text, out DeletePrametersValue.Din);
         }
 
         private void applyButton_Click(object sender, EventArgs e)
@@ -165,19 +166,18 @@ namespace LORVIRO.Controls
             DeletePrameters deletePrameters = e.Argument as DeletePrameters;
             // Reset so the reported count reflects this run only.
             AttImagePrameters.ImageCount = 0;
-            // The radio buttons are exclusive, so normally only one branch runs.
-            // DeletePrametersValue is the same object as the argument.
+            // The radio buttons are exclusive, so only one branch runs.
             if (deletePrameters.deletedDinImageValue)
             {
-                AttImagePrameters.DeleteDinImage(DeletePrametersValue.Din, deletePrameters.destPath);
+                AttImagePrameters.DeleteDinImage(deletePrameters.Din, deletePrameters.destPath);
             }
-            if (DeletePrametersValue.deleteBeforeValue)
+            if (deletePrameters.deleteBeforeValue)
             {
-                AttImagePrameters.DeleteImage(DeletePrametersValue.beforeDate, DeletePrametersValue.destPath);
+                AttImagePrameters.DeleteImage(deletePrameters.beforeDate, deletePrameters.destPath);
             }
-            if (DeletePrametersValue.deleteFromValue)
+            if (deletePrameters.deleteFromValue)
             {
-                AttImagePrameters.DeleteSpanTimeImage(DeletePrametersValue.fromDate, DeletePrametersValue.toDate);
+                AttImagePrameters.DeleteSpanTimeImage(deletePrameters.fromDate, deletePrameters.toDate);
             }
         }
 

@@ -276,6 +276,14 @@ namespace LORVIRO.Controls
                     CancelToolStripButton.Enabled = false;
                     _state = CmdState.EditOnly;
                     break;
+                case CmdState.Disable:
+                    AddToolStripButton.Enabled = false;
+                    EditToolStripButton.Enabled = false;
+                    DelToolStripButton.Enabled = false;
+                    SaveToolStripButton.Enabled = false;
+                    CancelToolStripButton.Enabled = false;
+                    _state = CmdState.Disable;
+                    break;
                 // Every value without its own case lands here, leaving only Add enabled.
                 case CmdState.Normal:
                 default:

@@ -458,9 +458,10 @@ namespace LORVIRO.DAL
                     }
                 }
 
-                // The key is the department name, so two source departments with the same name
-                // make Add throw.
-                DeptNameSortedList.Add(deptName, newDeptname);
+                // The key is the department name, so of two source departments with the same name
+                // the first one's entry is kept.
+                if (!DeptNameSortedList.ContainsKey(deptName))
+                    DeptNameSortedList.Add(deptName, newDeptname);
             }
 
             cmd.Parameters.Clear();

@@ -236,15 +236,13 @@ namespace LORVIRO.Entity {
             }
             if (!used) {
                 AttService.DelAttTypeItem(this);
-                AttResultRecord.InitAttResultRecordColumns();
                 for (int j = 0; j < AttTypeItems.Count; j++) {
                     if (AttTypeItems[j].ID == ID) {
-                        // The cache removal happens after the store delete and the column rebuild,
-                        // so those rebuilt columns may still include this item.
                         _attTypeItems.Remove(AttTypeItems[j]);
                         break;
                     }
                 }
+                AttResultRecord.InitAttResultRecordColumns();
             }
             else {
                 Utils.ShowMessage(string.Format(Messages.DeleteError), MessageBoxIcon.Asterisk);

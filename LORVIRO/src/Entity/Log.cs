@@ -135,10 +135,6 @@ namespace LORVIRO.Entity
                 // The timestamp is set on every save before the row is written, so the stored date
                 // is the time of the latest save.
                 LogDates = System.DateTime.Now;
-                if (IsNew)
-                {
-                    OperateResult = true;
-                }
                 // If the service call throws, the cached list is left unchanged and IsNew keeps
                 // its value, so the save can be retried.
                 AttService.SaveLog(this);

@@ -47,7 +47,7 @@ namespace LORVIRO.FpSservice {
                 if (data.Length >= 9 && BitConverter.ToInt32(data, 5) == 0) {
                     Command command = (Command)data[0];
                     int lenght = BitConverter.ToInt32(data, 1);
-                    if (lenght < 0 || (command == Command.Connect && lenght > data.Length - 9)) {
+                    if (lenght < 0 || lenght > UdpServerClass.MaxDatagram || (command == Command.Connect && lenght > data.Length - 9)) {
                         return false;
                     }
                     CommandType = command;

@@ -17,7 +17,8 @@ namespace LORVIRO.FpSservice
     /// carries the client name inline, other payloads follow in continuation datagrams
     /// (ClientInfo.SetReciveData). The reply is [length:int32][data] passed through
     /// EncrypData and sent in datagrams of at most MaxDatagram bytes. A datagram that does not
-    /// fit (bad header, more data than announced) is refused and gets no reply.
+    /// fit (bad header, a request announced as longer than MaxDatagram bytes, more data than
+    /// announced) is refused and gets no reply.
     /// A header announcing no data is a complete request.
     /// </summary>
     public class UdpServerClass

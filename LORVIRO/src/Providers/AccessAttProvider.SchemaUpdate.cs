@@ -822,7 +822,7 @@ namespace LORVIRO.Providers
                     if (logTypesMissing)
                     {
                         string[] TypeId2 = new string[]{
-						"LD01", "LD02", "LD03", "LD04", "LRO1", "LR02", "LU01", 
+						"LD01", "LD02", "LD03", "LD04", "LD05", "LRO1", "LR02", "LU01", 
 						"LM01", "LM02", "LMO3", "LM04", "LM05", "LM06", "LS01", 
 						"LS02", "LS03"};
                         string[] TypeName2 = new string[]{

@@ -110,7 +110,7 @@ namespace LORVIRO.Providers
                         recordCountParameter.Value = false;
                         cmd.Parameters.Add(recordCountParameter);
 
-                        if (sql.Contains("@CollectDate"))
+                        if (filter.Contains("@CollectDate"))
                         {
                             DbParameter collectDateParameter = Provider.CreateParameter();
                             collectDateParameter.ParameterName = "@CollectDate";

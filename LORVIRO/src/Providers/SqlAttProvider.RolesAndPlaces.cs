@@ -875,19 +875,10 @@ namespace LORVIRO.Providers
           paraId.ParameterName = "@RoleId";
           paraId.Value = role.RoleId;
           cmd.Parameters.Add(paraId);
-          // For an existing role, its links in lorviro_UserRoles and lorviro_RoleResources are deleted
-          // before the lorviro_Roles row, so no link row points at a missing role. The earlier command
-          // text is replaced before anything runs.
+          // For an existing role only its lorviro_Roles row is deleted; its links in
+          // lorviro_UserRoles and lorviro_RoleResources are moved to the new id below.
           if (!role.IsNew)
           {
-            strSql = @"DELETE FROM lorviro_UserRoles Where RoleId=@RoleId";
-            cmd.CommandText = strSql;
-            cmd.ExecuteNonQuery();
-
-            strSql = @"DELETE FROM lorviro_RoleResources Where RoleId=@RoleId";
-            cmd.CommandText = strSql;
-            cmd.ExecuteNonQuery();
-
             strSql = @"DELETE FROM lorviro_Roles Where RoleId=@RoleId";
             cmd.CommandText = strSql;
             cmd.ExecuteNonQuery();

@@ -446,8 +446,7 @@ namespace LORVIRO.Providers
             {
                 //连接字符串
                 cnn.ConnectionString = ConnectionString;
-                // Any exception while paging is swallowed. The caller then gets the users read so
-                // far, or an empty list, with no error raised.
+                // An exception while paging reaches the caller.
                 try
                 {
                     DbCommand cmd = cnn.CreateCommand();

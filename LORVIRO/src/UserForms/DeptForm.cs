@@ -169,7 +169,7 @@ namespace LORVIRO.UserForms
             CurrentDept.Name = deptNameTextBox.Text.Trim();
 
             // A department that has children and a parent keeps that parent: the combo is reset to
-            // show it, and the device range inputs are not written in this case.
+            // show it.
             if (CurrentDept.Children.Count > 0 && CurrentDept.ParentId != string.Empty) { parentDeptComboBox.SelectedItem = Dept.GetDept(CurrentDept.ParentId).Name; }
             else
             {
@@ -178,11 +178,11 @@ namespace LORVIRO.UserForms
                     CurrentDept.ParentId = Dept.GetDeptByName(parentDeptComboBox.Text).ID;
                 }
                 else CurrentDept.ParentId = string.Empty;
-
-                // The device range is kept in Remark as "start-end", e.g. 1 and 9999 give
-                // "1-9999"; BindDeptInfo splits it on '-'.
-                CurrentDept.Remark = string.Format("{0}-{1}", (int)deviceRangeStartNumericUpDown.Value, (int)deviceRangeEndNumericUpDown.Value);
             }
+
+            // The device range is kept in Remark as "start-end", e.g. 1 and 9999 give
+            // "1-9999"; BindDeptInfo splits it on '-'.
+            CurrentDept.Remark = string.Format("{0}-{1}", (int)deviceRangeStartNumericUpDown.Value, (int)deviceRangeEndNumericUpDown.Value);
         }
 
 
